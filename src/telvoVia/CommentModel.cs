@@ -1,0 +1,458 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Xml.Serialization;
+using OpenTK;
+using OpenTK.Graphics;
+using OpenTK.Graphics.OpenGL;
+
+namespace telvoVia
+{
+    public class CommentModel : ModelObject
+    {
+        uint textListBase;
+        PointF textSize;
+        List<PointF> lineOffsets;
+        string fontName;
+        int fontSize;
+        FontStyle fontStyle;
+        Vector3 arrowPoint;             // 終点
+        int linePattern;              // 矢印線
+        float lineWidth;               // 矢印線の太さ
+        Color4 lineColor;                 // 矢印線の色
+
+        protected Vector3 SnapOffset;
+
+        ArrowType lineEndType;            // 矢印形状
+        public int LinePattern
+        {
+            get { return linePattern; }
+            set { linePattern = value; }
+        }
+
+
+        public float LineWidth
+        {
+            get { return lineWidth; }
+            set { lineWidth = value; }
+        }
+
+        public Color4 LineColor
+        {
+            get { return lineColor; }
+            set { lineColor = value; }
+        }
+
+        public Vector3 ArrowPoint
+        {
+            get { return arrowPoint; }
+            set { arrowPoint = value; }
+        }
+
+        public override Vector3 SnapVector
+        {
+            get { return cca; }
+            // Setting the snap vector moves both ends of the leader line, since the start uses cca
+            // and the end uses SnapOffset; SnapVector2 changes only the end.
+            set { cca = SnapOffset = value; }
+        }
+
+        [XmlIgnore]
+        public Vector3 SnapVector2
+        {
+            get { return SnapOffset; }
+            set { SnapOffset = value; }
+        }
+
+        public ArrowType LineEndType
+        {
+            get { return lineEndType; }
+            set { lineEndType = value; }
+        }
+
+        [XmlElement("Size")]
+        public override string SizeStr
+        {
+            get
+            {
+                return cbm.X.ToString() + Strings.EmbeddedStrings.Ш() + cbm.Y.ToString() + Strings.EmbeddedStrings.Ш() + cbm.Z.ToString();
+            }
+            set
+            {
+                // Size is a comma-separated list of exactly three floats; fewer parts throw an
+                // exception. Parsing uses the current culture.
+                string[] parts = value.Split(',');
+                cbm.X = float.Parse(parts[0]);
+                cbm.Y = float.Parse(parts[1]);
+                cbm.Z = float.Parse(parts[2]);
+
+                BuildQuad();
+
+
+            }
+        }
+
+        [XmlElement("CutValue")]
+        public override string CutValueStr
+        {
+            get { return Strings.EmbeddedStrings.con(); }
+            set { }
+        }
+
+        [XmlElement("CommentText")]
+        public override string CommentText
+        {
+            get { return cat; }
+            set
+            {
+                // The old list range was allocated for the old text length, so it must be deleted
+                // before cat is replaced; afterwards cat.Length no longer matches the range.
+                if (textListBase != 0)
+                    GL.DeleteLists(textListBase, cat.Length);
+
+                // A base of zero tells Draw to rebuild the glyph lists lazily on the next frame
+                // through ResetText.
+                textListBase = 0;
+                cat = value;
+            }
+        }
+
+        [XmlIgnore]
+        public override int VertexCount
+        {
+            get { return 1; }
+        }
+
+        /// <summary>
+        /// A comment exposes a single vertex, the arrow point, whatever the requested index.
+        /// </summary>
+        public override Vector3 GetWorldVertex(int no)
+        {
+            return arrowPoint;
+        }
+
+        public CommentModel()
+        {
+            cbj = ModelType.eModelTypeComment;
+            cao = new _2xPrimitive();
+            cap = new TextModel();
+            fontName = Strings.EmbeddedStrings.cvt();
+            fontSize = 12;
+            fontStyle = System.Drawing.FontStyle.Regular;
+            cat = Strings.EmbeddedStrings.dcc();
+            textListBase = 0;
+            linePattern = 0;
+            lineWidth = 1.0f;
+            lineColor = new Color4(0.2f, 0.2f, 0.2f, 1.0f);
+            arrowPoint = new Vector3(0.0f, 0.0f, 0.0f);
+            lineEndType = ArrowType.eEndQube;
+            lineOffsets = new List<PointF>();
+            cbv = false;
+            BuildQuad();
+        }
+
+
+        public override void FinalizeGL()
+        {
+            if (cbc > 0)
+            {
+                GL.DeleteLists(cbc, 1);
+                cbc = -1;
+            }
+            if (cba > 0)
+            {
+                GL.DeleteLists(cba, 1);
+                cba = -1;
+            }
+            if (cbb > 0)
+            {
+                GL.DeleteLists(cbb, 1);
+                cbb = -1;
+            }
+            // textListBase is not reset here, so a later ResetText or CommentText set may call
+            // DeleteLists again on the same range.
+            if (textListBase != 0)
+                GL.DeleteLists(textListBase, cat.Length);
+        }
+
+        public CommentModel(ModelObject model)
+            : base(model)
+        {
+            lineOffsets = new List<PointF>();
+            CommentModel comment = model as CommentModel;
+            if (comment == null)
+            {
+                cao = new _2xPrimitive();
+                cap = new TextModel();
+                fontName = Strings.EmbeddedStrings.cvt();
+                fontSize = 12;
+                fontStyle = System.Drawing.FontStyle.Regular;
+                textListBase = 0;
+                linePattern = 0;
+                lineWidth = 1.0f;
+                lineColor = new Color4(0.2f, 0.2f, 0.2f, 1.0f);
+                arrowPoint = new Vector3(0.0f, 0.0f, 0.0f);
+                lineEndType = ArrowType.eEndQube;
+                cbv = false;
+            }
+            else
+            {
+                // The copy shares the same cao and cap instances as the source, but textListBase
+                // starts at zero so the copy builds its own glyph lists.
+                cao = comment.cao;
+                cap = comment.cap;
+                fontName = comment.fontName;
+                fontSize = comment.fontSize;
+                fontStyle = comment.fontStyle;
+                textListBase = 0;
+                linePattern = comment.linePattern;
+                lineWidth = comment.lineWidth;
+                lineColor = comment.lineColor;
+                arrowPoint = comment.arrowPoint;
+                lineEndType = comment.lineEndType;
+                cbv = false;
+            }
+        }
+
+        public override void ResetText()
+        {
+            if (lineOffsets != null)
+                lineOffsets.Clear();
+            else
+                lineOffsets = new List<PointF>();
+
+            // Delete the previous glyph range before TextOutline writes a new base.
+            if (textListBase != 0)
+                GL.DeleteLists(textListBase, cat.Length);
+
+            using (Font font = new Font(fontName, fontSize, fontStyle))
+            {
+                cap.TextOutline(cat, font, ref textSize, ref lineOffsets, out textListBase);
+            }
+        }
+
+        protected void BuildQuad()
+        {
+            // The quad is 10% taller than the text so the underline and descenders stay inside the
+            // highlight box.
+            float[,] corners = new float[,] { { 0, 0 }, { 1, 0 }, { 1, 1.1f }, { 0, 1.1f } };
+
+            if (cag == null)
+            {
+                cag = new Vector3[4];
+                cah = new Vector3[4];
+            }
+
+            for (int i = 0; i < 4; i++)
+            {
+                // Corners lie in the local XY plane with z fixed at 0; a Size of 10,4 gives
+                // corners at (0,0), (10,0), (10,4.4) and (0,4.4).
+                cag[i] = new Vector3(cbm.X * corners[i, 0], cbm.Y * corners[i, 1], 0);
+            }
+
+            cas.Clear();
+            cas.Add(new FaceInfo(4, new int[] { 0, 1, 2, 3 }, true, 0, new int[] { 1, 1, 1, 1 }));
+
+            // Cached display lists are built from the old corners, so they are released here, and
+            // -1 marks them for rebuilding.
+            if (cbc > 0)
+            {
+                GL.DeleteLists(cbc, 1);
+                cbc = -1;
+            }
+            if (cba > 0)
+            {
+                GL.DeleteLists(cba, 1);
+                cba = -1;
+            }
+            if (cbb > 0)
+            {
+                GL.DeleteLists(cbb, 1);
+                cbb = -1;
+            }
+        }
+
+        public override void LocationMove(Vector3 vect)
+        {
+            cbx = cbx + vect;
+            arrowPoint = arrowPoint + vect;
+            // Moving the note carries the arrow point along, so the leader keeps its shape. The
+            // bounds are padded by 0.1 on each axis, and snap offsets are cleared because the move
+            // absorbs them.
+            cbd.Set(cbx, cbw, cbm + new Vector3(0.1f, 0.1f, 0.1f), false);
+            cca = OpenTK.Vector3.Zero;
+            SnapOffset = OpenTK.Vector3.Zero;
+        }
+
+        public override void SetLengthExec(float length, int mode)
+        {
+        }
+
+
+        public override void Draw(ModelDrawMode DrawMode,
+            ModelDrawOperation eDrawOperation, bool OmitMode, Color4 LayerColor = default(Color4))
+        {
+            // Comments cast no shadow, so the shadow pass is skipped entirely.
+            if (DrawMode == ModelDrawMode.eDrawShadow) {
+                return;
+            }
+
+            if (textListBase == 0) ResetText();
+
+            // Cube and text share the same scale factor; for example, a caq of 5 gives a scale of
+            // 1.0.
+            float cubeScale = 0.2f * caq;
+            float textScale = 0.2f * caq;
+
+            int lineIndex = 0;
+
+            // The box size follows the rendered text each frame, so any Size loaded from XML is
+            // overwritten once drawing starts; BuildQuad then rebuilds the corners and drops
+            // cached lists.
+            cbm.X = textSize.X * textScale;
+            cbm.Y = textSize.Y * textScale;
+            cbm.Z = 0.0f;
+            BuildQuad();
+
+            GL.PushMatrix();
+            GL.Translate(VirtualLocation);
+            Matrix4 rotation;
+            rotation = Matrix4.CreateFromQuaternion(cbw);
+
+            GL.MultMatrix(ref rotation);
+
+            // 材質 = ライティングON
+            float[] ambient = { cae, cae, cae, 1.0f };
+            float[] specular = { cbl, cbl, cbl, 1.0f };
+
+            GL.Material(MaterialFace.Front, MaterialParameter.Ambient, ambient);
+            GL.Material(MaterialFace.Front, MaterialParameter.Specular, specular);
+            GL.Material(MaterialFace.Front, MaterialParameter.Shininess, caf);
+
+            if (cak == true) {
+                // 選択
+                float[] selectColor = { 1.0f, 0, 0, 0.5f };
+                GL.Material(MaterialFace.Front, MaterialParameter.Emission, selectColor);
+            }
+            else if (cam == true) {
+                // 強調
+                float[] highlightColor = { 0.5f, 0.5f, 1.0f, 0.5f };
+                GL.Material(MaterialFace.Front, MaterialParameter.Emission, highlightColor);
+            }
+            else {
+                // 通常
+                GL.Material(MaterialFace.Front, MaterialParameter.Emission, cbk);
+            }
+
+            // 強調ボックスを表示
+            if ( cam == true && eDrawOperation != ModelDrawOperation.eOperationSelect) {
+                GL.Disable(EnableCap.Lighting);
+                if (cak == true)
+                    GL.Color4(1.0f, 0.1f, 0.1f, 1.0f);
+                else
+                    GL.Color4(0.1f, 0.1f, 1.0f, 1.0f);
+                if (DrawMode != ModelDrawMode.eDrawOutLine) {
+                    if (cam == true)
+                        GL.LineWidth(2.0f);
+                    else GL.LineWidth(1.0f);
+                }
+
+                ccc(true, ref cag, cas);
+                GL.Enable(EnableCap.Lighting);
+            }
+
+            // In the select pass only the name and cce are issued; the text and underline are
+            // skipped, but the leader and cube are still drawn under this name until PopName.
+            if (eDrawOperation == ModelDrawOperation.eOperationSelect) {
+                GL.PushName(caj);
+                cce();
+            }
+            else if (cak == true || cam == true || eDrawOperation == ModelDrawOperation.eOperationSelect) {
+                ccc(DrawMode, ref cag, cas);
+
+                ccc(true, ref cag, cas);
+            }
+
+            GL.Disable(EnableCap.Lighting);
+            if (eDrawOperation != ModelDrawOperation.eOperationSelect) {
+                GL.LineWidth(lineWidth);
+                GL.Color4(lineColor);
+                GL.Enable(EnableCap.LineStipple);
+                GL.LineStipple(1, ccc(linePattern));
+
+                // The underline runs along the local X axis across the full text width.
+                GL.Begin(BeginMode.Lines);
+                GL.Vertex3(new Vector3(0, 0, 0));
+                GL.Vertex3(new Vector3(cbm.X, 0, 0));
+
+                GL.End();
+                GL.Disable(EnableCap.LineStipple);
+                // Culling is turned off so the glyphs remain visible when the note is seen from
+                // behind.
+                GL.Disable(EnableCap.CullFace);
+                GL.Scale(textScale, textScale, textScale);
+                // Text is drawn in glyph units after the scale by textScale, so lineOffsets are in
+                // the same units as textSize; the 0.01 z lift keeps glyphs just in front of the
+                // quad so they do not z-fight with it.
+                GL.Translate(lineOffsets[lineIndex].X, lineOffsets[lineIndex].Y, 0.01f);
+                for (int j = 0; j < cat.Length; j++) {
+                    if (cat[j] != '\r' && cat[j] != '\n') {
+                        // Display lists are indexed by character position in cat, so '\r' and '\n'
+                        // still consume a list slot and the base plus j stays aligned with the
+                        // text.
+                        GL.CallList(textListBase + (uint)j);
+                    }
+                    else {
+                        if (cat[j] == '\n') {
+                            // Undo the current line's offset before applying the next one, so
+                            // translations do not accumulate across lines. This assumes
+                            // lineOffsets has one entry per line; a trailing '\n' moves lineIndex
+                            // past the last line.
+                            GL.Translate(-lineOffsets[lineIndex].X, -lineOffsets[lineIndex].Y, 0);
+                            lineIndex++;
+                            GL.Translate(lineOffsets[lineIndex].X, lineOffsets[lineIndex].Y, 0);
+                        }
+                    }
+                }
+                GL.Enable(EnableCap.CullFace);
+            }
+            GL.Enable(EnableCap.Lighting);
+            GL.PopMatrix();
+
+            GL.PushMatrix();
+            GL.Disable(EnableCap.Lighting);
+            GL.LineWidth(lineWidth);
+            GL.Color4(lineColor);
+
+            GL.Enable(EnableCap.LineStipple);
+            GL.LineStipple(1, ccc(linePattern));
+
+            GL.Begin(BeginMode.Lines);
+            GL.Vertex3(cbx + cca);
+            // The leader is drawn outside the note's rotation, from the world location to the
+            // arrow point, each shifted by its snap offset.
+            GL.Vertex3(arrowPoint + SnapOffset);
+            GL.End();
+
+            GL.Disable(EnableCap.LineStipple);
+            GL.Enable(EnableCap.Lighting);
+            GL.PopMatrix();
+
+            // 矢印線始
+            if (lineEndType == ArrowType.eEndQube) {
+                GL.PushMatrix();
+                GL.Disable(EnableCap.Lighting);
+                // The end cube sits at arrowPoint without SnapOffset, so during a snap the line
+                // end and the cube can separate.
+                GL.Translate(arrowPoint);
+                GL.Scale(cubeScale, cubeScale, cubeScale);
+                cao.DrawModelCube();
+
+                GL.Enable(EnableCap.Lighting);
+                GL.PopMatrix();
+            }
+            if (eDrawOperation == ModelDrawOperation.eOperationSelect) {
+                GL.PopName();
+            }
+        }
+    }
+}

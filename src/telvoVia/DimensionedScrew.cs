@@ -1,0 +1,571 @@
+using System;
+using OpenTK;
+using OpenTK.Graphics.OpenGL;
+
+namespace telvoVia
+{
+    public partial class DimensionedScrew : ModelObject
+    {
+        private string FontFamilyName;
+        private int FontSize;
+        private System.Drawing.FontStyle TextStyle;
+        private uint[] DisplayListBases;
+        private System.Drawing.PointF[] HoleOffsets;
+        private string[] partCodes;
+        private float RailBottom;
+        private float RailTop;
+        private float TickInset;
+        private float TickExtent;
+        private float screwHeight;
+        private int dashPatternA;
+        private int dashPatternB;
+        private float LineThickness;
+        private OpenTK.Graphics.Color4 LineColor2;
+        private ScrewLayout LayoutKind;
+        private float ScrewSize;
+        private float turnAmount;
+        private bool showDimensions;
+
+        public int LinePattern1
+        {
+            get { return ScrewAccessors.GetPrimaryCount(this); }
+            set { ScrewAccessors.SetPrimaryCount(this, value); }
+        }
+        public int LinePattern2
+        {
+            get { return ScrewAccessors.GetSecondaryCount(this); }
+            set { ScrewAccessors.SetSecondaryCount(this, value); }
+        }
+        public float LineWidth
+        {
+            get { return ScrewAccessors.GetThickness(this); }
+            set { ScrewAccessors.SetThickness(this, value); }
+        }
+        public OpenTK.Graphics.Color4 LineColor
+        {
+            get { return ScrewAccessors.GetColor(this); }
+            set { ScrewAccessors.SetColor(this, value); }
+        }
+        public ScrewLayout ScrewLayout
+        {
+            get { return ScrewAccessors.GetLayout(this); }
+            set { ScrewAccessors.SetLayout(this, value); }
+        }
+        public float ScrewLength
+        {
+            get { return ScrewAccessors.GetScrewSize(this); }
+            set { ScrewAccessors.SetScrewSize(this, value); }
+        }
+        public float ScrewPosition
+        {
+            get { return ScrewAccessors.GetOffset(this); }
+            set { ScrewAccessors.SetOffset(this, value); }
+        }
+        public bool DispDimension
+        {
+            get { return ScrewAccessors.GetShowDimensions(this); }
+            set { ScrewAccessors.SetShowDimensions(this, value); }
+        }
+        public DimensionedScrew()
+            : base()
+        {
+            cbj =telvoVia.ModelType.eModelTypeScrew;
+            cao =new _2xPrimitive();
+            cap =new TextModel();
+            
+            // The font family comes from an embedded string resource.
+            FontFamilyName =(string)Manipulation.EmbeddedStrings.cvt();
+            FontSize =12;
+            TextStyle =System.Drawing.FontStyle.Regular;
+            // Six label slots are reserved. The drawing code reads only the first two.
+            DisplayListBases =new uint[6];
+            partCodes =new string[6];
+            HoleOffsets =new System.Drawing.PointF[6];
+            dashPatternA =1;
+            dashPatternB =0;
+            LineThickness =1.0f;
+            // The default line colour is opaque dark grey.
+            LineColor2 =new OpenTK.Graphics.Color4(0.2f,0.2f,0.2f,1.0f);
+            LayoutKind =telvoVia.ScrewLayout.eScrewLayout1;
+            ScrewSize =0.025f;
+            turnAmount =0.0f;
+            showDimensions =true;
+            
+            // Rail and tick extents are derived from ScrewSize and are not refreshed when it
+            // changes later. With the default 0.025 they are RailBottom -0.0375, RailTop 0.0375,
+            // TickInset -0.0125 and TickExtent 0.0375.
+            RailBottom =-(ScrewSize*1.5f);
+            RailTop =ScrewSize*1.5f;
+            TickInset =-ScrewSize*0.5f;
+            TickExtent =ScrewSize*1.5f;
+            screwHeight =0.0f;
+            
+            cbv =false;
+            SetSquareVertex(cbm,ref cag);   // Set 8 Square Vertex
+            cbv =false;
+            cbs = new Vector3(0.0f, 0.0f, 0.0f);
+            cbr =new Vector3(0.0f, 0.0f, 0.0f);
+            cbq =0.0f;
+        }
+
+        public override void FinalizeGL()
+        {
+            ScrewAccessors.ClearDisplayLists(this);
+        }
+
+        public DimensionedScrew(ModelObject model) : base(model)
+        {
+            DimensionedScrew screw = model as DimensionedScrew;
+            if (screw != null)
+            {
+                // The primitive and text model are shared by reference with the source part, not
+                // duplicated, so a change through one part affects the other.
+                cao =screw.cao;
+                cap =screw.cap;
+                FontFamilyName =screw.FontFamilyName;
+                FontSize =screw.FontSize;
+                TextStyle =screw.TextStyle;
+                // Label arrays are allocated fresh rather than copied, so this part never shares
+                // display list handles with the source. ResetText below builds the labels for this
+                // instance.
+                DisplayListBases =new uint[6];
+                partCodes =new string[6];
+                HoleOffsets =new System.Drawing.PointF[6];
+                dashPatternA =screw.dashPatternA;
+                dashPatternB =screw.dashPatternB;
+                LayoutKind =screw.LayoutKind;
+                LineThickness =screw.LineThickness;
+                LineColor2 =screw.LineColor2;
+                ScrewSize =screw.ScrewSize;
+                turnAmount = screw.turnAmount;
+                showDimensions = screw.showDimensions;
+                ResetText();
+                cbv =false;
+                cbs = new Vector3(0.0f, 0.0f, 0.0f);
+                cbr =new Vector3(0.0f, 0.0f, 0.0f);
+                cbq =0.0f;
+                cbv =false;
+            }
+            else
+            {
+                cao =new _2xPrimitive();
+                cap =new TextModel();
+                FontFamilyName =(string)Manipulation.EmbeddedStrings.cvt();
+                FontSize =12;
+                TextStyle =System.Drawing.FontStyle.Regular;
+                DisplayListBases =new uint[6];
+                partCodes =new string[6];
+                HoleOffsets =new System.Drawing.PointF[6];
+                dashPatternA =0;
+                dashPatternB =0;
+                LineThickness =1.0f;
+                LayoutKind =telvoVia.ScrewLayout.eScrewLayout1;
+                LineColor2 =new OpenTK.Graphics.Color4(0.2f, 0.2f, 0.2f, 1.0f);
+                ScrewSize = 0.025f;
+                turnAmount =0.0f;
+                showDimensions =true;
+                ResetText();
+                cbv =false;
+                cbs = new Vector3(0.0f, 0.0f, 0.0f);
+                cbr =new Vector3(0.0f, 0.0f, 0.0f);
+                cbq =0.0f;
+                cbv =false;
+            }
+            RailBottom = -(ScrewSize * 1.5f);
+            RailTop =ScrewSize*1.5f;
+            TickInset = -ScrewSize*0.5f;
+            TickExtent =ScrewSize*1.5f;
+            // The screw is lifted by its turn amount plus 0.00025 above the drawing plane. With
+            // turnAmount 0 this gives 0.00025. The parameterless constructor sets screwHeight to 0
+            // instead.
+            screwHeight =turnAmount+0.00025f;
+        }
+
+        public override void ResetText()
+        {
+            ScrewAccessors.BuildDimensionLabels(this);
+        }
+
+        private void BuildLayoutVertices()
+        {
+            switch (LayoutKind)
+            {
+                case telvoVia.ScrewLayout.eScrewLayout1:
+                    // The array is grown while the first eight box corners are kept, and
+                    // layout-specific anchor points are appended after them. A layout not listed
+                    // here leaves cag unchanged.
+                    Vector3[] vectorArray = new Vector3[13];
+                    Array.Copy((Array)this.cag, (Array)vectorArray, 8);
+                    this.cag = vectorArray;
+                    // Layout 1 adds the midpoints of the four sides plus the centre. Later layouts
+                    // place extra anchors at ±X/4 or ±X/3 and at ±Z/6, ±Z/3 or ±Z/2.
+                    this.cag[8] = new Vector3(this.cbm.X/2f, 0.0f, 0.0f);
+                    this.cag[9] = new Vector3(-this.cbm.X/2f, 0.0f, 0.0f);
+                    this.cag[10] = new Vector3(0.0f, 0.0f, this.cbm.Z/2f);
+                    this.cag[11] = new Vector3(0.0f, 0.0f, -this.cbm.Z/2f);
+                    this.cag[12] = new Vector3(0.0f, 0.0f, 0.0f);
+                    break;
+                case telvoVia.ScrewLayout.eScrewLayout2:
+                    Vector3[] vectorArray2 = new Vector3[16];
+                    Array.Copy((Array)this.cag, (Array)vectorArray2, 8);
+                    this.cag = vectorArray2;
+                    this.cag[8] = new Vector3(this.cbm.X/2f, 0.0f, 0.0f);
+                    this.cag[9] = new Vector3(-this.cbm.X/2f, 0.0f, 0.0f);
+                    this.cag[10] = new Vector3(this.cbm.X/4f, 0.0f, this.cbm.Z/2f);
+                    this.cag[11] = new Vector3(this.cbm.X/4f, 0.0f, -this.cbm.Z/2f);
+                    this.cag[12] = new Vector3(this.cbm.X/4f, 0.0f, 0.0f);
+                    this.cag[13] = new Vector3(-this.cbm.X/4f, 0.0f, this.cbm.Z/2f);
+                    this.cag[14] = new Vector3(-this.cbm.X/4f, 0.0f, -this.cbm.Z/2f);
+                    this.cag[15] = new Vector3(-this.cbm.X/4f, 0.0f, 0.0f);
+                    break;
+                case telvoVia.ScrewLayout.eScrewLayout3A:
+                    Vector3[] vectorArray3 = new Vector3[19];
+                    Array.Copy((Array)this.cag, (Array)vectorArray3, 8);
+                    this.cag = vectorArray3;
+                    this.cag[8] = new Vector3(this.cbm.X/2f, 0.0f, 0.0f);
+                    this.cag[9] = new Vector3(-this.cbm.X/2f, 0.0f, 0.0f);
+                    this.cag[10] = new Vector3(this.cbm.X/3f, 0.0f, this.cbm.Z/2f);
+                    this.cag[11] = new Vector3(this.cbm.X/3f, 0.0f, -this.cbm.Z/2f);
+                    this.cag[12] = new Vector3(this.cbm.X/3f, 0.0f, 0.0f);
+                    this.cag[13] = new Vector3(-this.cbm.X/3f, 0.0f, this.cbm.Z/2f);
+                    this.cag[14] = new Vector3(-this.cbm.X/3f, 0.0f, -this.cbm.Z/2f);
+                    this.cag[15] = new Vector3(-this.cbm.X/3f, 0.0f, 0.0f);
+                    this.cag[16] = new Vector3(0.0f, 0.0f, this.cbm.Z/2f);
+                    this.cag[17] = new Vector3(0.0f, 0.0f, -this.cbm.Z/2f);
+                    this.cag[18] = new Vector3(0.0f, 0.0f, 0.0f);
+                    break;
+                case telvoVia.ScrewLayout.eScrewLayout3B:
+                    Vector3[] vectorArray4 = new Vector3[21];
+                    Array.Copy((Array)this.cag, (Array)vectorArray4, 8);
+                    this.cag = vectorArray4;
+                    // Layout 3B has no centre point. Its last anchor is at -Z/6 on the centre
+                    // line.
+                    this.cag[8] = new Vector3(this.cbm.X/2f, 0.0f, this.cbm.Z/6f);
+                    this.cag[9] = new Vector3(this.cbm.X/2f, 0.0f, -this.cbm.Z/6f);
+                    this.cag[10] = new Vector3(-this.cbm.X/2f, 0.0f, this.cbm.Z/6f);
+                    this.cag[11] = new Vector3(-this.cbm.X/2f, 0.0f, -this.cbm.Z/6f);
+                    this.cag[12] = new Vector3(this.cbm.X/3f, 0.0f, this.cbm.Z/2f);
+                    this.cag[13] = new Vector3(this.cbm.X/3f, 0.0f, -this.cbm.Z/2f);
+                    this.cag[14] = new Vector3(this.cbm.X/3f, 0.0f, this.cbm.Z/6f);
+                    this.cag[15] = new Vector3(-this.cbm.X/3f, 0.0f, this.cbm.Z/2f);
+                    this.cag[16] = new Vector3(-this.cbm.X/3f, 0.0f, -this.cbm.Z/2f);
+                    this.cag[17] = new Vector3(-this.cbm.X/3f, 0.0f, this.cbm.Z/6f);
+                    this.cag[18] = new Vector3(0.0f, 0.0f, this.cbm.Z/2f);
+                    this.cag[19] = new Vector3(0.0f, 0.0f, -this.cbm.Z/2f);
+                    this.cag[20] = new Vector3(0.0f, 0.0f, -this.cbm.Z/6f);
+                    break;
+                case telvoVia.ScrewLayout.eScrewLayout4:
+                    Vector3[] vectorArray5 = new Vector3[20];
+                    Array.Copy((Array)this.cag, (Array)vectorArray5, 8);
+                    this.cag = vectorArray5;
+                    this.cag[8] = new Vector3(this.cbm.X/2f, 0.0f, this.cbm.Z/3f);
+                    this.cag[9] = new Vector3(this.cbm.X/2f, 0.0f, -this.cbm.Z/3f);
+                    this.cag[10] = new Vector3(-this.cbm.X/2f, 0.0f, this.cbm.Z/3f);
+                    this.cag[11] = new Vector3(-this.cbm.X/2f, 0.0f, -this.cbm.Z/3f);
+                    this.cag[12] = new Vector3(this.cbm.X/3f, 0.0f, this.cbm.Z/2f);
+                    this.cag[13] = new Vector3(this.cbm.X/3f, 0.0f, -this.cbm.Z/2f);
+                    this.cag[14] = new Vector3(this.cbm.X/3f, 0.0f, this.cbm.Z/3f);
+                    this.cag[15] = new Vector3(this.cbm.X/3f, 0.0f, -this.cbm.Z/3f);
+                    this.cag[16] = new Vector3(-this.cbm.X/3f, 0.0f, this.cbm.Z/2f);
+                    this.cag[17] = new Vector3(-this.cbm.X/3f, 0.0f, -this.cbm.Z/2f);
+                    this.cag[18] = new Vector3(-this.cbm.X/3f, 0.0f, this.cbm.Z/3f);
+                    this.cag[19] = new Vector3(-this.cbm.X/3f, 0.0f, -this.cbm.Z/3f);
+                    break;
+                case telvoVia.ScrewLayout.eScrewLayout5:
+                    Vector3[] vectorArray6 = new Vector3[25];
+                    Array.Copy((Array)this.cag, (Array)vectorArray6, 8);
+                    this.cag = vectorArray6;
+                    this.cag[8] = new Vector3(this.cbm.X/2f, 0.0f, this.cbm.Z/3f);
+                    this.cag[9] = new Vector3(this.cbm.X/2f, 0.0f, -this.cbm.Z/3f);
+                    this.cag[10] = new Vector3(this.cbm.X/2f, 0.0f, 0.0f);
+                    this.cag[11] = new Vector3(-this.cbm.X/2f, 0.0f, this.cbm.Z/3f);
+                    this.cag[12] = new Vector3(-this.cbm.X/2f, 0.0f, -this.cbm.Z/3f);
+                    this.cag[13] = new Vector3(-this.cbm.X/2f, 0.0f, 0.0f);
+                    this.cag[14] = new Vector3(this.cbm.X/3f, 0.0f, this.cbm.Z/2f);
+                    this.cag[15] = new Vector3(this.cbm.X/3f, 0.0f, -this.cbm.Z/2f);
+                    this.cag[16] = new Vector3(this.cbm.X/3f, 0.0f, this.cbm.Z/3f);
+                    this.cag[17] = new Vector3(this.cbm.X/3f, 0.0f, -this.cbm.Z/3f);
+                    this.cag[18] = new Vector3(-this.cbm.X/3f, 0.0f, this.cbm.Z/2f);
+                    this.cag[19] = new Vector3(-this.cbm.X/3f, 0.0f, -this.cbm.Z/2f);
+                    this.cag[20] = new Vector3(-this.cbm.X/3f, 0.0f, this.cbm.Z/3f);
+                    this.cag[21] = new Vector3(-this.cbm.X/3f, 0.0f, -this.cbm.Z/3f);
+                    this.cag[22] = new Vector3(0.0f, 0.0f, this.cbm.Z/2f);
+                    this.cag[23] = new Vector3(0.0f, 0.0f, -this.cbm.Z/2f);
+                    this.cag[24] = new Vector3(0.0f, 0.0f, 0.0f);
+                    break;
+            }
+        }
+
+        public override void SetLengthExec(float length, int mode)
+        {
+            ScrewAccessors.Resize(this, length, mode);
+        }
+
+        public override void SetVirtualLengthExec(float length, int mode)
+        {
+            ScrewAccessors.PreviewResize(this, length, mode);
+        }
+
+        private void DrawSquareFaces(OpenTK.Vector3 b, ref OpenTK.Vector3[] c, bool e)
+        {
+            // The square vertices are always recomputed. Faces and edges are drawn only when e is
+            // true.
+            SetSquareVertex(b, ref c);
+            if (e)
+            {
+                // Faces are drawn first and both edge passes after them, so the edges stay on top
+                // of the filled faces.
+                this.ccc(ModelDrawMode.eDrawFaceOnly, ref c, cas);
+                this.ccc(true, ref c, cas);
+                this.ccc(false, ref c, cas);
+            }
+        }
+
+        public override void ResetShapeExec()
+        {
+            ScrewAccessors.UpdateBounds(this);
+        }
+
+        public override void Draw(ModelDrawMode DrawMode, ModelDrawOperation eDrawOperation, bool OmitMode, OpenTK.Graphics.Color4 LayerColor = default(OpenTK.Graphics.Color4))
+        {
+            ScrewAccessors.DrawModel(this, DrawMode, eDrawOperation, OmitMode, LayerColor);
+        }
+        
+        private void DrawScrewDiagram()
+        {
+            // These sizes scale with caq. With caq = 1, the label offset num1 is 0.02, the text
+            // scale num2 is 0.15 and the arrow unit num4 is 0.03. The double constants are those
+            // float values widened.
+            float num1 = (float)((double)caq * 0.0199999995529652);
+            float num2 = (float) ((double)caq * 0.150000005960464);
+            float num3 = 0.0001f;
+            float num4 = (float)((double)caq * 0.0299999993294477);
+            // When ccb has zero length, the outline falls back to cbm as the extent.
+            Vector3 vector3 = !(ccb.Length != 0.0f) ? cbm : ccb;
+            // Hole offsets are in label units and are scaled by the text scale num2, so they match
+            // the size of the drawn text.
+            float x1 = HoleOffsets[0].X * num2;
+            float y1 = HoleOffsets[0].Y * num2;
+            float x2 = HoleOffsets[1].X * num2;
+            float y2 = HoleOffsets[1].Y * num2;
+            // Lighting is off for the flat line work so the lines keep LineColor2. It is switched
+            // back on before the shaded screw is drawn.
+            GL.Disable(EnableCap.Lighting);
+            float num5 = vector3.X / 2f;
+            float num6 = -vector3.X / 2f;
+            float num7 = vector3.Z / 2f;
+            float num8 = -vector3.Z / 2f;
+            float num9 = 0.0f;
+            float num10 = 0.0f;
+            float num11 = vector3.X / 2f;
+            float num12 = vector3.Z / 2f;
+            float num13 = 0.0f;
+            // Witness lines extend 0.03 past the outline only when dimensions are shown.
+            if (showDimensions) num13 = 0.03f;
+            GL.Enable(EnableCap.LineStipple);
+            GL.LineWidth(LineThickness);
+            if (showDimensions)
+            {
+                GL.Color4(System.Drawing.Color.Gray);
+                GL.LineStipple(1, (short)30583);
+                GL.Begin(PrimitiveType.LineLoop);
+                // The grey outline is inset by 0.0001 on every side so it does not fall exactly on
+                // the part's own edges.
+                GL.Vertex3(new Vector3(num5 - 0.0001f, num3, num7 - 0.0001f));
+                GL.Vertex3(new Vector3(num5 - 0.0001f, num3, num8 + 0.0001f));
+                GL.Vertex3(new Vector3(num6 + 0.0001f, num3, num8 + 0.0001f));
+                GL.Vertex3(new Vector3(num6 + 0.0001f, num3, num7 - 0.0001f));
+                GL.End();
+                GL.Color4(LineColor2);
+                GL.LineStipple(1, this.ccc(dashPatternA));
+                GL.LineStipple(1, this.ccc(dashPatternA));
+                GL.Begin(PrimitiveType.Lines);
+                GL.Vertex3(new Vector3(num9, num3, num7 + num13));
+                GL.Vertex3(new Vector3(num9, num3, num8));
+                GL.Vertex3(new Vector3(num5, num3, num7));
+                GL.Vertex3(new Vector3(num5, num3, num7 + num13));
+                GL.End();
+                if (showDimensions)
+                {
+                    GL.Begin(PrimitiveType.Lines);
+                    GL.Vertex3(new Vector3(num9, RailBottom, num10));
+                    GL.Vertex3(new Vector3(num9, RailTop, num10));
+                    GL.End();
+                }
+                GL.Begin(PrimitiveType.Lines);
+                GL.Vertex3(new Vector3(num5 + num13, num3, num10));
+                GL.Vertex3(new Vector3(num6, num3, num10));
+                GL.Vertex3(new Vector3(num5 + num13, num3, num7));
+                GL.Vertex3(new Vector3(num5, num3, num7));
+                GL.End();
+                GL.LineStipple(1, this.ccc(dashPatternB));
+                GL.Begin(PrimitiveType.Lines);
+                // The arrows sit inside the span when the half width exceeds the label width plus
+                // twelve arrow units. With num4 0.03 that means x1 + 0.36. Otherwise a short line
+                // and outward arrows are drawn beside the span. The same test is repeated below
+                // for the arrows and the label, and all copies must stay in step.
+                if (num11 > x1 + num4 * 12f)
+                {
+                    // The dimension line sits 0.03 beyond the edge, shifted back by half the label
+                    // height so it passes through the text.
+                    GL.Vertex3(new Vector3(num9, num3, (float)((double)num7 + 0.0299999993294477 - (double)y1 / 2.0)));
+                    GL.Vertex3(new Vector3(num9 + (num11 - x1) / 2f, num3, (float)((double)num7 + 0.0299999993294477 - (double)y1 / 2.0)));
+                    GL.Vertex3(new Vector3(num5, num3, (float)((double)num7 + 0.0299999993294477 - (double)y1 / 2.0)));
+                    GL.Vertex3(new Vector3(num5 - (num11 - x1) / 2f, num3, (float)((double)num7 + 0.0299999993294477 - (double)y1 / 2.0)));
+                }
+                else
+                {
+                    GL.Vertex3(new Vector3(num5 + num4 * 5f, num3, (float)((double)num7 + 0.0299999993294477 - (double)y1)));
+                    GL.Vertex3(new Vector3(num9 - (x1 + num4 * 6f), num3, (float)((double)num7 + 0.0299999993294477 - (double)y1)));
+                }
+                GL.End();
+                GL.Begin(PrimitiveType.Lines);
+                // This is the depth (Z) dimension. It uses the second label's size and the same
+                // inside/outside rule as the width dimension.
+                if (num12 > x2 + num4 * 12f)
+                {
+                    GL.Vertex3(new Vector3((float)((double)num5 + 0.0299999993294477 - (double)y2 / 2.0), num3, num10));
+                    GL.Vertex3(new Vector3((float)((double)num5 + 0.0299999993294477 - (double)y2 / 2.0), num3, num10 + (num12 - x2) / 2f));
+                    GL.Vertex3(new Vector3((float)((double)num5 + 0.0299999993294477 - (double)y2 / 2.0), num3, num7));
+                    GL.Vertex3(new Vector3((float)((double)num5 + 0.0299999993294477 - (double)y2 / 2.0), num3, num7 - (num12 - x2) / 2f));
+                }
+                else
+                {
+                    GL.Vertex3(new Vector3((float)((double)num5 + 0.0299999993294477 - (double)y2), num3, num10 - num4 * 5f));
+                    GL.Vertex3(new Vector3((float)((double)num5 + 0.0299999993294477 - (double)y2), num3, num7 + x2 + num4 * 6f));
+                }
+                GL.End();
+                // The arrowheads are drawn solid, so stippling is turned off before them.
+                GL.Disable(EnableCap.LineStipple);
+                GL.PushMatrix();
+                // Each arrowhead is a three-point strip, four arrow units long and one unit to
+                // each side, drawn at a translated origin. PushMatrix/PopMatrix keeps the
+                // translation from leaking into the next arrow.
+                GL.Translate(num9, num3, (float)((double)num7 + 0.0299999993294477 - (double)y1 / 2.0));
+                GL.Begin(PrimitiveType.LineStrip);
+                if (num11 > x1 + num4 * 12f)
+                {
+                    GL.Vertex3(new Vector3(num4 * 4f, 0.0f, num4));
+                    GL.Vertex3(new Vector3(0.0f, 0.0f, 0.0f));
+                    GL.Vertex3(new Vector3(num4 * 4f, 0.0f, -num4));
+                }
+                else
+                {
+                    GL.Vertex3(new Vector3(-num4 * 4f, 0.0f, num4 - y1 / 2f));
+                    GL.Vertex3(new Vector3(0.0f, 0.0f, -y1 / 2f));
+                    GL.Vertex3(new Vector3(-num4 * 4f, 0.0f, -num4 - y1 / 2f));
+                }
+                GL.End();
+                GL.PopMatrix();
+                GL.PushMatrix();
+                GL.Translate(num5, num3, (float)((double)num7 + 0.0299999993294477 - (double)y1 / 2.0));
+                GL.Begin(PrimitiveType.LineStrip);
+                if (num11 > x1 + num4 * 12f)
+                {
+                    GL.Vertex3(new Vector3(-num4 * 4f, 0.0f, num4));
+                    GL.Vertex3(new Vector3(0.0f, 0.0f, 0.0f));
+                    GL.Vertex3(new Vector3(-num4 * 4f, 0.0f, -num4));
+                }
+                else
+                {
+                    GL.Vertex3(new Vector3(num4 * 4f, 0.0f, num4 - y1 / 2f));
+                    GL.Vertex3(new Vector3(0.0f, 0.0f, -y1 / 2f));
+                    GL.Vertex3(new Vector3(num4 * 4f, 0.0f, -num4 - y1 / 2f));
+                }
+                GL.End();
+                GL.PopMatrix();
+                GL.PushMatrix();
+                GL.Translate((float)((double)num5 + 0.0299999993294477 - (double)y2 / 2.0), num3, num10);
+                GL.Begin(PrimitiveType.LineStrip);
+                if (num12 > x2 + num4 * 12f)
+                {
+                    GL.Vertex3(new Vector3(num4, 0.0f, num4 * 4f));
+                    GL.Vertex3(new Vector3(0.0f, 0.0f, 0.0f));
+                    GL.Vertex3(new Vector3(-num4, 0.0f, num4 * 4f));
+                }
+                else
+                {
+                    GL.Vertex3(new Vector3(num4 - y2 / 2f, 0.0f, -num4 * 4f));
+                    GL.Vertex3(new Vector3(-y2 / 2f, 0.0f, 0.0f));
+                    GL.Vertex3(new Vector3(-num4 - y2 / 2f, 0.0f, -num4 * 4f));
+                }
+                GL.End();
+                GL.PopMatrix();
+                GL.PushMatrix();
+                GL.Translate((float)((double)num5 + 0.0299999993294477 - (double)y2 / 2.0), num3, num7);
+                GL.Begin(PrimitiveType.LineStrip);
+                if (num12 > x2 + num4 * 12f)
+                {
+                    GL.Vertex3(new Vector3(num4, 0.0f, -num4 * 4f));
+                    GL.Vertex3(new Vector3(0.0f, 0.0f, 0.0f));
+                    GL.Vertex3(new Vector3(-num4, 0.0f, -num4 * 4f));
+                }
+                else
+                {
+                    GL.Vertex3(new Vector3(num4 - y2 / 2f, 0.0f, num4 * 4f));
+                    GL.Vertex3(new Vector3(-y2 / 2f, 0.0f, 0.0f));
+                    GL.Vertex3(new Vector3(-num4 - y2 / 2f, 0.0f, num4 * 4f));
+                }
+                GL.End();
+                GL.PopMatrix();
+            }
+            // Stippling is disabled again here because the dimension block may have been skipped,
+            // and the centre mark must be solid.
+            GL.Disable(EnableCap.LineStipple);
+            GL.Color4(LineColor2);
+            GL.LineWidth(2f);
+            GL.PushMatrix();
+            GL.Translate(num9, num3, num10);
+            // The centre mark is a fixed 0.004 radius circle that does not scale with caq.
+            cao.DrawCircle(0.004f);
+            GL.PopMatrix();
+            if (showDimensions)
+            {
+                // Culling is turned off while the rotated label glyphs are drawn and restored
+                // afterwards.
+                GL.Disable(EnableCap.CullFace);
+                GL.PushMatrix();
+                if (num11 > x1 + num4 * 12f)
+                    GL.Translate(num5 - (num11 - x1) / 2f, num3, (float)((double)num7 + 0.0299999993294477 - (double)y2));
+                else
+                    GL.Translate(num9 - num4 * 5f, num3, (float)((double)num7 + 0.0299999993294477 - (double)y2 + (double)num1));
+                // The labels are scaled by num2 and rotated to lie flat in the XZ plane. The width
+                // label is rotated 180 degrees about Y and the depth label -90 degrees, so each
+                // reads along its own dimension.
+                GL.Scale(num2, num2, num2);
+                GL.Rotate(180f, 0.0f, 1f, 0.0f);
+                GL.Rotate(-90f, 1f, 0.0f, 0.0f);
+                // One display list is called per character of the label. partCodes[0] must be
+                // non-null whenever dimensions are shown, and DisplayListBases[0] must start a run
+                // of at least that many consecutive lists.
+                for (int index = 0; index < partCodes[0].Length; ++index)
+                    GL.CallList(DisplayListBases[0] + (uint)index);
+                GL.PopMatrix();
+                GL.PushMatrix();
+                if (num12 > x2 + num4 * 12f)
+                    GL.Translate((float)((double)num5 + 0.0299999993294477 - (double)y2), num3, num10 + (num12 - x2) / 2f);
+                else
+                    GL.Translate((float)((double)num5 + 0.0299999993294477 - (double)y2 + (double)num1), num3, num7 + num4 * 5f);
+                GL.Scale(num2, num2, num2);
+                GL.Rotate(-90f, 0.0f, 1f, 0.0f);
+                GL.Rotate(-90f, 1f, 0.0f, 0.0f);
+                // The same rule applies to the second label: partCodes[1] must be non-null and
+                // DisplayListBases[1] must cover its length.
+                for (int index = 0; index < partCodes[1].Length; ++index)
+                    GL.CallList(DisplayListBases[1] + (uint)index);
+                GL.PopMatrix();
+                GL.Enable(EnableCap.CullFace);
+            }
+            GL.Enable(EnableCap.Lighting);
+            GL.PushMatrix();
+            GL.Translate(num9, screwHeight, num10);
+            // The turn amount becomes a rotation about Y of -turnAmount × 45000 degrees. For
+            // example, 0.001 gives -45 degrees.
+            GL.Rotate((float)(-(double)turnAmount * 45.0 * 1000.0), 0.0f, 1f, 0.0f);
+            // The screw is drawn last, inside its own matrix push, so its lift and rotation affect
+            // nothing else.
+            cao.DrawScrew(ScrewSize);
+            GL.PopMatrix();
+        }
+    }
+}

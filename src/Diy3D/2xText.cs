@@ -132,7 +132,7 @@ namespace Diy3D
                     // leaves the rest of the reserved lists empty.
                     if (!wglUseFontOutlines(deviceContext, (text[i]), 1, (uint)((long)listBase + i), deviation, extrusion, BASE_CURVE_POLL, ref metric[i]))
                     {
-                        throw new Exception((string)EmbeddedStrings.GetResourceString06());
+                        throw new Exception((string)telvoVia.Properties.Resources.StringLookup.GetResourceString06());
                     }
                     // textWidth is accumulated by each char width, textHeight and textUnderHeight keep the maximum
                     textWidth += metric[i].gmfCellIncX;
@@ -209,7 +209,7 @@ namespace Diy3D
                     {
                         if (!wglUseFontOutlines(deviceContext, (text[i]), 1, (uint)((long)listBase + i), offset_x, offset_y, BASE_CURVE_POLL, ref metric[i]))
                         {
-                            throw new Exception((string)EmbeddedStrings.GetResourceString06());
+                            throw new Exception((string)telvoVia.Properties.Resources.StringLookup.GetResourceString06());
                         }
                     }
                 }
@@ -427,7 +427,7 @@ namespace Diy3D
             // Scaling by 0.1 happens inside a push/pop pair, so the caller's matrix is unchanged
             // afterwards. The outline of 'A' is tessellated only on the first call, and later
             // calls redraw the cached triangles.
-            System.Windows.Media.GlyphTypeface typeface = new System.Windows.Media.GlyphTypeface(new Uri((string)EmbeddedStrings.GetResourceString05()));
+            System.Windows.Media.GlyphTypeface typeface = new System.Windows.Media.GlyphTypeface(new Uri((string)telvoVia.Properties.Resources.StringLookup.GetResourceString05()));
 
             char symbol = 'A';
             ushort glyphIndex;
@@ -647,7 +647,7 @@ namespace Diy3D
             // length and each byte selects list fontOffset + byte.
             if ((fontOffset == 0) || (textstring.Length == 0))
                 return;
-            byte[] entity = Encoding.GetEncoding((string)EmbeddedStrings.GetResourceString04()).GetBytes(textstring);
+            byte[] entity = Encoding.GetEncoding((string)telvoVia.Properties.Resources.StringLookup.GetResourceString04()).GetBytes(textstring);
             int length = textstring.Length;
             GL.ListBase(fontOffset);
             GL.CallLists(length, ListNameType.UnsignedByte, entity);

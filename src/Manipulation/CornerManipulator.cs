@@ -197,7 +197,7 @@ namespace Manipulation
                 }
 
                 rotation = Matrix4.CreateFromQuaternion(ModelRotation);
-                worldPosition =Vector3.Transform(offset, rotation);
+                worldPosition =Vector3.TransformPosition(offset, rotation);
                 worldPosition += LocationVector;
                 // Only arrow positions are stored. Slot 4 of DrawLocations is left untouched.
                 if (index< 4)

@@ -206,8 +206,8 @@ namespace Manipulation
                 // Both points are rotated and then translated the same way as the GL transform
                 // below, so the cached world positions match what is drawn.
                 rotateMat = Matrix4.CreateFromQuaternion(ModelRotation);
-                RotateOutVector = Vector3.Transform(baseRotateVectors[(int)m_cutMode, i], rotateMat);
-                RotateOutVector1 = Vector3.Transform(baseRotateDrawVectors[(int)m_cutMode, i], rotateMat);
+                RotateOutVector = Vector3.TransformPosition(baseRotateVectors[(int)m_cutMode, i], rotateMat);
+                RotateOutVector1 = Vector3.TransformPosition(baseRotateDrawVectors[(int)m_cutMode, i], rotateMat);
 
                 RotateOutVector = RotateOutVector + LocationVector;
                 RotateOutVector1 = RotateOutVector1 + LocationVector;

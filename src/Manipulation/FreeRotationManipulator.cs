@@ -190,7 +190,7 @@ namespace Manipulation
                 //ベクトルを回転させる回転行列を求める
                 m = Matrix4.CreateFromQuaternion(ModelRotation);
                 //ベクトルを回転させ、平行移動を加える
-                P[i] = Vector3.Transform(vz, m);
+                P[i] = Vector3.TransformPosition(vz, m);
                 P[i] += LocationVector;
             }
 
@@ -253,9 +253,9 @@ namespace Manipulation
                 Matrix4 mm;
                 mm = new Matrix4();
                 mm = Matrix4.CreateFromQuaternion(Quaternion.FromAxisAngle(new Vector3(-1, 0, 0), (float)(camera.Pitch * Math.PI / 180)));
-                vecA = Vector3.Transform(vecA, mm);
+                vecA = Vector3.TransformPosition(vecA, mm);
                 mm = Matrix4.CreateFromQuaternion(Quaternion.FromAxisAngle(new Vector3(0, 1, 0), (float)(camera.theta * Math.PI / 180)));
-                vecA = Vector3.Transform(vecA, mm);
+                vecA = Vector3.TransformPosition(vecA, mm);
                 vecA += pos;
                 DrawLocations[12] = vecA;
 
@@ -315,7 +315,7 @@ namespace Manipulation
                 Vector3 vec;
                 vec = new Vector3(0, 0, 0);
                 m = Matrix4.CreateFromQuaternion(ManipulatorRotation);
-                vec = Vector3.Transform(vec, m);
+                vec = Vector3.TransformPosition(vec, m);
                 vec += pos;
                 // Transforming the zero vector changes nothing, so slot 0 is simply the gizmo
                 // position.
@@ -595,7 +595,7 @@ namespace Manipulation
                         //ベクトルを回転させる回転行列を求める
                         m = Matrix4.CreateFromQuaternion(ManipulatorRotation);
                         //ベクトルを回転させ、平行移動を加える
-                        mvz = Vector3.Transform(mvz, m);
+                        mvz = Vector3.TransformPosition(mvz, m);
                         mvz += pos;
                         // Stores the move cubes in slots 6 to 8. Z, Y and X are stored in that
                         // order, following i.

@@ -202,7 +202,7 @@ namespace Manipulation
 					vector.Z = (0f - ModelDimensions.Z) / 2f;
 				}
 				matrix = Matrix4.CreateFromQuaternion(ModelRotation);
-				array[j] = Vector3.Transform(vector, matrix);
+				array[j] = Vector3.TransformPosition(vector, matrix);
 				array[j] += LocationVector;
 			}
 			if (ModelKind != ModelType.eModelTypeDimension && ModelKind != ModelType.eModelTypePolygon && ModelKind != ModelType.eModelTypeProtractor && ModelKind != ModelType.eModelTypeScrew && !IsMultiModel)
@@ -335,7 +335,7 @@ namespace Manipulation
 					add.X = num2 * SizeVector.X;
 				}
 				m = Matrix4.CreateFromQuaternion(ManipulatorRotation);
-				add = Vector3.Transform(add, m);
+				add = Vector3.TransformPosition(add, m);
 				add += pos;
 				DrawLocations[k] = add;
 				GL.PushMatrix();

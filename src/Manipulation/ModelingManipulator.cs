@@ -830,7 +830,8 @@ namespace Manipulation
 			}
 			else
 			{
-				OpenTK.Graphics.Glu.Perspective(Camera.fov, (double)(aspectRatio), Camera.nearZ, Camera.farZ);
+				Matrix4 perspective = Matrix4.CreatePerspectiveFieldOfView(MathHelper.DegreesToRadians((float)Camera.fov), aspectRatio, (float)Camera.nearZ, (float)Camera.farZ);
+				GL.MultMatrix(ref perspective);
 			}
 			GL.MatrixMode(MatrixMode.Modelview);
 			switch (this.Mode)

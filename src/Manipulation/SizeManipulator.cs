@@ -245,7 +245,7 @@ namespace Manipulation
                 // The offset is rotated and then added to the model position, so DrawLocations[i]
                 // is in world space. It is what DrawLocation returns while handle i+1 is being
                 // dragged.
-                vMovement = Vector3.Transform(vTranslation, cRotationMatrix);
+                vMovement = Vector3.TransformPosition(vTranslation, cRotationMatrix);
                 // Save the vector to draw the manipulator...  
                 vMovement += LocationVector;
                 DrawLocations[i] = vMovement;
@@ -453,7 +453,7 @@ namespace Manipulation
             Vector3 offset = new Vector3((float)(radius * Math.Cos(angle * Math.PI / 180.0)), 0.0f, (float)(radius * Math.Sin(angle * Math.PI / 180.0)));
 
            cRotationMatrix = Matrix4.CreateFromQuaternion(ModelRotation);
-           vMovement = Vector3.Transform(offset, cRotationMatrix);
+           vMovement = Vector3.TransformPosition(offset, cRotationMatrix);
            vMovement += LocationVector;
            DrawLocations[4] = vMovement;
 

@@ -8,12 +8,7 @@ using System.Threading;
 using System.Reflection;
 using System.Globalization;
 using System.Windows.Forms;
-using galraTo;
 using caDIY;
-using galraTo.Geometry;
-using galraTo.Windows;
-using galraTo.Dialogs;
-using galraTo.Text;
 using Manipulation;
 
 namespace telvoVia
@@ -61,8 +56,8 @@ namespace telvoVia
         try
         {
             Process checker = Process.Start(
-                Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + EmbeddedStrings.GetResourceString01(),
-                EmbeddedStrings.GetResourceString02());
+                Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + telvoVia.Properties.Resources.StringLookup.GetResourceString01(),
+                telvoVia.Properties.Resources.StringLookup.GetResourceString02());
             checker.WaitForExit();
             if (checker.ExitCode >= 0 && checker.ExitCode < 2)
             {
@@ -237,7 +232,7 @@ namespace telvoVia
 
                 Splash = new SplashWindow();
                 Splash.Show();
-                StartupUri = new Uri(EmbeddedStrings.GetResourceString03(), UriKind.Relative);
+                StartupUri = new Uri(telvoVia.Properties.Resources.StringLookup.GetResourceString03(), UriKind.Relative);
                 return;
             }
             System.Windows.Application.Current.Shutdown(-1);
@@ -284,7 +279,7 @@ namespace telvoVia
 
                 Splash = new SplashWindow();
                 Splash.Show();
-                StartupUri = new Uri(EmbeddedStrings.GetResourceString03(), UriKind.Relative);
+                StartupUri = new Uri(telvoVia.Properties.Resources.StringLookup.GetResourceString03(), UriKind.Relative);
                 return;
             }
             System.Windows.Application.Current.Shutdown(-1);
@@ -295,7 +290,7 @@ namespace telvoVia
         Splash.Show();
         LimitMode = false;
         AllLimitMode = false;
-        StartupUri = new Uri(EmbeddedStrings.GetResourceString03(), UriKind.Relative);
+        StartupUri = new Uri(telvoVia.Properties.Resources.StringLookup.GetResourceString03(), UriKind.Relative);
     }
 
     private void Application_Exit(object sender, ExitEventArgs e)

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Strings = Manipulation;
 using System.Drawing;
 using System.Xml.Serialization;
 using OpenTK;

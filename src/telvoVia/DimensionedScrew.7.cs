@@ -252,7 +252,7 @@ namespace telvoVia
                 rotation = Matrix4.CreateFromQuaternion(target._qRotation);
                 // The shift is computed in the part's local axes and rotated into world space
                 // before it is applied to the position.
-                Vector3 moved = Vector3.Transform(trans, rotation);
+                Vector3 moved = Vector3.TransformPosition(trans, rotation);
                 target._vertX = target._vertX + moved;
                 target.ResetText();
                 // An empty pending preview size selects the final face build; during a preview the
@@ -409,7 +409,7 @@ namespace telvoVia
                 }
                 Matrix4 rotation = new Matrix4();
                 rotation = Matrix4.CreateFromQuaternion(target._qRotation);
-                Vector3 moved = Vector3.Transform(trans, rotation);
+                Vector3 moved = Vector3.TransformPosition(trans, rotation);
                 target._new_position = moved;
                 Vector3[] pathvertex = null;
                 // The preview faces are built into a throwaway vertex array, so the stored

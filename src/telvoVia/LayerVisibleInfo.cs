@@ -1,10 +1,4 @@
 using System;
-using galraTo;
-using galraTo.Algorithms;
-using galraTo.Boomerang;
-using galraTo.Draw;
-using galraTo.Geometry;
-using galraTo.Windows;
 
 namespace telvoVia
 {

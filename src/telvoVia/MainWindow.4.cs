@@ -20,7 +20,6 @@ using OpenTK.Graphics.OpenGL;
 using OpenTK.Input;
 using MouseButton = OpenTK.Input.MouseButton;
 using Key = OpenTK.Input.Key;
-using KeyEventArgs = OpenTK.Input.KeyEventArgs;
 
 //Net3dBool
 using Net3dBool;

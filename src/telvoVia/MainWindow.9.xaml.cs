@@ -438,7 +438,7 @@ namespace telvoVia
             }
 
             OpenTK.Matrix4 rotation = OpenTK.Matrix4.CreateFromQuaternion(InfoBar.ManipulatorQuate);
-            offset = OpenTK.Vector3.Transform(offset, rotation);
+            offset = OpenTK.Vector3.TransformPosition(offset, rotation);
             // A zero move returns here before the fields are reset, so the typed text stays as it
             // is.
             if (offset.Length == 0f)

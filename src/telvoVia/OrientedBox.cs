@@ -117,9 +117,9 @@ namespace telvoVia
 
             // The local axes are the unit axes rotated by q, so they stay unit length and
             // orthogonal when q is a unit quaternion.
-            m_x = Vector3.Transform(new Vector3(1, 0, 0), matrix);
-            m_y = Vector3.Transform(new Vector3(0, 1, 0), matrix);
-            m_z = Vector3.Transform(new Vector3(0, 0, 1), matrix);
+            m_x = Vector3.TransformPosition(new Vector3(1, 0, 0), matrix);
+            m_y = Vector3.TransformPosition(new Vector3(0, 1, 0), matrix);
+            m_z = Vector3.TransformPosition(new Vector3(0, 0, 1), matrix);
         }
     }
 }

@@ -330,7 +330,7 @@ namespace telvoVia
             OpenTK.Matrix4 rm = OpenTK.Matrix4.CreateFromQuaternion(DQuat);
             // The delta is rotated into world space so the fixed edge stays put on a rotated
             // board.
-            OpenTK.Vector3 rRotDelta = OpenTK.Vector3.Transform(delta, rm);
+            OpenTK.Vector3 rRotDelta = OpenTK.Vector3.TransformPosition(delta, rm);
 
             DLocation = DLocation + rRotDelta;
 
@@ -404,7 +404,7 @@ namespace telvoVia
             }
 
             OpenTK.Matrix4 rm = OpenTK.Matrix4.CreateFromQuaternion(DQuat);
-            OpenTK.Vector3 rRotDelta = OpenTK.Vector3.Transform(delta, rm);
+            OpenTK.Vector3 rRotDelta = OpenTK.Vector3.TransformPosition(delta, rm);
             // The offset is stored rather than applied, so the real location is unchanged until
             // the resize is committed.
             virtualDRelDelta = rRotDelta;

@@ -399,7 +399,7 @@ namespace telvoVia
 
             Matrix4 matRotation = new Matrix4();
             matRotation = Matrix4.CreateFromQuaternion(this.mQuaternion);
-            Vector3 worldTransPosition = Vector3.Transform(vSymOffset, matRotation);
+            Vector3 worldTransPosition = Vector3.TransformPosition(vSymOffset, matRotation);
 
             this.mLocation = this.mLocation + worldTransPosition;
 
@@ -462,7 +462,7 @@ namespace telvoVia
 
             Matrix4 matRotation = new Matrix4();
             matRotation = Matrix4.CreateFromQuaternion(this.mQuaternion);
-            Vector3 worldTransPosition = Vector3.Transform(vSymOffset, matRotation);
+            Vector3 worldTransPosition = Vector3.TransformPosition(vSymOffset, matRotation);
 
             // mVirtualLocation holds only the offset, not an absolute position.
             this.mVirtualLocation = worldTransPosition;

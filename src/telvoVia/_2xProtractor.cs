@@ -284,7 +284,7 @@ namespace telvoVia
             Vector3 vect = new Vector3(0, 0, 0);
             Matrix4 m = new Matrix4();
             m = Matrix4.CreateFromQuaternion(ModelRotation);
-            Vector3 cvect = Vector3.Transform(vect, m);
+            Vector3 cvect = Vector3.TransformPosition(vect, m);
             ModelLocation += cvect;
 
             // While a preview size is set, the lists are not rebuilt because drawing takes its
@@ -318,7 +318,7 @@ namespace telvoVia
             Vector3 vect = new Vector3(0, 0, 0);
             Matrix4 m = new Matrix4();
             m = Matrix4.CreateFromQuaternion(ModelRotation);
-            Vector3 cvect = Vector3.Transform(vect, m);
+            Vector3 cvect = Vector3.TransformPosition(vect, m);
             VirtualModelLocation = cvect;
 
             Vector3[] dummyVertexes = null;
@@ -723,7 +723,7 @@ namespace telvoVia
             // An index past the vertex count gives the zero vector instead of throwing.
             if (no < Vertexes.Count())
             {
-                dist = Vector3.Transform(Vertexes[no], m);
+                dist = Vector3.TransformPosition(Vertexes[no], m);
                 dist += ModelLocation;
             }
 

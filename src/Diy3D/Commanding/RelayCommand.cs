@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Windows.Input;
+using telvoVia.Commanding;
 
 namespace Diy3D.Commanding {
 	public class RelayCommand : IRelayCommand, ICommand {

@@ -1,4 +1,4 @@
-namespace Diy3D
+namespace telvoVia
 {
     using OpenTK;
     using System;
@@ -654,6 +654,39 @@ namespace Diy3D
         }
         #endregion Bitmap Font
 
+    }
+
+    /// <summary>
+    /// Size of one line of outline text: its width, its height and its depth below the baseline.
+    /// </summary>
+    public class LineInfo
+    {
+        public float lineWidth;
+        public float lineHeight;
+        public float lineBase;
+    }
+
+    /// <summary>
+    /// The GDI LOGFONT passed to CreateFontIndirect.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+    public class LOGFONT
+    {
+        public int lfHeight;
+        public int lfWidth;
+        public int lfEscapement;
+        public int lfOrientation;
+        public int lfWeight;
+        public byte lfItalic;
+        public byte lfUnderline;
+        public byte lfStrikeOut;
+        public byte lfCharSet;
+        public byte lfOutPrecision;
+        public byte lfClipPrecision;
+        public byte lfQuality;
+        public byte lfPitchAndFamily;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        public string lfFaceName;
     }
 
     public class TextTextureInfo

@@ -1,6 +1,7 @@
 namespace Manipulation
 {
     using Diy3D;
+    using telvoVia;
     using System;
     using System.Collections.Generic;
 

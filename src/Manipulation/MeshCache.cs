@@ -15,6 +15,31 @@ namespace Manipulation
         private const string fp = "Mesh\\";
         private List<telvoVia.MeshInfoItem> fq;
 
+        // Tags of a mesh file: each stands on its own line. Size, AABB, Div, Color and Specular take
+        // their values from the next line; the lists (Vertex, Faces, SnapVertex, AABBVertex) run
+        // one entry per line up to MeshTagEnd.
+        private const string MeshTag_Size = "[Size]";
+        private const string MeshTag_AABB = "[AABB]";
+        private const string MeshTag_Div = "[Div]";
+        private const string MeshTag_Color = "[Color]";
+        private const string MeshTag_Specular = "[Specular]";
+        private const string MeshTag_Vertex = "[Vertex]";
+        private const string MeshTag_Faces = "[Faces]";
+        private const string MeshTag_SnapVertex = "[SnapVertex]";
+        private const string MeshTag_AABB_Vertex = "[AABBVertex]";
+        private const string MeshTagEnd = "[End]";
+
+        // The extension of library mesh files and the separator after the program folder; the
+        // gallery builds the model names from the same two resources.
+        private static string MeshFileExtName
+        {
+            get { return telvoVia.Properties.Resources.CrystalFace2XFileExt; }
+        }
+        private static string fileSeparate
+        {
+            get { return telvoVia.Properties.Resources.CrystalFacePathSep; }
+        }
+
         public MeshCache()
         {
             this.fq = new List<telvoVia.MeshInfoItem>();
@@ -538,6 +563,32 @@ namespace Manipulation
 
 
 
+        }
+
+        /// <summary>
+        /// Marks the edge two faces share as a drawn edge (lines flag 1) in both faces, so the
+        /// crease between them shows in the edge list. Faces that share only a corner are left as
+        /// they are.
+        /// </summary>
+        private void CreateBisection(telvoVia.FaceInfo face1, telvoVia.FaceInfo face2)
+        {
+            for (int i = 0; i < face1.nVertex; i++)
+            {
+                int a = face1.indices[i];
+                int b = face1.indices[(i + 1) % face1.nVertex];
+                for (int j = 0; j < face2.nVertex; j++)
+                {
+                    int c = face2.indices[j];
+                    int d = face2.indices[(j + 1) % face2.nVertex];
+                    // A face read from a file keeps the four-entry lines array of FaceInfo(), so
+                    // an edge past its end has no flag.
+                    if ((a == d && b == c) || (a == c && b == d))
+                    {
+                        if (i < face1.lines.Length) face1.lines[i] = 1;
+                        if (j < face2.lines.Length) face2.lines[j] = 1;
+                    }
+                }
+            }
         }
 
         public Vector3 MeasureAABB(List<Vector3> Vertexs)

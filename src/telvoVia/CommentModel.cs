@@ -75,16 +75,16 @@ namespace telvoVia
         {
             get
             {
-                return cbm.X.ToString() + Strings.EmbeddedStrings.Ш() + cbm.Y.ToString() + Strings.EmbeddedStrings.Ш() + cbm.Z.ToString();
+                return ModelSize.X.ToString() + StringControl.Space() + ModelSize.Y.ToString() + StringControl.Space() + ModelSize.Z.ToString();
             }
             set
             {
                 // Size is a comma-separated list of exactly three floats; fewer parts throw an
                 // exception. Parsing uses the current culture.
                 string[] parts = value.Split(',');
-                cbm.X = float.Parse(parts[0]);
-                cbm.Y = float.Parse(parts[1]);
-                cbm.Z = float.Parse(parts[2]);
+                ModelSize.X = float.Parse(parts[0]);
+                ModelSize.Y = float.Parse(parts[1]);
+                ModelSize.Z = float.Parse(parts[2]);
 
                 BuildQuad();
 
@@ -102,18 +102,18 @@ namespace telvoVia
         [XmlElement("CommentText")]
         public override string CommentText
         {
-            get { return cat; }
+            get { return mText; }
             set
             {
                 // The old list range was allocated for the old text length, so it must be deleted
-                // before cat is replaced; afterwards cat.Length no longer matches the range.
+                // before mText is replaced; afterwards mText.Length no longer matches the range.
                 if (textListBase != 0)
-                    GL.DeleteLists(textListBase, cat.Length);
+                    GL.DeleteLists(textListBase, mText.Length);
 
                 // A base of zero tells Draw to rebuild the glyph lists lazily on the next frame
                 // through ResetText.
                 textListBase = 0;
-                cat = value;
+                mText = value;
             }
         }
 
@@ -133,13 +133,13 @@ namespace telvoVia
 
         public CommentModel()
         {
-            cbj = ModelType.eModelTypeComment;
-            cao = new _2xPrimitive();
-            cap = new TextModel();
+            ModelType = ModelType.eModelTypeComment;
+            pPrimitive = new _2xPrimitive();
+            pText = new TextModel();
             fontName = Strings.EmbeddedStrings.cvt();
             fontSize = 12;
             fontStyle = System.Drawing.FontStyle.Regular;
-            cat = Strings.EmbeddedStrings.dcc();
+            mText = Strings.EmbeddedStrings.dcc();
             textListBase = 0;
             linePattern = 0;
             lineWidth = 1.0f;
@@ -147,32 +147,32 @@ namespace telvoVia
             arrowPoint = new Vector3(0.0f, 0.0f, 0.0f);
             lineEndType = ArrowType.eEndQube;
             lineOffsets = new List<PointF>();
-            cbv = false;
+            CreateVboComplete = false;
             BuildQuad();
         }
 
 
         public override void FinalizeGL()
         {
-            if (cbc > 0)
+            if (DrawModelList > 0)
             {
-                GL.DeleteLists(cbc, 1);
-                cbc = -1;
+                GL.DeleteLists(DrawModelList, 1);
+                DrawModelList = -1;
             }
-            if (cba > 0)
+            if (DrawSelectModelList > 0)
             {
-                GL.DeleteLists(cba, 1);
-                cba = -1;
+                GL.DeleteLists(DrawSelectModelList, 1);
+                DrawSelectModelList = -1;
             }
-            if (cbb > 0)
+            if (DrawProcessModelList > 0)
             {
-                GL.DeleteLists(cbb, 1);
-                cbb = -1;
+                GL.DeleteLists(DrawProcessModelList, 1);
+                DrawProcessModelList = -1;
             }
             // textListBase is not reset here, so a later ResetText or CommentText set may call
             // DeleteLists again on the same range.
             if (textListBase != 0)
-                GL.DeleteLists(textListBase, cat.Length);
+                GL.DeleteLists(textListBase, mText.Length);
         }
 
         public CommentModel(ModelObject model)
@@ -182,8 +182,8 @@ namespace telvoVia
             CommentModel comment = model as CommentModel;
             if (comment == null)
             {
-                cao = new _2xPrimitive();
-                cap = new TextModel();
+                pPrimitive = new _2xPrimitive();
+                pText = new TextModel();
                 fontName = Strings.EmbeddedStrings.cvt();
                 fontSize = 12;
                 fontStyle = System.Drawing.FontStyle.Regular;
@@ -193,14 +193,14 @@ namespace telvoVia
                 lineColor = new Color4(0.2f, 0.2f, 0.2f, 1.0f);
                 arrowPoint = new Vector3(0.0f, 0.0f, 0.0f);
                 lineEndType = ArrowType.eEndQube;
-                cbv = false;
+                CreateVboComplete = false;
             }
             else
             {
-                // The copy shares the same cao and cap instances as the source, but textListBase
+                // The copy shares the same pPrimitive and pText instances as the source, but textListBase
                 // starts at zero so the copy builds its own glyph lists.
-                cao = comment.cao;
-                cap = comment.cap;
+                pPrimitive = comment.pPrimitive;
+                pText = comment.pText;
                 fontName = comment.fontName;
                 fontSize = comment.fontSize;
                 fontStyle = comment.fontStyle;
@@ -210,7 +210,7 @@ namespace telvoVia
                 lineColor = comment.lineColor;
                 arrowPoint = comment.arrowPoint;
                 lineEndType = comment.lineEndType;
-                cbv = false;
+                CreateVboComplete = false;
             }
         }
 
@@ -223,11 +223,11 @@ namespace telvoVia
 
             // Delete the previous glyph range before TextOutline writes a new base.
             if (textListBase != 0)
-                GL.DeleteLists(textListBase, cat.Length);
+                GL.DeleteLists(textListBase, mText.Length);
 
             using (Font font = new Font(fontName, fontSize, fontStyle))
             {
-                cap.TextOutline(cat, font, ref textSize, ref lineOffsets, out textListBase);
+                pText.TextOutline(mText, font, ref textSize, ref lineOffsets, out textListBase);
             }
         }
 
@@ -237,49 +237,49 @@ namespace telvoVia
             // highlight box.
             float[,] corners = new float[,] { { 0, 0 }, { 1, 0 }, { 1, 1.1f }, { 0, 1.1f } };
 
-            if (cag == null)
+            if (Vertexes == null)
             {
-                cag = new Vector3[4];
-                cah = new Vector3[4];
+                Vertexes = new Vector3[4];
+                listWorldVertex = new Vector3[4];
             }
 
             for (int i = 0; i < 4; i++)
             {
                 // Corners lie in the local XY plane with z fixed at 0; a Size of 10,4 gives
                 // corners at (0,0), (10,0), (10,4.4) and (0,4.4).
-                cag[i] = new Vector3(cbm.X * corners[i, 0], cbm.Y * corners[i, 1], 0);
+                Vertexes[i] = new Vector3(ModelSize.X * corners[i, 0], ModelSize.Y * corners[i, 1], 0);
             }
 
-            cas.Clear();
-            cas.Add(new FaceInfo(4, new int[] { 0, 1, 2, 3 }, true, 0, new int[] { 1, 1, 1, 1 }));
+            Faces.Clear();
+            Faces.Add(new FaceInfo(4, new int[] { 0, 1, 2, 3 }, true, 0, new int[] { 1, 1, 1, 1 }));
 
             // Cached display lists are built from the old corners, so they are released here, and
             // -1 marks them for rebuilding.
-            if (cbc > 0)
+            if (DrawModelList > 0)
             {
-                GL.DeleteLists(cbc, 1);
-                cbc = -1;
+                GL.DeleteLists(DrawModelList, 1);
+                DrawModelList = -1;
             }
-            if (cba > 0)
+            if (DrawSelectModelList > 0)
             {
-                GL.DeleteLists(cba, 1);
-                cba = -1;
+                GL.DeleteLists(DrawSelectModelList, 1);
+                DrawSelectModelList = -1;
             }
-            if (cbb > 0)
+            if (DrawProcessModelList > 0)
             {
-                GL.DeleteLists(cbb, 1);
-                cbb = -1;
+                GL.DeleteLists(DrawProcessModelList, 1);
+                DrawProcessModelList = -1;
             }
         }
 
         public override void LocationMove(Vector3 vect)
         {
-            cbx = cbx + vect;
+            ModelLocation = ModelLocation + vect;
             arrowPoint = arrowPoint + vect;
             // Moving the note carries the arrow point along, so the leader keeps its shape. The
             // bounds are padded by 0.1 on each axis, and snap offsets are cleared because the move
             // absorbs them.
-            cbd.Set(cbx, cbw, cbm + new Vector3(0.1f, 0.1f, 0.1f), false);
+            mOBBox.Set(ModelLocation, ModelRotation, ModelSize + new Vector3(0.1f, 0.1f, 0.1f), false);
             cca = OpenTK.Vector3.Zero;
             SnapOffset = OpenTK.Vector3.Zero;
         }
@@ -299,78 +299,78 @@ namespace telvoVia
 
             if (textListBase == 0) ResetText();
 
-            // Cube and text share the same scale factor; for example, a caq of 5 gives a scale of
+            // Cube and text share the same scale factor; for example, a ArrowSize of 5 gives a scale of
             // 1.0.
-            float cubeScale = 0.2f * caq;
-            float textScale = 0.2f * caq;
+            float cubeScale = 0.2f * ArrowSize;
+            float textScale = 0.2f * ArrowSize;
 
             int lineIndex = 0;
 
             // The box size follows the rendered text each frame, so any Size loaded from XML is
             // overwritten once drawing starts; BuildQuad then rebuilds the corners and drops
             // cached lists.
-            cbm.X = textSize.X * textScale;
-            cbm.Y = textSize.Y * textScale;
-            cbm.Z = 0.0f;
+            ModelSize.X = textSize.X * textScale;
+            ModelSize.Y = textSize.Y * textScale;
+            ModelSize.Z = 0.0f;
             BuildQuad();
 
             GL.PushMatrix();
             GL.Translate(VirtualLocation);
             Matrix4 rotation;
-            rotation = Matrix4.CreateFromQuaternion(cbw);
+            rotation = Matrix4.CreateFromQuaternion(ModelRotation);
 
             GL.MultMatrix(ref rotation);
 
             // 材質 = ライティングON
-            float[] ambient = { cae, cae, cae, 1.0f };
-            float[] specular = { cbl, cbl, cbl, 1.0f };
+            float[] ambient = { mAmbient, mAmbient, mAmbient, 1.0f };
+            float[] specular = { mSpecular, mSpecular, mSpecular, 1.0f };
 
             GL.Material(MaterialFace.Front, MaterialParameter.Ambient, ambient);
             GL.Material(MaterialFace.Front, MaterialParameter.Specular, specular);
-            GL.Material(MaterialFace.Front, MaterialParameter.Shininess, caf);
+            GL.Material(MaterialFace.Front, MaterialParameter.Shininess, mDiffuse);
 
-            if (cak == true) {
+            if (gIsSelected == true) {
                 // 選択
                 float[] selectColor = { 1.0f, 0, 0, 0.5f };
                 GL.Material(MaterialFace.Front, MaterialParameter.Emission, selectColor);
             }
-            else if (cam == true) {
+            else if (gIsHovered == true) {
                 // 強調
                 float[] highlightColor = { 0.5f, 0.5f, 1.0f, 0.5f };
                 GL.Material(MaterialFace.Front, MaterialParameter.Emission, highlightColor);
             }
             else {
                 // 通常
-                GL.Material(MaterialFace.Front, MaterialParameter.Emission, cbk);
+                GL.Material(MaterialFace.Front, MaterialParameter.Emission, mEmission);
             }
 
             // 強調ボックスを表示
-            if ( cam == true && eDrawOperation != ModelDrawOperation.eOperationSelect) {
+            if ( gIsHovered == true && eDrawOperation != ModelDrawOperation.eOperationSelect) {
                 GL.Disable(EnableCap.Lighting);
-                if (cak == true)
+                if (gIsSelected == true)
                     GL.Color4(1.0f, 0.1f, 0.1f, 1.0f);
                 else
                     GL.Color4(0.1f, 0.1f, 1.0f, 1.0f);
                 if (DrawMode != ModelDrawMode.eDrawOutLine) {
-                    if (cam == true)
+                    if (gIsHovered == true)
                         GL.LineWidth(2.0f);
                     else GL.LineWidth(1.0f);
                 }
 
-                ccc(true, ref cag, cas);
+                MakeModelList(true, ref Vertexes, Faces);
                 GL.Enable(EnableCap.Lighting);
             }
 
-            // In the select pass only the name and cce are issued; the text and underline are
+            // In the select pass only the name and DrawPickArea are issued; the text and underline are
             // skipped, but the leader and cube are still drawn under this name until PopName.
             if (eDrawOperation == ModelDrawOperation.eOperationSelect) {
-                GL.PushName(caj);
-                cce();
+                GL.PushName(mSelectName);
+                DrawPickArea();
             }
-            else if (cak == true || cam == true || eDrawOperation == ModelDrawOperation.eOperationSelect) {
-                ccc(DrawMode, ref cag, cas);
+            else if (gIsSelected == true || gIsHovered == true || eDrawOperation == ModelDrawOperation.eOperationSelect) {
+                MakeModelList(DrawMode, ref Vertexes, Faces);
 
-                ccc(true, ref cag, cas);
+                MakeModelList(true, ref Vertexes, Faces);
             }
 
             GL.Disable(EnableCap.Lighting);
@@ -378,12 +378,12 @@ namespace telvoVia
                 GL.LineWidth(lineWidth);
                 GL.Color4(lineColor);
                 GL.Enable(EnableCap.LineStipple);
-                GL.LineStipple(1, ccc(linePattern));
+                GL.LineStipple(1, ConvertLinePattern(linePattern));
 
                 // The underline runs along the local X axis across the full text width.
                 GL.Begin(BeginMode.Lines);
                 GL.Vertex3(new Vector3(0, 0, 0));
-                GL.Vertex3(new Vector3(cbm.X, 0, 0));
+                GL.Vertex3(new Vector3(ModelSize.X, 0, 0));
 
                 GL.End();
                 GL.Disable(EnableCap.LineStipple);
@@ -395,15 +395,15 @@ namespace telvoVia
                 // the same units as textSize; the 0.01 z lift keeps glyphs just in front of the
                 // quad so they do not z-fight with it.
                 GL.Translate(lineOffsets[lineIndex].X, lineOffsets[lineIndex].Y, 0.01f);
-                for (int j = 0; j < cat.Length; j++) {
-                    if (cat[j] != '\r' && cat[j] != '\n') {
-                        // Display lists are indexed by character position in cat, so '\r' and '\n'
+                for (int j = 0; j < mText.Length; j++) {
+                    if (mText[j] != '\r' && mText[j] != '\n') {
+                        // Display lists are indexed by character position in mText, so '\r' and '\n'
                         // still consume a list slot and the base plus j stays aligned with the
                         // text.
                         GL.CallList(textListBase + (uint)j);
                     }
                     else {
-                        if (cat[j] == '\n') {
+                        if (mText[j] == '\n') {
                             // Undo the current line's offset before applying the next one, so
                             // translations do not accumulate across lines. This assumes
                             // lineOffsets has one entry per line; a trailing '\n' moves lineIndex
@@ -425,10 +425,10 @@ namespace telvoVia
             GL.Color4(lineColor);
 
             GL.Enable(EnableCap.LineStipple);
-            GL.LineStipple(1, ccc(linePattern));
+            GL.LineStipple(1, ConvertLinePattern(linePattern));
 
             GL.Begin(BeginMode.Lines);
-            GL.Vertex3(cbx + cca);
+            GL.Vertex3(ModelLocation + cca);
             // The leader is drawn outside the note's rotation, from the world location to the
             // arrow point, each shifted by its snap offset.
             GL.Vertex3(arrowPoint + SnapOffset);
@@ -446,7 +446,7 @@ namespace telvoVia
                 // end and the cube can separate.
                 GL.Translate(arrowPoint);
                 GL.Scale(cubeScale, cubeScale, cubeScale);
-                cao.DrawModelCube();
+                pPrimitive.DrawModelCube();
 
                 GL.Enable(EnableCap.Lighting);
                 GL.PopMatrix();

@@ -14,24 +14,24 @@ namespace telvoVia
         /// </summary>
         void DrawDimensions()
         {
-            float layerHeight = scaleFactorMm * 0.02f;
+            float layerHeight = ArrowSize * 0.02f;
 
-            float scaleFactor = scaleFactorMm * 0.15f;
+            float scaleFactor = ArrowSize * 0.15f;
 
             float distanceEps = 0.0001f;
 
-            float arrowParameter = scaleFactorMm * 0.03f;
+            float arrowParameter = ArrowSize * 0.03f;
 
             OpenTK.Vector3 usedBBox;
-            // An all-zero millimetre box falls back to bboxInMm, so both boxes are read as X width
+            // An all-zero millimetre box falls back to ModelSize, so both boxes are read as X width
             // and Z length.
-            if (bboxInMillimeter.Length != 0)
+            if (VirtualSize.Length != 0)
             {
-                usedBBox = bboxInMillimeter;
+                usedBBox = VirtualSize;
             }
             else
             {
-                usedBBox = bboxInMm;
+                usedBBox = ModelSize;
             }
 
             // HoleOffsets rows are paired: .X gives the label extent in label units and .Y the
@@ -89,7 +89,7 @@ namespace telvoVia
 
 
                 GL.Color4(LineColor2);
-                GL.LineStipple(1, StippleMask(dashPatternA));
+                GL.LineStipple(1, ConvertLinePattern(dashPatternA));
 
                 GL.Begin(PrimitiveType.Lines);
                 GL.Vertex3(new Vector3(bbw, distanceEps, bbl + distanceToBblLast));
@@ -132,7 +132,7 @@ namespace telvoVia
                 GL.Vertex3(new Vector3(neg_bbw, distanceEps, middle));
                 GL.End();
 
-                GL.LineStipple(1, StippleMask(dashPatternB));
+                GL.LineStipple(1, ConvertLinePattern(dashPatternB));
 
                 // LENGTH LINE
                 GL.Begin(PrimitiveType.Lines);
@@ -201,7 +201,7 @@ namespace telvoVia
                 if (quarter_right > xBoundingBoxWidth + arrowParameter * 12f)
                 {
                     // The arrow is four arrowParameter units long and one unit to each side. At a
-                    // scaleFactorMm of 1 that is 0.12 by 0.03.
+                    // ArrowSize of 1 that is 0.12 by 0.03.
                     GL.Vertex3(new Vector3(arrowParameter * 4, 0, arrowParameter));
                     GL.Vertex3(new Vector3(0, 0, 0));
                     GL.Vertex3(new Vector3(arrowParameter * 4, 0, -arrowParameter));
@@ -317,15 +317,15 @@ namespace telvoVia
             GL.LineWidth(2f);
 
             // The hole marks are drawn whether or not dimensions are shown. The radius is fixed
-            // and does not depend on scaleFactorMm.
+            // and does not depend on ArrowSize.
             GL.PushMatrix();
             GL.Translate(quarter, distanceEps, middle);
-            _SideSBuilder.DrawCircle(0.004f);
+            pPrimitive.DrawCircle(0.004f);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(neg_quarter, distanceEps, middle);
-            _SideSBuilder.DrawCircle(0.004f);
+            pPrimitive.DrawCircle(0.004f);
             GL.PopMatrix();
 
             // FONT
@@ -413,13 +413,13 @@ namespace telvoVia
             // Both screws turn by the same angle, -45000 degrees for each unit of turnAmount. For
             // example, a turnAmount of 0.001 gives -45 degrees.
             GL.Rotate(-turnAmount * 45 * 1000, 0, 1, 0);
-            _SideSBuilder.DrawScrew(ScrewSize);
+            pPrimitive.DrawScrew(ScrewSize);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(neg_quarter, screwHeight, middle);
             GL.Rotate(-turnAmount * 45 * 1000, 0, 1, 0);
-            _SideSBuilder.DrawScrew(ScrewSize);
+            pPrimitive.DrawScrew(ScrewSize);
             GL.PopMatrix();
 
         }

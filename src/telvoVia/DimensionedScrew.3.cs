@@ -7,19 +7,19 @@ namespace telvoVia
     {
         private void RenderScrew()
         {
-            // All label and arrow sizes grow with ViewScale, so the annotations keep the same
+            // All label and arrow sizes grow with ArrowSize, so the annotations keep the same
             // on-screen size as the view zooms.
-            float numberSpace = ViewScale * 0.02f;
-            float scaleScrew = ViewScale * 0.15f;
+            float numberSpace = ArrowSize * 0.02f;
+            float scaleScrew = ArrowSize * 0.15f;
             // This small offset lifts the lines just above y = 0 and pulls the outline inside the
             // part's edges. It keeps the lines from fighting in the depth buffer with the surface
             // drawn in the same plane.
             float mirror = 0.0001f;
-            float numberScale = ViewScale * 0.03f;
+            float numberScale = ArrowSize * 0.03f;
 
-            // An empty DisplaySize (length exactly zero) means no override is set, so the part
-            // falls back to BaseSize. Every coordinate below comes from this choice.
-            OpenTK.Vector3 sizeToDraw = DisplaySize.Length == 0 ? BaseSize : DisplaySize;
+            // An empty VirtualSize (length exactly zero) means no override is set, so the part
+            // falls back to ModelSize. Every coordinate below comes from this choice.
+            OpenTK.Vector3 sizeToDraw = VirtualSize.Length == 0 ? ModelSize : VirtualSize;
             // Label extents are scaled by the same scaleScrew factor that is applied to the label
             // glyphs later. This keeps the measured widths in world units and comparable with the
             // span lengths.
@@ -84,8 +84,8 @@ namespace telvoVia
                 GL.Color4(LineColor2);
 
                 // The guide lines and dimension lines use the patterns returned by
-                // CurrentLineStipple, so they can differ from the fixed outline pattern.
-                GL.LineStipple(1, CurrentLineStipple(dashPatternA));
+                // ConvertLinePattern, so they can differ from the fixed outline pattern.
+                GL.LineStipple(1, ConvertLinePattern(dashPatternA));
                 GL.Begin(PrimitiveType.Lines);
                 GL.Vertex3(maxRight, mirror, maxFront + openDoorRightIndent);
                 GL.Vertex3(maxRight, mirror, maxFront);
@@ -128,7 +128,7 @@ namespace telvoVia
                 GL.Vertex3(maxLeft, mirror, maxUp);
                 GL.End();
 
-                GL.LineStipple(1, CurrentLineStipple(dashPatternB));
+                GL.LineStipple(1, ConvertLinePattern(dashPatternB));
                 GL.Begin(PrimitiveType.Lines);
                 // The span from screw 0 to the right edge is maxRight - screw0axis = X/2 - X/3 =
                 // X/6, which is screw0point. The label only fits inside the span if the span is
@@ -359,17 +359,17 @@ namespace telvoVia
             GL.Translate(screw0axis, mirror, maxUp);
             // The marker circles are drawn whether or not dimensions are shown. They sit just
             // above the surface at each screw axis.
-            Shapes.DrawCircle(0.004f);
+            pPrimitive.DrawCircle(0.004f);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(screw1axis, mirror, maxUp);
-            Shapes.DrawCircle(0.004f);
+            pPrimitive.DrawCircle(0.004f);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(screw2axis, mirror, maxUp);
-            Shapes.DrawCircle(0.004f);
+            pPrimitive.DrawCircle(0.004f);
             GL.PopMatrix();
 
             if (showDimensions)
@@ -473,19 +473,19 @@ namespace telvoVia
             // turnAmount 0.001 gives a 45 degree turn. All three screws use the same angle so they
             // turn in step.
             GL.Rotate(-turnAmount * 45.0f * 1000.0f, 0, 1, 0);
-            Shapes.DrawScrew(ScrewSize);
+            pPrimitive.DrawScrew(ScrewSize);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(screw1axis, screwHeight, maxUp);
             GL.Rotate(-turnAmount * 45.0f * 1000.0f, 0, 1, 0);
-            Shapes.DrawScrew(ScrewSize);
+            pPrimitive.DrawScrew(ScrewSize);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(screw2axis, screwHeight, maxUp);
             GL.Rotate(-turnAmount * 45.0f * 1000.0f, 0, 1, 0);
-            Shapes.DrawScrew(ScrewSize);
+            pPrimitive.DrawScrew(ScrewSize);
             GL.PopMatrix();
 
         }

@@ -16,18 +16,18 @@ namespace telvoVia
         private void DrawFixture()
         {
 
-            // All sizes come from SceneScale, so the layout keeps its proportions at any scale.
-            // With SceneScale 1, prop_one is 0.02, scaler 0.15 and padding 0.03.
-            float prop_one = SceneScale * 0.02f;
-            float scaler = SceneScale * 0.15f;
+            // All sizes come from ArrowSize, so the layout keeps its proportions at any scale.
+            // With ArrowSize 1, prop_one is 0.02, scaler 0.15 and padding 0.03.
+            float prop_one = ArrowSize * 0.02f;
+            float scaler = ArrowSize * 0.15f;
             // The lines sit just above y = 0 so they are drawn over the bed surface instead of
             // fighting it for depth.
             float pos_y = 0.0001f;
-            float padding = SceneScale * 0.03f;
+            float padding = ArrowSize * 0.03f;
 
-            // An empty BedDimensions falls back to DefaultBedDimensions, so the rest of the method
+            // An empty VirtualSize falls back to ModelSize, so the rest of the method
             // always has a bed size to work from.
-            OpenTK.Vector3 bedSize = BedDimensions.Length == 0 ? DefaultBedDimensions : BedDimensions;
+            OpenTK.Vector3 bedSize = VirtualSize.Length == 0 ? ModelSize : VirtualSize;
 
 
             // HoleOffsets is read at indices 0 to 4, so it must hold at least five entries or this
@@ -104,7 +104,7 @@ namespace telvoVia
                 GL.Color4(LineColor2);
                 // The extension lines run from each measuring point out to its dimension line;
                 // each is drawn in its own Begin/End pair.
-                GL.LineStipple(1, this.ToStipplePattern(dashPatternA));
+                GL.LineStipple(1, this.ConvertLinePattern(dashPatternA));
                 GL.Begin(PrimitiveType.Lines);
                 GL.Vertex3(new OpenTK.Vector3(halfBedX, pos_y, halfBedZ + alignForAnyway));
                 GL.Vertex3(new OpenTK.Vector3(halfBedX, pos_y, halfBedZ));
@@ -153,7 +153,7 @@ namespace telvoVia
 
                 // A second dash pattern separates the dimension lines from the extension lines
                 // above.
-                GL.LineStipple(1, this.ToStipplePattern(dashPatternB));
+                GL.LineStipple(1, this.ConvertLinePattern(dashPatternB));
 
 
 
@@ -457,17 +457,17 @@ namespace telvoVia
             GL.LineWidth(2.0f);
             GL.PushMatrix();
             GL.Translate(x_0, pos_y, enderScrewSpreadZ6);
-            ScrewShapes.DrawCircle(0.004f);
+            pPrimitive.DrawCircle(0.004f);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(x_center, pos_y, enderScrewSpreadZ6_inv);
-            ScrewShapes.DrawCircle(0.004f);
+            pPrimitive.DrawCircle(0.004f);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(x_1, pos_y, enderScrewSpreadZ6);
-            ScrewShapes.DrawCircle(0.004f);
+            pPrimitive.DrawCircle(0.004f);
             GL.PopMatrix();
 
 
@@ -581,19 +581,19 @@ namespace telvoVia
             // turnAmount of 0.001 turns a screw by 45 degrees. All three screws turn by the same
             // amount.
             GL.Rotate(-turnAmount * 45 * 1000, 0, 1, 0);
-            ScrewShapes.DrawScrew(ScrewSize);
+            pPrimitive.DrawScrew(ScrewSize);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(x_center, screwHeight, enderScrewSpreadZ6_inv);
             GL.Rotate(-turnAmount * 45 * 1000, 0, 1, 0);
-            ScrewShapes.DrawScrew(ScrewSize);
+            pPrimitive.DrawScrew(ScrewSize);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(x_1, screwHeight, enderScrewSpreadZ6);
             GL.Rotate(-turnAmount * 45 * 1000, 0, 1, 0);
-            ScrewShapes.DrawScrew(ScrewSize);
+            pPrimitive.DrawScrew(ScrewSize);
             GL.PopMatrix();
         }
 

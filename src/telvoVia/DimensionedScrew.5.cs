@@ -15,18 +15,18 @@ namespace telvoVia
         /// </summary>
         private void DrawScrewGuides()
         {
-            float stylothick = caq * 0.02f;
-            float bottompiecescale = caq * 0.15f;
+            float stylothick = ArrowSize * 0.02f;
+            float bottompiecescale = ArrowSize * 0.15f;
 
             float height_offset = 0.0001f;
 
 
-            float coordthick = caq * 0.03f;
+            float coordthick = ArrowSize * 0.03f;
 
 
-            // Falls back to cbm when ccb has zero length, so an unset ccb never collapses every
+            // Falls back to ModelSize when VirtualSize has zero length, so an unset VirtualSize never collapses every
             // screw onto the origin.
-            Vector3 f_HGK_Bounds = this.ccb.Length == 0 ? this.cbm : this.ccb;
+            Vector3 f_HGK_Bounds = this.VirtualSize.Length == 0 ? this.ModelSize : this.VirtualSize;
 
             float bauteil1_X = HoleOffsets[0].X * bottompiecescale;
             float bauteil1_Z = HoleOffsets[0].Y * bottompiecescale;
@@ -94,7 +94,7 @@ namespace telvoVia
                 GL.End();
 
                 GL.Color4(LineColor2);
-                GL.LineStipple(1, ccc(dashPatternA));
+                GL.LineStipple(1, ConvertLinePattern(dashPatternA));
                 GL.Begin(PrimitiveType.Lines);
                 GL.Vertex3(new Vector3(halfboundingx, height_offset, halfboundingz + screwarrowstartshifttext1z));
                 GL.Vertex3(new Vector3(halfboundingx, height_offset, halfboundingz));
@@ -148,7 +148,7 @@ namespace telvoVia
 
                 // The dimension lines for parts 1 and 2 lie on rows at z + 0.03 and z + 0.05, so
                 // their two rows do not overlap.
-                GL.LineStipple(1, ccc(dashPatternB));
+                GL.LineStipple(1, ConvertLinePattern(dashPatternB));
                 GL.Begin(PrimitiveType.Lines);
                 // If the gap between the screw and the edge is wider than the icon plus twelve
                 // coordthick, the icon fits between the two arrows: two segments run from each end
@@ -383,22 +383,22 @@ namespace telvoVia
             GL.Translate(optixoffsetscrews, height_offset, optizoffsetscrews);
             // Hole circles are drawn at ground height (height_offset) at the same four mirrored
             // positions as the screws.
-            this.cao.DrawCircle(0.004f);
+            this.pPrimitive.DrawCircle(0.004f);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(optixoffsetscrews, height_offset, optizoffsetscrewsneg);
-            this.cao.DrawCircle(0.004f);
+            this.pPrimitive.DrawCircle(0.004f);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(optixoffsetscrewsneg, height_offset, optizoffsetscrews);
-            this.cao.DrawCircle(0.004f);
+            this.pPrimitive.DrawCircle(0.004f);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(optixoffsetscrewsneg, height_offset, optizoffsetscrewsneg);
-            this.cao.DrawCircle(0.004f);
+            this.pPrimitive.DrawCircle(0.004f);
             GL.PopMatrix();
 
 
@@ -502,25 +502,25 @@ namespace telvoVia
             // Every screw turns by the same angle, turnAmount times 45000 degrees. Example:
             // turnAmount 0.001 gives -45 degrees around Y.
             GL.Rotate(-turnAmount * 45 * 1000, 0f, 1.0f, 0.0f);
-            this.cao.DrawScrew(ScrewSize);
+            this.pPrimitive.DrawScrew(ScrewSize);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(optixoffsetscrews, screwHeight, optizoffsetscrewsneg);
             GL.Rotate(-turnAmount * 45 * 1000, 0f, 1.0f, 0.0f);
-            this.cao.DrawScrew(ScrewSize);
+            this.pPrimitive.DrawScrew(ScrewSize);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(optixoffsetscrewsneg, screwHeight, optizoffsetscrews);
             GL.Rotate(-turnAmount * 45 * 1000, 0f, 1.0f, 0.0f);
-            this.cao.DrawScrew(ScrewSize);
+            this.pPrimitive.DrawScrew(ScrewSize);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(optixoffsetscrewsneg, screwHeight, optizoffsetscrewsneg);
             GL.Rotate(-turnAmount * 45 * 1000, 0f, 1.0f, 0.0f);
-            this.cao.DrawScrew(ScrewSize);
+            this.pPrimitive.DrawScrew(ScrewSize);
             GL.PopMatrix();
         }
     }

@@ -9,9 +9,9 @@ namespace telvoVia
         // Display in OpenTK Scene
         private void DrawCaliper()
         {
-            // Every offset below scales with UnitScale. With scale = 1, scale5 is 0.15, screw_dist
+            // Every offset below scales with ArrowSize. With scale = 1, scale5 is 0.15, screw_dist
             // is 0.03 and scalb is 0.02.
-            float scale = UnitScale;
+            float scale = ArrowSize;
 
             float scalb = scale * 0.02f;
             float scale5 = scale * 0.15f;
@@ -20,9 +20,9 @@ namespace telvoVia
             // label inside only if its span exceeds the hole offset plus 12 of these units.
             float screw_dist = scale * 0.03f;
 
-            // A zero-magnitude ObjectLength means no explicit size was given, so the current
+            // A zero-magnitude VirtualSize means no explicit size was given, so the current
             // dimensions are measured instead. Only X and Z are used further down.
-            Vector3 calculatedDimensionsForDisplay = ObjectLength.Length == 0 ? CurrentDimensions : ObjectLength;
+            Vector3 calculatedDimensionsForDisplay = VirtualSize.Length == 0 ? ModelSize : VirtualSize;
 
             // Each HoleOffsets pair is scaled into scene units. Entries 0–2 belong to the X rulers
             // and 3–5 to the Z rulers, so HoleOffsets needs at least six entries.
@@ -111,7 +111,7 @@ namespace telvoVia
                 GL.Color4(LineColor2);
                 // Extension lines rise from the board corner and from each hole position to the
                 // ruler rows.
-                GL.LineStipple(2, rulerLineStyle(dashPatternA));
+                GL.LineStipple(2, ConvertLinePattern(dashPatternA));
                 GL.Begin(PrimitiveType.Lines);
                 GL.Vertex3(new Vector3(half_x, tw, half_z + rd2));
                 GL.Vertex3(new Vector3(half_x, tw, half_z));
@@ -181,7 +181,7 @@ namespace telvoVia
 
                 // The ruler bodies use the second dash pattern with a factor of 1, so they look
                 // different from the extension lines.
-                GL.LineStipple(1, rulerLineStyle(dashPatternB));
+                GL.LineStipple(1, ConvertLinePattern(dashPatternB));
 
                 GL.Begin(PrimitiveType.Lines);
                 // If the span is wide enough, the ruler is split into two pieces that leave a gap
@@ -506,34 +506,34 @@ namespace telvoVia
 
             GL.Disable(EnableCap.LineStipple);
 
-            // The hole circles have a fixed radius of 0.004 that does not depend on UnitScale.
+            // The hole circles have a fixed radius of 0.004 that does not depend on ArrowSize.
             // They are drawn at the same five positions where the screws are placed later.
             GL.Color4(LineColor2);
             GL.LineWidth(2);
             GL.PushMatrix();
             GL.Translate(minx1, tw, minz1);
-            arc.DrawCircle(4 * 0.001f);
+            pPrimitive.DrawCircle(4 * 0.001f);
             GL.PopMatrix();
 
             GL.LineWidth(2);
             GL.PushMatrix();
             GL.Translate(minx2, tw, minz1);
-            arc.DrawCircle(4 * 0.001f);
+            pPrimitive.DrawCircle(4 * 0.001f);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(minx1, tw, minz2);
-            arc.DrawCircle(4 * 0.001f);
+            pPrimitive.DrawCircle(4 * 0.001f);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(minx2, tw, minz2);
-            arc.DrawCircle(4 * 0.001f);
+            pPrimitive.DrawCircle(4 * 0.001f);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(minx3, tw, minz3);
-            arc.DrawCircle(4 * 0.001f);
+            pPrimitive.DrawCircle(4 * 0.001f);
             GL.PopMatrix();
 
             /// Object Series Designation
@@ -674,31 +674,31 @@ namespace telvoVia
             // turnAmount of 0.001 turns each screw by 45 degrees. The minus sign sets the
             // direction of the turn. All five screws share the same angle.
             GL.Rotate(-turnAmount * 45 * 1000, 0, 1, 0);
-            arc.DrawScrew(ScrewSize);
+            pPrimitive.DrawScrew(ScrewSize);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(minx2, screwHeight, minz1);
             GL.Rotate(-turnAmount * 45 * 1000, 0, 1, 0);
-            arc.DrawScrew(ScrewSize);
+            pPrimitive.DrawScrew(ScrewSize);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(minx1, screwHeight, minz2);
             GL.Rotate(-turnAmount * 45 * 1000, 0, 1, 0);
-            arc.DrawScrew(ScrewSize);
+            pPrimitive.DrawScrew(ScrewSize);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(minx2, screwHeight, minz2);
             GL.Rotate(-turnAmount * 45 * 1000, 0, 1, 0);
-            arc.DrawScrew(ScrewSize);
+            pPrimitive.DrawScrew(ScrewSize);
             GL.PopMatrix();
 
             GL.PushMatrix();
             GL.Translate(minx3, screwHeight, minz3);
             GL.Rotate(-turnAmount * 45 * 1000, 0, 1, 0);
-            arc.DrawScrew(ScrewSize);
+            pPrimitive.DrawScrew(ScrewSize);
             GL.PopMatrix();
         }
     }

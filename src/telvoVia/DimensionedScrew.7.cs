@@ -43,7 +43,7 @@ namespace telvoVia
             /// The selection box is padded by 0.1 on each axis, so a zero-thickness part still gets
             /// a box it can be picked by.
             /// </summary>
-            internal static void UpdateBounds(object instance) { var target = (DimensionedScrew)instance; target.SetSquareVertex(target._vModelSize, ref target._vVertex); target._squares.Set(target._vertX, target._qRotation, target._vModelSize + new Vector3(0.1f, 0.1f, 0.1f), false); }
+            internal static void UpdateBounds(object instance) { var target = (DimensionedScrew)instance; target.SetSquareVertex(target.ModelSize, ref target.Vertexes); target.mOBBox.Set(target.ModelLocation, target.ModelRotation, target.ModelSize + new Vector3(0.1f, 0.1f, 0.1f), false); }
 
             /// <summary>
             /// Handles are reset to -1 after deletion so a second call skips them; the label lists
@@ -52,20 +52,20 @@ namespace telvoVia
             internal static void ClearDisplayLists(object instance)
             {
                 var target = (DimensionedScrew)instance;
-                if (target._nRecordList > 0)
+                if (target.DrawModelList > 0)
                 {
-                    GL.DeleteLists(target._nRecordList, 1);
-                    target._nRecordList = -1;
+                    GL.DeleteLists(target.DrawModelList, 1);
+                    target.DrawModelList = -1;
                 }
-                if (target._nRecordListSquare > 0)
+                if (target.DrawSelectModelList > 0)
                 {
-                    GL.DeleteLists(target._nRecordListSquare, 1);
-                    target._nRecordListSquare = -1;
+                    GL.DeleteLists(target.DrawSelectModelList, 1);
+                    target.DrawSelectModelList = -1;
                 }
-                if (target._nRecordListSquareDim > 0)
+                if (target.DrawProcessModelList > 0)
                 {
-                    GL.DeleteLists(target._nRecordListSquareDim, 1);
-                    target._nRecordListSquareDim = -1;
+                    GL.DeleteLists(target.DrawProcessModelList, 1);
+                    target.DrawProcessModelList = -1;
                 }
                 for (int i = 0; i < 6; i++)
                 {
@@ -100,8 +100,8 @@ namespace telvoVia
                     // One screw at the centre: half the width and half the depth. Width 600 gives
                     // the label for 300.
                     case ScrewLayout.eScrewLayout1:
-                        target.partCodes[0] = GeometryMath.f2mmStr(target._vModelSize.X / 2f);
-                        target.partCodes[1] = GeometryMath.f2mmStr(target._vModelSize.Z / 2f);
+                        target.partCodes[0] = GeometryMath.f2mmStr(target.ModelSize.X / 2f);
+                        target.partCodes[1] = GeometryMath.f2mmStr(target.ModelSize.Z / 2f);
                         target.partCodes[2] = "";
                         target.partCodes[3] = "";
                         target.partCodes[4] = "";
@@ -112,9 +112,9 @@ namespace telvoVia
                     // Two screws across the width at the quarter points: width 600 gives 150 and
                     // 450.
                     case ScrewLayout.eScrewLayout2:
-                        target.partCodes[0] = GeometryMath.f2mmStr(target._vModelSize.X / 4f);
-                        target.partCodes[1] = GeometryMath.f2mmStr((target._vModelSize.X / 4f) * 3f);
-                        target.partCodes[2] = GeometryMath.f2mmStr(target._vModelSize.Z / 2f);
+                        target.partCodes[0] = GeometryMath.f2mmStr(target.ModelSize.X / 4f);
+                        target.partCodes[1] = GeometryMath.f2mmStr((target.ModelSize.X / 4f) * 3f);
+                        target.partCodes[2] = GeometryMath.f2mmStr(target.ModelSize.Z / 2f);
                         target.partCodes[3] = "";
                         target.partCodes[4] = "";
                         target.partCodes[5] = "";
@@ -124,10 +124,10 @@ namespace telvoVia
                     // Three screws across the width at the sixth points: width 600 gives 100, 300
                     // and 500.
                     case ScrewLayout.eScrewLayout3A:
-                        target.partCodes[0] = GeometryMath.f2mmStr(target._vModelSize.X / 6f);
-                        target.partCodes[1] = GeometryMath.f2mmStr(target._vModelSize.X / 2f);
-                        target.partCodes[2] = GeometryMath.f2mmStr((target._vModelSize.X / 6f) * 5f);
-                        target.partCodes[3] = GeometryMath.f2mmStr(target._vModelSize.Z / 2f);
+                        target.partCodes[0] = GeometryMath.f2mmStr(target.ModelSize.X / 6f);
+                        target.partCodes[1] = GeometryMath.f2mmStr(target.ModelSize.X / 2f);
+                        target.partCodes[2] = GeometryMath.f2mmStr((target.ModelSize.X / 6f) * 5f);
+                        target.partCodes[3] = GeometryMath.f2mmStr(target.ModelSize.Z / 2f);
                         target.partCodes[4] = "";
                         target.partCodes[5] = "";
                         break;
@@ -137,13 +137,13 @@ namespace telvoVia
                     // edge offset is clamped to at least 0.01, so a very narrow part still gets
                     // distinct edge labels.
                     case ScrewLayout.eScrewLayout3B:
-                        offset = target._vModelSize.X / 6f;
+                        offset = target.ModelSize.X / 6f;
                         offset = offset < 0.01f ? 0.01f : offset;
                         target.partCodes[0] = GeometryMath.f2mmStr(offset);
-                        target.partCodes[1] = GeometryMath.f2mmStr(target._vModelSize.X / 2f);
-                        target.partCodes[2] = GeometryMath.f2mmStr(target._vModelSize.X - offset);
-                        target.partCodes[3] = GeometryMath.f2mmStr(target._vModelSize.Z / 3f);
-                        target.partCodes[4] = GeometryMath.f2mmStr((target._vModelSize.Z / 3f) * 2f);
+                        target.partCodes[1] = GeometryMath.f2mmStr(target.ModelSize.X / 2f);
+                        target.partCodes[2] = GeometryMath.f2mmStr(target.ModelSize.X - offset);
+                        target.partCodes[3] = GeometryMath.f2mmStr(target.ModelSize.Z / 3f);
+                        target.partCodes[4] = GeometryMath.f2mmStr((target.ModelSize.Z / 3f) * 2f);
                         target.partCodes[5] = "";
                         break;
 
@@ -151,14 +151,14 @@ namespace telvoVia
                     // Four screws near the corners, inset by a sixth of each side. The width
                     // offset is computed, used, and then recomputed for the depth.
                     case ScrewLayout.eScrewLayout4:
-                        offset = target._vModelSize.X / 6f;
+                        offset = target.ModelSize.X / 6f;
                         offset = offset < 0.01f ? 0.01f : offset;
                         target.partCodes[0] = GeometryMath.f2mmStr(offset);
-                        target.partCodes[1] = GeometryMath.f2mmStr(target._vModelSize.X - offset);
-                        offset = target._vModelSize.Z / 6f;
+                        target.partCodes[1] = GeometryMath.f2mmStr(target.ModelSize.X - offset);
+                        offset = target.ModelSize.Z / 6f;
                         offset = offset < 0.01f ? 0.01f : offset;
                         target.partCodes[2] = GeometryMath.f2mmStr(offset);
-                        target.partCodes[3] = GeometryMath.f2mmStr(target._vModelSize.Z - offset);
+                        target.partCodes[3] = GeometryMath.f2mmStr(target.ModelSize.Z - offset);
                         target.partCodes[4] = "";
                         target.partCodes[5] = "";
                         break;
@@ -167,16 +167,16 @@ namespace telvoVia
                     // A three by three grid: the inset sixth, the centre, and the far edge minus
                     // the inset, on both axes.
                     case ScrewLayout.eScrewLayout5:
-                        offset = target._vModelSize.X / 6f;
+                        offset = target.ModelSize.X / 6f;
                         offset = offset < 0.01f ? 0.01f : offset;
                         target.partCodes[0] = GeometryMath.f2mmStr(offset);
-                        target.partCodes[1] = GeometryMath.f2mmStr(target._vModelSize.X / 2f);
-                        target.partCodes[2] = GeometryMath.f2mmStr(target._vModelSize.X - offset);
-                        offset = target._vModelSize.Z / 6f;
+                        target.partCodes[1] = GeometryMath.f2mmStr(target.ModelSize.X / 2f);
+                        target.partCodes[2] = GeometryMath.f2mmStr(target.ModelSize.X - offset);
+                        offset = target.ModelSize.Z / 6f;
                         offset = offset < 0.01f ? 0.01f : offset;
                         target.partCodes[3] = GeometryMath.f2mmStr(offset);
-                        target.partCodes[4] = GeometryMath.f2mmStr(target._vModelSize.Z / 2f);
-                        target.partCodes[5] = GeometryMath.f2mmStr(target._vModelSize.Z - offset);
+                        target.partCodes[4] = GeometryMath.f2mmStr(target.ModelSize.Z / 2f);
+                        target.partCodes[5] = GeometryMath.f2mmStr(target.ModelSize.Z - offset);
                         break;
                 }
                 // The font is disposed after the outlines are built, so TextOutline must not keep
@@ -189,7 +189,7 @@ namespace telvoVia
                         {
                             // The offset local is passed by ref, so its value after this call is
                             // whatever TextOutline leaves in it, not the layout offset.
-                            target._3DText.TextOutline(target.partCodes[index], font, ref target.HoleOffsets[index], ref offset, out target.DisplayListBases[index]);
+                            target.pText.TextOutline(target.partCodes[index], font, ref target.HoleOffsets[index], ref offset, out target.DisplayListBases[index]);
                         }
                     }
                 }
@@ -216,15 +216,15 @@ namespace telvoVia
                 {
                     case 0:
                     case 1:
-                        length = target._vModelSize.X;
-                        target._vModelSize.X = value;
+                        length = target.ModelSize.X;
+                        target.ModelSize.X = value;
                         break;
 
 
                     case 2:
                     case 3:
-                        length = target._vModelSize.Z;
-                        target._vModelSize.Z = value;
+                        length = target.ModelSize.Z;
+                        target.ModelSize.Z = value;
                         break;
                 }
 
@@ -249,23 +249,23 @@ namespace telvoVia
                         break;
                 }
                 Matrix4 rotation = new Matrix4();
-                rotation = Matrix4.CreateFromQuaternion(target._qRotation);
+                rotation = Matrix4.CreateFromQuaternion(target.ModelRotation);
                 // The shift is computed in the part's local axes and rotated into world space
                 // before it is applied to the position.
                 Vector3 moved = Vector3.TransformPosition(trans, rotation);
-                target._vertX = target._vertX + moved;
+                target.ModelLocation = target.ModelLocation + moved;
                 target.ResetText();
                 // An empty pending preview size selects the final face build; during a preview the
                 // build is drawn differently.
-                if (target._new_size.Length == 0f)
+                if (target.VirtualSize.Length == 0f)
                 {
-                    target.DrawSquareFaces(target._vModelSize, ref target._vVertex, true);
+                    target.DrawSquareFaces(target.ModelSize, ref target.Vertexes, true);
                 }
                 else
                 {
-                    target.DrawSquareFaces(target._vModelSize, ref target._vVertex, false);
+                    target.DrawSquareFaces(target.ModelSize, ref target.Vertexes, false);
                 }
-                target._squares.Set(target._vertX, target._qRotation, target._vModelSize + new Vector3(0.1f, 0.1f, 0.1f), false);
+                target.mOBBox.Set(target.ModelLocation, target.ModelRotation, target.ModelSize + new Vector3(0.1f, 0.1f, 0.1f), false);
             }
             internal static void Draw(object instance, ModelDrawMode drawMode, ModelDrawOperation drawOperation, bool isDrawing, Color4 highlightColor)
             {
@@ -278,13 +278,13 @@ namespace telvoVia
 
                 GL.Translate(target.VirtualLocation);
                 Matrix4 rotation = new Matrix4();
-                rotation = Matrix4.CreateFromQuaternion(target._qRotation);
+                rotation = Matrix4.CreateFromQuaternion(target.ModelRotation);
                 GL.MultMatrix(ref rotation);
-                if (target.bIsSelected)
+                if (target.gIsSelected)
                 {
                     GL.Color3(1.0f, 0.1f, 0.1f);
                 }
-                else if (target.b_mouse_on_object)
+                else if (target.gIsHovered)
                 {
                     GL.Color3(0.1f, 0.1f, 1.0f);
                 }
@@ -297,18 +297,18 @@ namespace telvoVia
                 // to the handles rather than to the diagram.
                 if (drawOperation == ModelDrawOperation.eOperationSelect)
                 {
-                    GL.PushName(target.oName);
-                    target.DrawEditPointA();
+                    GL.PushName(target.mSelectName);
+                    target.DrawPickArea();
                     GL.PopName();
                 }
                 else
                 {
                     GL.Disable(EnableCap.Lighting);
-                    if (target.bIsSelected || target.b_mouse_on_object)
+                    if (target.gIsSelected || target.gIsHovered)
                     {
                         if (drawMode != ModelDrawMode.eDrawOutLine)
                         {
-                            if (target.b_mouse_on_object)
+                            if (target.gIsHovered)
                             {
                                 GL.LineWidth(2);
                             }
@@ -317,7 +317,7 @@ namespace telvoVia
                                 GL.LineWidth((float)1.5);
                             }
                         }
-                        target.DrawEditPointB(true, ref target._vVertex, target._color_circle);
+                        target.MakeModelList(true, ref target.Vertexes, target.Faces);
                     }
                 }
                 if (drawOperation != ModelDrawOperation.eOperationSelect)
@@ -360,15 +360,15 @@ namespace telvoVia
                 GL.PopMatrix();
             }
             /// <summary>
-            /// Same edge arithmetic as Resize, but the result is held in _new_size and
-            /// _new_position and the committed size and position stay untouched until Resize runs.
+            /// Same edge arithmetic as Resize, but the result is held in VirtualSize and
+            /// VirtualModelLocation and the committed size and position stay untouched until Resize runs.
             /// </summary>
             internal static void PreviewResize(object instance, float value, int id)
             {
                 var target = (DimensionedScrew)instance;
                 float length = 0f;
                 Vector3 trans = new Vector3();
-                target._new_size = target._vModelSize;
+                target.VirtualSize = target.ModelSize;
                 if (value < 0f)
                 {
                     value = 0.001f;
@@ -378,14 +378,14 @@ namespace telvoVia
                 {
                     case 0:
                     case 1:
-                        length = target._vModelSize.X;
-                        target._new_size.X = value;
+                        length = target.ModelSize.X;
+                        target.VirtualSize.X = value;
                         break;
 
                     case 2:
                     case 3:
-                        length = target._vModelSize.Z;
-                        target._new_size.Z = value;
+                        length = target.ModelSize.Z;
+                        target.VirtualSize.Z = value;
                         break;
                 }
 
@@ -408,14 +408,14 @@ namespace telvoVia
                         break;
                 }
                 Matrix4 rotation = new Matrix4();
-                rotation = Matrix4.CreateFromQuaternion(target._qRotation);
+                rotation = Matrix4.CreateFromQuaternion(target.ModelRotation);
                 Vector3 moved = Vector3.TransformPosition(trans, rotation);
-                target._new_position = moved;
+                target.VirtualModelLocation = moved;
                 Vector3[] pathvertex = null;
                 // The preview faces are built into a throwaway vertex array, so the stored
                 // vertices keep the committed shape.
-                target.DrawSquareFaces(target._new_size, ref pathvertex, true);
-                target._squares.Set(target.Location, target._qRotation, target._new_size + new Vector3(0.1f, 0.1f, 0.1f), false);
+                target.DrawSquareFaces(target.VirtualSize, ref pathvertex, true);
+                target.mOBBox.Set(target.Location, target.ModelRotation, target.VirtualSize + new Vector3(0.1f, 0.1f, 0.1f), false);
             }
 
         }

@@ -69,9 +69,9 @@ namespace telvoVia
         public DimensionedScrew()
             : base()
         {
-            cbj =telvoVia.ModelType.eModelTypeScrew;
-            cao =new _2xPrimitive();
-            cap =new TextModel();
+            ModelType =telvoVia.ModelType.eModelTypeScrew;
+            pPrimitive =new _2xPrimitive();
+            pText =new TextModel();
             
             // The font family comes from an embedded string resource.
             FontFamilyName =(string)Manipulation.EmbeddedStrings.cvt();
@@ -100,12 +100,12 @@ namespace telvoVia
             TickExtent =ScrewSize*1.5f;
             screwHeight =0.0f;
             
-            cbv =false;
-            SetSquareVertex(cbm,ref cag);   // Set 8 Square Vertex
-            cbv =false;
-            cbs = new Vector3(0.0f, 0.0f, 0.0f);
-            cbr =new Vector3(0.0f, 0.0f, 0.0f);
-            cbq =0.0f;
+            CreateVboComplete =false;
+            SetSquareVertex(ModelSize,ref Vertexes);   // Set 8 Square Vertex
+            CreateVboComplete =false;
+            OffsetRotation = new Vector3(0.0f, 0.0f, 0.0f);
+            OffsetLocation =new Vector3(0.0f, 0.0f, 0.0f);
+            OffsetAngle =0.0f;
         }
 
         public override void FinalizeGL()
@@ -120,8 +120,8 @@ namespace telvoVia
             {
                 // The primitive and text model are shared by reference with the source part, not
                 // duplicated, so a change through one part affects the other.
-                cao =screw.cao;
-                cap =screw.cap;
+                pPrimitive =screw.pPrimitive;
+                pText =screw.pText;
                 FontFamilyName =screw.FontFamilyName;
                 FontSize =screw.FontSize;
                 TextStyle =screw.TextStyle;
@@ -140,16 +140,16 @@ namespace telvoVia
                 turnAmount = screw.turnAmount;
                 showDimensions = screw.showDimensions;
                 ResetText();
-                cbv =false;
-                cbs = new Vector3(0.0f, 0.0f, 0.0f);
-                cbr =new Vector3(0.0f, 0.0f, 0.0f);
-                cbq =0.0f;
-                cbv =false;
+                CreateVboComplete =false;
+                OffsetRotation = new Vector3(0.0f, 0.0f, 0.0f);
+                OffsetLocation =new Vector3(0.0f, 0.0f, 0.0f);
+                OffsetAngle =0.0f;
+                CreateVboComplete =false;
             }
             else
             {
-                cao =new _2xPrimitive();
-                cap =new TextModel();
+                pPrimitive =new _2xPrimitive();
+                pText =new TextModel();
                 FontFamilyName =(string)Manipulation.EmbeddedStrings.cvt();
                 FontSize =12;
                 TextStyle =System.Drawing.FontStyle.Regular;
@@ -165,11 +165,11 @@ namespace telvoVia
                 turnAmount =0.0f;
                 showDimensions =true;
                 ResetText();
-                cbv =false;
-                cbs = new Vector3(0.0f, 0.0f, 0.0f);
-                cbr =new Vector3(0.0f, 0.0f, 0.0f);
-                cbq =0.0f;
-                cbv =false;
+                CreateVboComplete =false;
+                OffsetRotation = new Vector3(0.0f, 0.0f, 0.0f);
+                OffsetLocation =new Vector3(0.0f, 0.0f, 0.0f);
+                OffsetAngle =0.0f;
+                CreateVboComplete =false;
             }
             RailBottom = -(ScrewSize * 1.5f);
             RailTop =ScrewSize*1.5f;
@@ -193,105 +193,105 @@ namespace telvoVia
                 case telvoVia.ScrewLayout.eScrewLayout1:
                     // The array is grown while the first eight box corners are kept, and
                     // layout-specific anchor points are appended after them. A layout not listed
-                    // here leaves cag unchanged.
+                    // here leaves Vertexes unchanged.
                     Vector3[] vectorArray = new Vector3[13];
-                    Array.Copy((Array)this.cag, (Array)vectorArray, 8);
-                    this.cag = vectorArray;
+                    Array.Copy((Array)this.Vertexes, (Array)vectorArray, 8);
+                    this.Vertexes = vectorArray;
                     // Layout 1 adds the midpoints of the four sides plus the centre. Later layouts
                     // place extra anchors at ±X/4 or ±X/3 and at ±Z/6, ±Z/3 or ±Z/2.
-                    this.cag[8] = new Vector3(this.cbm.X/2f, 0.0f, 0.0f);
-                    this.cag[9] = new Vector3(-this.cbm.X/2f, 0.0f, 0.0f);
-                    this.cag[10] = new Vector3(0.0f, 0.0f, this.cbm.Z/2f);
-                    this.cag[11] = new Vector3(0.0f, 0.0f, -this.cbm.Z/2f);
-                    this.cag[12] = new Vector3(0.0f, 0.0f, 0.0f);
+                    this.Vertexes[8] = new Vector3(this.ModelSize.X/2f, 0.0f, 0.0f);
+                    this.Vertexes[9] = new Vector3(-this.ModelSize.X/2f, 0.0f, 0.0f);
+                    this.Vertexes[10] = new Vector3(0.0f, 0.0f, this.ModelSize.Z/2f);
+                    this.Vertexes[11] = new Vector3(0.0f, 0.0f, -this.ModelSize.Z/2f);
+                    this.Vertexes[12] = new Vector3(0.0f, 0.0f, 0.0f);
                     break;
                 case telvoVia.ScrewLayout.eScrewLayout2:
                     Vector3[] vectorArray2 = new Vector3[16];
-                    Array.Copy((Array)this.cag, (Array)vectorArray2, 8);
-                    this.cag = vectorArray2;
-                    this.cag[8] = new Vector3(this.cbm.X/2f, 0.0f, 0.0f);
-                    this.cag[9] = new Vector3(-this.cbm.X/2f, 0.0f, 0.0f);
-                    this.cag[10] = new Vector3(this.cbm.X/4f, 0.0f, this.cbm.Z/2f);
-                    this.cag[11] = new Vector3(this.cbm.X/4f, 0.0f, -this.cbm.Z/2f);
-                    this.cag[12] = new Vector3(this.cbm.X/4f, 0.0f, 0.0f);
-                    this.cag[13] = new Vector3(-this.cbm.X/4f, 0.0f, this.cbm.Z/2f);
-                    this.cag[14] = new Vector3(-this.cbm.X/4f, 0.0f, -this.cbm.Z/2f);
-                    this.cag[15] = new Vector3(-this.cbm.X/4f, 0.0f, 0.0f);
+                    Array.Copy((Array)this.Vertexes, (Array)vectorArray2, 8);
+                    this.Vertexes = vectorArray2;
+                    this.Vertexes[8] = new Vector3(this.ModelSize.X/2f, 0.0f, 0.0f);
+                    this.Vertexes[9] = new Vector3(-this.ModelSize.X/2f, 0.0f, 0.0f);
+                    this.Vertexes[10] = new Vector3(this.ModelSize.X/4f, 0.0f, this.ModelSize.Z/2f);
+                    this.Vertexes[11] = new Vector3(this.ModelSize.X/4f, 0.0f, -this.ModelSize.Z/2f);
+                    this.Vertexes[12] = new Vector3(this.ModelSize.X/4f, 0.0f, 0.0f);
+                    this.Vertexes[13] = new Vector3(-this.ModelSize.X/4f, 0.0f, this.ModelSize.Z/2f);
+                    this.Vertexes[14] = new Vector3(-this.ModelSize.X/4f, 0.0f, -this.ModelSize.Z/2f);
+                    this.Vertexes[15] = new Vector3(-this.ModelSize.X/4f, 0.0f, 0.0f);
                     break;
                 case telvoVia.ScrewLayout.eScrewLayout3A:
                     Vector3[] vectorArray3 = new Vector3[19];
-                    Array.Copy((Array)this.cag, (Array)vectorArray3, 8);
-                    this.cag = vectorArray3;
-                    this.cag[8] = new Vector3(this.cbm.X/2f, 0.0f, 0.0f);
-                    this.cag[9] = new Vector3(-this.cbm.X/2f, 0.0f, 0.0f);
-                    this.cag[10] = new Vector3(this.cbm.X/3f, 0.0f, this.cbm.Z/2f);
-                    this.cag[11] = new Vector3(this.cbm.X/3f, 0.0f, -this.cbm.Z/2f);
-                    this.cag[12] = new Vector3(this.cbm.X/3f, 0.0f, 0.0f);
-                    this.cag[13] = new Vector3(-this.cbm.X/3f, 0.0f, this.cbm.Z/2f);
-                    this.cag[14] = new Vector3(-this.cbm.X/3f, 0.0f, -this.cbm.Z/2f);
-                    this.cag[15] = new Vector3(-this.cbm.X/3f, 0.0f, 0.0f);
-                    this.cag[16] = new Vector3(0.0f, 0.0f, this.cbm.Z/2f);
-                    this.cag[17] = new Vector3(0.0f, 0.0f, -this.cbm.Z/2f);
-                    this.cag[18] = new Vector3(0.0f, 0.0f, 0.0f);
+                    Array.Copy((Array)this.Vertexes, (Array)vectorArray3, 8);
+                    this.Vertexes = vectorArray3;
+                    this.Vertexes[8] = new Vector3(this.ModelSize.X/2f, 0.0f, 0.0f);
+                    this.Vertexes[9] = new Vector3(-this.ModelSize.X/2f, 0.0f, 0.0f);
+                    this.Vertexes[10] = new Vector3(this.ModelSize.X/3f, 0.0f, this.ModelSize.Z/2f);
+                    this.Vertexes[11] = new Vector3(this.ModelSize.X/3f, 0.0f, -this.ModelSize.Z/2f);
+                    this.Vertexes[12] = new Vector3(this.ModelSize.X/3f, 0.0f, 0.0f);
+                    this.Vertexes[13] = new Vector3(-this.ModelSize.X/3f, 0.0f, this.ModelSize.Z/2f);
+                    this.Vertexes[14] = new Vector3(-this.ModelSize.X/3f, 0.0f, -this.ModelSize.Z/2f);
+                    this.Vertexes[15] = new Vector3(-this.ModelSize.X/3f, 0.0f, 0.0f);
+                    this.Vertexes[16] = new Vector3(0.0f, 0.0f, this.ModelSize.Z/2f);
+                    this.Vertexes[17] = new Vector3(0.0f, 0.0f, -this.ModelSize.Z/2f);
+                    this.Vertexes[18] = new Vector3(0.0f, 0.0f, 0.0f);
                     break;
                 case telvoVia.ScrewLayout.eScrewLayout3B:
                     Vector3[] vectorArray4 = new Vector3[21];
-                    Array.Copy((Array)this.cag, (Array)vectorArray4, 8);
-                    this.cag = vectorArray4;
+                    Array.Copy((Array)this.Vertexes, (Array)vectorArray4, 8);
+                    this.Vertexes = vectorArray4;
                     // Layout 3B has no centre point. Its last anchor is at -Z/6 on the centre
                     // line.
-                    this.cag[8] = new Vector3(this.cbm.X/2f, 0.0f, this.cbm.Z/6f);
-                    this.cag[9] = new Vector3(this.cbm.X/2f, 0.0f, -this.cbm.Z/6f);
-                    this.cag[10] = new Vector3(-this.cbm.X/2f, 0.0f, this.cbm.Z/6f);
-                    this.cag[11] = new Vector3(-this.cbm.X/2f, 0.0f, -this.cbm.Z/6f);
-                    this.cag[12] = new Vector3(this.cbm.X/3f, 0.0f, this.cbm.Z/2f);
-                    this.cag[13] = new Vector3(this.cbm.X/3f, 0.0f, -this.cbm.Z/2f);
-                    this.cag[14] = new Vector3(this.cbm.X/3f, 0.0f, this.cbm.Z/6f);
-                    this.cag[15] = new Vector3(-this.cbm.X/3f, 0.0f, this.cbm.Z/2f);
-                    this.cag[16] = new Vector3(-this.cbm.X/3f, 0.0f, -this.cbm.Z/2f);
-                    this.cag[17] = new Vector3(-this.cbm.X/3f, 0.0f, this.cbm.Z/6f);
-                    this.cag[18] = new Vector3(0.0f, 0.0f, this.cbm.Z/2f);
-                    this.cag[19] = new Vector3(0.0f, 0.0f, -this.cbm.Z/2f);
-                    this.cag[20] = new Vector3(0.0f, 0.0f, -this.cbm.Z/6f);
+                    this.Vertexes[8] = new Vector3(this.ModelSize.X/2f, 0.0f, this.ModelSize.Z/6f);
+                    this.Vertexes[9] = new Vector3(this.ModelSize.X/2f, 0.0f, -this.ModelSize.Z/6f);
+                    this.Vertexes[10] = new Vector3(-this.ModelSize.X/2f, 0.0f, this.ModelSize.Z/6f);
+                    this.Vertexes[11] = new Vector3(-this.ModelSize.X/2f, 0.0f, -this.ModelSize.Z/6f);
+                    this.Vertexes[12] = new Vector3(this.ModelSize.X/3f, 0.0f, this.ModelSize.Z/2f);
+                    this.Vertexes[13] = new Vector3(this.ModelSize.X/3f, 0.0f, -this.ModelSize.Z/2f);
+                    this.Vertexes[14] = new Vector3(this.ModelSize.X/3f, 0.0f, this.ModelSize.Z/6f);
+                    this.Vertexes[15] = new Vector3(-this.ModelSize.X/3f, 0.0f, this.ModelSize.Z/2f);
+                    this.Vertexes[16] = new Vector3(-this.ModelSize.X/3f, 0.0f, -this.ModelSize.Z/2f);
+                    this.Vertexes[17] = new Vector3(-this.ModelSize.X/3f, 0.0f, this.ModelSize.Z/6f);
+                    this.Vertexes[18] = new Vector3(0.0f, 0.0f, this.ModelSize.Z/2f);
+                    this.Vertexes[19] = new Vector3(0.0f, 0.0f, -this.ModelSize.Z/2f);
+                    this.Vertexes[20] = new Vector3(0.0f, 0.0f, -this.ModelSize.Z/6f);
                     break;
                 case telvoVia.ScrewLayout.eScrewLayout4:
                     Vector3[] vectorArray5 = new Vector3[20];
-                    Array.Copy((Array)this.cag, (Array)vectorArray5, 8);
-                    this.cag = vectorArray5;
-                    this.cag[8] = new Vector3(this.cbm.X/2f, 0.0f, this.cbm.Z/3f);
-                    this.cag[9] = new Vector3(this.cbm.X/2f, 0.0f, -this.cbm.Z/3f);
-                    this.cag[10] = new Vector3(-this.cbm.X/2f, 0.0f, this.cbm.Z/3f);
-                    this.cag[11] = new Vector3(-this.cbm.X/2f, 0.0f, -this.cbm.Z/3f);
-                    this.cag[12] = new Vector3(this.cbm.X/3f, 0.0f, this.cbm.Z/2f);
-                    this.cag[13] = new Vector3(this.cbm.X/3f, 0.0f, -this.cbm.Z/2f);
-                    this.cag[14] = new Vector3(this.cbm.X/3f, 0.0f, this.cbm.Z/3f);
-                    this.cag[15] = new Vector3(this.cbm.X/3f, 0.0f, -this.cbm.Z/3f);
-                    this.cag[16] = new Vector3(-this.cbm.X/3f, 0.0f, this.cbm.Z/2f);
-                    this.cag[17] = new Vector3(-this.cbm.X/3f, 0.0f, -this.cbm.Z/2f);
-                    this.cag[18] = new Vector3(-this.cbm.X/3f, 0.0f, this.cbm.Z/3f);
-                    this.cag[19] = new Vector3(-this.cbm.X/3f, 0.0f, -this.cbm.Z/3f);
+                    Array.Copy((Array)this.Vertexes, (Array)vectorArray5, 8);
+                    this.Vertexes = vectorArray5;
+                    this.Vertexes[8] = new Vector3(this.ModelSize.X/2f, 0.0f, this.ModelSize.Z/3f);
+                    this.Vertexes[9] = new Vector3(this.ModelSize.X/2f, 0.0f, -this.ModelSize.Z/3f);
+                    this.Vertexes[10] = new Vector3(-this.ModelSize.X/2f, 0.0f, this.ModelSize.Z/3f);
+                    this.Vertexes[11] = new Vector3(-this.ModelSize.X/2f, 0.0f, -this.ModelSize.Z/3f);
+                    this.Vertexes[12] = new Vector3(this.ModelSize.X/3f, 0.0f, this.ModelSize.Z/2f);
+                    this.Vertexes[13] = new Vector3(this.ModelSize.X/3f, 0.0f, -this.ModelSize.Z/2f);
+                    this.Vertexes[14] = new Vector3(this.ModelSize.X/3f, 0.0f, this.ModelSize.Z/3f);
+                    this.Vertexes[15] = new Vector3(this.ModelSize.X/3f, 0.0f, -this.ModelSize.Z/3f);
+                    this.Vertexes[16] = new Vector3(-this.ModelSize.X/3f, 0.0f, this.ModelSize.Z/2f);
+                    this.Vertexes[17] = new Vector3(-this.ModelSize.X/3f, 0.0f, -this.ModelSize.Z/2f);
+                    this.Vertexes[18] = new Vector3(-this.ModelSize.X/3f, 0.0f, this.ModelSize.Z/3f);
+                    this.Vertexes[19] = new Vector3(-this.ModelSize.X/3f, 0.0f, -this.ModelSize.Z/3f);
                     break;
                 case telvoVia.ScrewLayout.eScrewLayout5:
                     Vector3[] vectorArray6 = new Vector3[25];
-                    Array.Copy((Array)this.cag, (Array)vectorArray6, 8);
-                    this.cag = vectorArray6;
-                    this.cag[8] = new Vector3(this.cbm.X/2f, 0.0f, this.cbm.Z/3f);
-                    this.cag[9] = new Vector3(this.cbm.X/2f, 0.0f, -this.cbm.Z/3f);
-                    this.cag[10] = new Vector3(this.cbm.X/2f, 0.0f, 0.0f);
-                    this.cag[11] = new Vector3(-this.cbm.X/2f, 0.0f, this.cbm.Z/3f);
-                    this.cag[12] = new Vector3(-this.cbm.X/2f, 0.0f, -this.cbm.Z/3f);
-                    this.cag[13] = new Vector3(-this.cbm.X/2f, 0.0f, 0.0f);
-                    this.cag[14] = new Vector3(this.cbm.X/3f, 0.0f, this.cbm.Z/2f);
-                    this.cag[15] = new Vector3(this.cbm.X/3f, 0.0f, -this.cbm.Z/2f);
-                    this.cag[16] = new Vector3(this.cbm.X/3f, 0.0f, this.cbm.Z/3f);
-                    this.cag[17] = new Vector3(this.cbm.X/3f, 0.0f, -this.cbm.Z/3f);
-                    this.cag[18] = new Vector3(-this.cbm.X/3f, 0.0f, this.cbm.Z/2f);
-                    this.cag[19] = new Vector3(-this.cbm.X/3f, 0.0f, -this.cbm.Z/2f);
-                    this.cag[20] = new Vector3(-this.cbm.X/3f, 0.0f, this.cbm.Z/3f);
-                    this.cag[21] = new Vector3(-this.cbm.X/3f, 0.0f, -this.cbm.Z/3f);
-                    this.cag[22] = new Vector3(0.0f, 0.0f, this.cbm.Z/2f);
-                    this.cag[23] = new Vector3(0.0f, 0.0f, -this.cbm.Z/2f);
-                    this.cag[24] = new Vector3(0.0f, 0.0f, 0.0f);
+                    Array.Copy((Array)this.Vertexes, (Array)vectorArray6, 8);
+                    this.Vertexes = vectorArray6;
+                    this.Vertexes[8] = new Vector3(this.ModelSize.X/2f, 0.0f, this.ModelSize.Z/3f);
+                    this.Vertexes[9] = new Vector3(this.ModelSize.X/2f, 0.0f, -this.ModelSize.Z/3f);
+                    this.Vertexes[10] = new Vector3(this.ModelSize.X/2f, 0.0f, 0.0f);
+                    this.Vertexes[11] = new Vector3(-this.ModelSize.X/2f, 0.0f, this.ModelSize.Z/3f);
+                    this.Vertexes[12] = new Vector3(-this.ModelSize.X/2f, 0.0f, -this.ModelSize.Z/3f);
+                    this.Vertexes[13] = new Vector3(-this.ModelSize.X/2f, 0.0f, 0.0f);
+                    this.Vertexes[14] = new Vector3(this.ModelSize.X/3f, 0.0f, this.ModelSize.Z/2f);
+                    this.Vertexes[15] = new Vector3(this.ModelSize.X/3f, 0.0f, -this.ModelSize.Z/2f);
+                    this.Vertexes[16] = new Vector3(this.ModelSize.X/3f, 0.0f, this.ModelSize.Z/3f);
+                    this.Vertexes[17] = new Vector3(this.ModelSize.X/3f, 0.0f, -this.ModelSize.Z/3f);
+                    this.Vertexes[18] = new Vector3(-this.ModelSize.X/3f, 0.0f, this.ModelSize.Z/2f);
+                    this.Vertexes[19] = new Vector3(-this.ModelSize.X/3f, 0.0f, -this.ModelSize.Z/2f);
+                    this.Vertexes[20] = new Vector3(-this.ModelSize.X/3f, 0.0f, this.ModelSize.Z/3f);
+                    this.Vertexes[21] = new Vector3(-this.ModelSize.X/3f, 0.0f, -this.ModelSize.Z/3f);
+                    this.Vertexes[22] = new Vector3(0.0f, 0.0f, this.ModelSize.Z/2f);
+                    this.Vertexes[23] = new Vector3(0.0f, 0.0f, -this.ModelSize.Z/2f);
+                    this.Vertexes[24] = new Vector3(0.0f, 0.0f, 0.0f);
                     break;
             }
         }
@@ -315,9 +315,9 @@ namespace telvoVia
             {
                 // Faces are drawn first and both edge passes after them, so the edges stay on top
                 // of the filled faces.
-                this.ccc(ModelDrawMode.eDrawFaceOnly, ref c, cas);
-                this.ccc(true, ref c, cas);
-                this.ccc(false, ref c, cas);
+                this.MakeModelList(ModelDrawMode.eDrawFaceOnly, ref c, Faces);
+                this.MakeModelList(true, ref c, Faces);
+                this.MakeModelList(false, ref c, Faces);
             }
         }
 
@@ -328,20 +328,20 @@ namespace telvoVia
 
         public override void Draw(ModelDrawMode DrawMode, ModelDrawOperation eDrawOperation, bool OmitMode, OpenTK.Graphics.Color4 LayerColor = default(OpenTK.Graphics.Color4))
         {
-            ScrewAccessors.DrawModel(this, DrawMode, eDrawOperation, OmitMode, LayerColor);
+            ScrewAccessors.Draw(this, DrawMode, eDrawOperation, OmitMode, LayerColor);
         }
         
         private void DrawScrewDiagram()
         {
-            // These sizes scale with caq. With caq = 1, the label offset num1 is 0.02, the text
+            // These sizes scale with ArrowSize. With ArrowSize = 1, the label offset num1 is 0.02, the text
             // scale num2 is 0.15 and the arrow unit num4 is 0.03. The double constants are those
             // float values widened.
-            float num1 = (float)((double)caq * 0.0199999995529652);
-            float num2 = (float) ((double)caq * 0.150000005960464);
+            float num1 = (float)((double)ArrowSize * 0.0199999995529652);
+            float num2 = (float) ((double)ArrowSize * 0.150000005960464);
             float num3 = 0.0001f;
-            float num4 = (float)((double)caq * 0.0299999993294477);
-            // When ccb has zero length, the outline falls back to cbm as the extent.
-            Vector3 vector3 = !(ccb.Length != 0.0f) ? cbm : ccb;
+            float num4 = (float)((double)ArrowSize * 0.0299999993294477);
+            // When VirtualSize has zero length, the outline falls back to ModelSize as the extent.
+            Vector3 vector3 = !(VirtualSize.Length != 0.0f) ? ModelSize : VirtualSize;
             // Hole offsets are in label units and are scaled by the text scale num2, so they match
             // the size of the drawn text.
             float x1 = HoleOffsets[0].X * num2;
@@ -377,8 +377,8 @@ namespace telvoVia
                 GL.Vertex3(new Vector3(num6 + 0.0001f, num3, num7 - 0.0001f));
                 GL.End();
                 GL.Color4(LineColor2);
-                GL.LineStipple(1, this.ccc(dashPatternA));
-                GL.LineStipple(1, this.ccc(dashPatternA));
+                GL.LineStipple(1, this.ConvertLinePattern(dashPatternA));
+                GL.LineStipple(1, this.ConvertLinePattern(dashPatternA));
                 GL.Begin(PrimitiveType.Lines);
                 GL.Vertex3(new Vector3(num9, num3, num7 + num13));
                 GL.Vertex3(new Vector3(num9, num3, num8));
@@ -398,7 +398,7 @@ namespace telvoVia
                 GL.Vertex3(new Vector3(num5 + num13, num3, num7));
                 GL.Vertex3(new Vector3(num5, num3, num7));
                 GL.End();
-                GL.LineStipple(1, this.ccc(dashPatternB));
+                GL.LineStipple(1, this.ConvertLinePattern(dashPatternB));
                 GL.Begin(PrimitiveType.Lines);
                 // The arrows sit inside the span when the half width exceeds the label width plus
                 // twelve arrow units. With num4 0.03 that means x1 + 0.36. Otherwise a short line
@@ -516,8 +516,8 @@ namespace telvoVia
             GL.LineWidth(2f);
             GL.PushMatrix();
             GL.Translate(num9, num3, num10);
-            // The centre mark is a fixed 0.004 radius circle that does not scale with caq.
-            cao.DrawCircle(0.004f);
+            // The centre mark is a fixed 0.004 radius circle that does not scale with ArrowSize.
+            pPrimitive.DrawCircle(0.004f);
             GL.PopMatrix();
             if (showDimensions)
             {
@@ -564,7 +564,7 @@ namespace telvoVia
             GL.Rotate((float)(-(double)turnAmount * 45.0 * 1000.0), 0.0f, 1f, 0.0f);
             // The screw is drawn last, inside its own matrix push, so its lift and rotation affect
             // nothing else.
-            cao.DrawScrew(ScrewSize);
+            pPrimitive.DrawScrew(ScrewSize);
             GL.PopMatrix();
         }
     }

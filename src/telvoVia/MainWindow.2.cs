@@ -10,7 +10,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
-using telvoVia.ViewModels;
+using Diy3D.ViewModels;
 using Manipulation;
 using Point = System.Drawing.Point;
 using Timer = System.Windows.Forms.Timer;

@@ -69,7 +69,7 @@ namespace telvoVia
 								if (new HistoryMatListItem_Polygon(modelListItem_Polygon, flag).ObjectID == objectId)
 								{
 									HistoryMatListItem_Polygon historyMatListItem_Polygon = null;
-									SceneObject sceneObject = null;
+									ModelObject sceneObject = null;
 									// Plain polygons are built from their list item; any other
 									// type wraps the imported part as a boolean object.
 									if (modelListItem_Polygon.Type == ModelListItemType.eTypePolygon)
@@ -78,7 +78,7 @@ namespace telvoVia
 									}
 									else
 									{
-										sceneObject = new BooleanObject((SceneObject)modelListItem_Polygon.InportPartObject);
+										sceneObject = new BooleanObject((ModelObject)modelListItem_Polygon.InportPartObject);
 									}
 									if (sceneObject != null)
 									{

@@ -12,9 +12,9 @@ using System.Xml.Serialization;
 namespace telvoVia
 {
     /// <summary>
-    /// Board object for a scene: a flat panel showing either commentText as outlined glyphs or an
-    /// image texture, with an optional frame and back colour. Size lives in imageMin (X by Z, Y
-    /// unused); virtualImageMax holds a size being previewed and, while its length is nonzero,
+    /// Board object for a scene: a flat panel showing either mText as outlined glyphs or an
+    /// image texture, with an optional frame and back colour. Size lives in ModelSize (X by Z, Y
+    /// unused); VirtualSize holds a size being previewed and, while its length is nonzero,
     /// takes priority when drawing.
     /// </summary>
     public class Picture : ModelObject
@@ -112,12 +112,12 @@ namespace telvoVia
 
         public Picture()
         {
-            fModelType = ModelType.eModelTypePicture;
-            primitive = new _2xPrimitive();
-            text = new TextModel();
+            ModelType = ModelType.eModelTypePicture;
+            pPrimitive = new _2xPrimitive();
+            pText = new TextModel();
 
-            imageMin = new OpenTK.Vector3(0.2f, 0.0f, 0.3f);
-            commentText = Path.GetFileNameWithoutExtension(System.Windows.Forms.Application.ExecutablePath);
+            ModelSize = new OpenTK.Vector3(0.2f, 0.0f, 0.3f);
+            mText = Path.GetFileNameWithoutExtension(System.Windows.Forms.Application.ExecutablePath);
 
             FontSizePt = 60;
             FontStyle = FontStyle.Regular;
@@ -126,7 +126,7 @@ namespace telvoVia
             FrameVisibled = true;// isFrameMode
             AspectRatioFixed = true;
             // Default aspect ratio is Z/X = 0.3/0.2 = 1.5.
-            AspectRatio = (float)imageMin.Z / (float)imageMin.X;
+            AspectRatio = (float)ModelSize.Z / (float)ModelSize.X;
 
             ForeColor = Color.Black;//textColor
             BackColor = Color.White;//backColor
@@ -141,14 +141,14 @@ namespace telvoVia
             base_id = 0;
             scaleList = new List<PointF>();
             imageVertex = null;
-            flipVertex = false;// 픽쳐는 달라진다. -> false;
+            CreateVboComplete = false;// 픽쳐는 달라진다. -> false;
 
             // Builds the panel geometry from the default 0.2 by 0.3 size.
-            SetSquareVertex(imageMin, ref vertex);
-            flipVertex = false;
-            boardLocation = new OpenTK.Vector3(0, 0, 0);
-            board_dquat = new OpenTK.Vector3(0, 0, 0);
-            board_dif = 0;
+            SetSquareVertex(ModelSize, ref Vertexes);
+            CreateVboComplete = false;
+            OffsetLocation = new OpenTK.Vector3(0, 0, 0);
+            OffsetRotation = new OpenTK.Vector3(0, 0, 0);
+            OffsetAngle = 0;
 
         }
 
@@ -158,11 +158,11 @@ namespace telvoVia
             if (src != null)
             {
                 // Primitive and text helpers are shared with the source object, not duplicated.
-                primitive = src.primitive;
-                text = src.text;
+                pPrimitive = src.pPrimitive;
+                pText = src.pText;
 
-                imageMin = src.imageMin;
-                commentText = src.commentText;
+                ModelSize = src.ModelSize;
+                mText = src.mText;
                 FontSizePt = src.FontSizePt;
                 FontStyle = src.FontStyle;
                 FontFamily = src.FontFamily;
@@ -185,29 +185,29 @@ namespace telvoVia
                 TextureChange = true;
                 base_id = 0;
                 ResetText();
-                flipVertex = false;// 픽쳐는 달라진다. -> false;
+                CreateVboComplete = false;// 픽쳐는 달라진다. -> false;
                 //초기화,,,
-                boardLocation = new OpenTK.Vector3(0, 0, 0);
-                board_dquat = new OpenTK.Vector3(0, 0, 0);
-                board_dif = 0;
-                flipVertex = false;
+                OffsetLocation = new OpenTK.Vector3(0, 0, 0);
+                OffsetRotation = new OpenTK.Vector3(0, 0, 0);
+                OffsetAngle = 0;
+                CreateVboComplete = false;
                 return;
             }
 
             //default setings
-            fModelType = ModelType.eModelTypePicture;
-            primitive = new _2xPrimitive();
-            text = new TextModel();
+            ModelType = ModelType.eModelTypePicture;
+            pPrimitive = new _2xPrimitive();
+            pText = new TextModel();
 
-            imageMin = new OpenTK.Vector3(0.2f, 0.0f, 0.3f);
-            commentText = System.IO.Path.GetFileNameWithoutExtension(System.Windows.Forms.Application.ExecutablePath);
+            ModelSize = new OpenTK.Vector3(0.2f, 0.0f, 0.3f);
+            mText = System.IO.Path.GetFileNameWithoutExtension(System.Windows.Forms.Application.ExecutablePath);
             FontSizePt = 60;
             FontStyle = FontStyle.Regular;
             FontFamily = Resources.StrMicrosoftYaHei;
 
             FrameVisibled = true;// isFrameMode
             AspectRatioFixed = true;
-            AspectRatio = (float)imageMin.Z / (float)imageMin.X;
+            AspectRatio = (float)ModelSize.Z / (float)ModelSize.X;
 
             ForeColor = Color.Black;//textColor
             BackColor = Color.White;//backColor
@@ -221,15 +221,15 @@ namespace telvoVia
             TextureChange = true;//imageTextureChg = true
             ImageBase64 = "";
 
-            SetSquareVertex(imageMin, ref vertex);
+            SetSquareVertex(ModelSize, ref Vertexes);
            
             ResetText();
-            flipVertex = false;// 픽쳐는 달라진다. -> false;
+            CreateVboComplete = false;// 픽쳐는 달라진다. -> false;
             //초기화,,,
-            boardLocation = new OpenTK.Vector3(0, 0, 0);
-            board_dquat = new OpenTK.Vector3(0, 0, 0);
-            board_dif = 0;
-            flipVertex = false;
+            OffsetLocation = new OpenTK.Vector3(0, 0, 0);
+            OffsetRotation = new OpenTK.Vector3(0, 0, 0);
+            OffsetAngle = 0;
+            CreateVboComplete = false;
         }
 
         public override void FinalizeGL()
@@ -240,29 +240,29 @@ namespace telvoVia
                 tmpTID = 0;
             }
 
-            if (pListID > 0)
+            if (DrawModelList > 0)
             {
-                GL.DeleteLists(pListID, 1);
-                pListID = -1;
+                GL.DeleteLists(DrawModelList, 1);
+                DrawModelList = -1;
             }
 
-            if (sListID > 0)
+            if (DrawSelectModelList > 0)
             {
-                GL.DeleteLists(sListID, 1);
-                sListID = -1;
+                GL.DeleteLists(DrawSelectModelList, 1);
+                DrawSelectModelList = -1;
             }
 
-            if (zListID > 0)
+            if (DrawProcessModelList > 0)
             {
-                GL.DeleteLists(zListID, 1);
-                zListID = -1;
+                GL.DeleteLists(DrawProcessModelList, 1);
+                DrawProcessModelList = -1;
             }
 
             if (base_id != 0)
             {
                 // base_id is not reset to 0 here, unlike the other handles. A second call would
                 // try to delete the same range again.
-                GL.DeleteLists(base_id, commentText.Length);
+                GL.DeleteLists(base_id, mText.Length);
             }
         }
         #endregion
@@ -283,28 +283,28 @@ namespace telvoVia
             // image mode, where AspectRatio comes from the bitmap.
             if (mode == 0 || mode == 1)
             {
-                retsize = imageMin.X;
-                imageMin.X = length;
+                retsize = ModelSize.X;
+                ModelSize.X = length;
                 if (AspectRatioFixed && ImageMode == true)
                 {
-                    tokenLength = imageMin.X * AspectRatio;
+                    tokenLength = ModelSize.X * AspectRatio;
                     if (tokenLength < 0.001f)
                         tokenLength = 0.001f;
-                    imageMin.Z = tokenLength;
+                    ModelSize.Z = tokenLength;
                 } 
             }
             else if (mode == 2 || mode == 3)
             {
-                retsize = imageMin.Z;
-                imageMin.Z = length;
+                retsize = ModelSize.Z;
+                ModelSize.Z = length;
                 if (AspectRatioFixed && ImageMode == true)
                 {
                     // Dividing by AspectRatio assumes it is nonzero. It comes from the bitmap or
                     // from the default 0.3/0.2 = 1.5.
-                    tokenLength = imageMin.Z / AspectRatio;
+                    tokenLength = ModelSize.Z / AspectRatio;
                     if (tokenLength < 0.001f)
                         tokenLength = 0.001f;
-                    imageMin.X = tokenLength;
+                    ModelSize.X = tokenLength;
                 }
             }
 
@@ -327,20 +327,20 @@ namespace telvoVia
                     break;
             }
 
-            OpenTK.Matrix4 rm = OpenTK.Matrix4.CreateFromQuaternion(DQuat);
+            OpenTK.Matrix4 rm = OpenTK.Matrix4.CreateFromQuaternion(ModelRotation);
             // The delta is rotated into world space so the fixed edge stays put on a rotated
             // board.
             OpenTK.Vector3 rRotDelta = OpenTK.Vector3.TransformPosition(delta, rm);
 
-            DLocation = DLocation + rRotDelta;
+            ModelLocation = ModelLocation + rRotDelta;
 
-            if (virtualImageMax.Length == 0)
-                SetPictureVertex(imageMin, ref vertex, true);
+            if (VirtualSize.Length == 0)
+                SetPictureVertex(ModelSize, ref Vertexes, true);
             else
-                SetPictureVertex(imageMin, ref vertex, false);
+                SetPictureVertex(ModelSize, ref Vertexes, false);
 
             // The transform box is 0.1 larger than the panel on each axis.
-            boardTransform.Set(DLocation, DQuat, imageMin + new Vector3(0.1f, 0.1f, 0.1f), false);
+            mOBBox.Set(ModelLocation, ModelRotation, ModelSize + new Vector3(0.1f, 0.1f, 0.1f), false);
         }
 
         public override void SetVirtualLengthExec(float length, int mode)
@@ -356,33 +356,33 @@ namespace telvoVia
             }
 
             //객체 begin
-            virtualImageMax = imageMin;
+            VirtualSize = ModelSize;
             switch (mode) {
                 case 0:
                 case 1:
-                    retsize = imageMin.X;
-                    virtualImageMax.X = length;
+                    retsize = ModelSize.X;
+                    VirtualSize.X = length;
                     if (AspectRatioFixed && ImageMode == true)
                     {
-                        tokenLength = virtualImageMax.X * AspectRatio;
+                        tokenLength = VirtualSize.X * AspectRatio;
                         if (tokenLength < 0.001f)
                         {
                             tokenLength = 0.001f;
                         }
-                        virtualImageMax.Z = tokenLength;
+                        VirtualSize.Z = tokenLength;
                     }
                     break;
 
                     case 2:
                 case 3:
-                    retsize = imageMin.Z;
-                    virtualImageMax.Z = length;
+                    retsize = ModelSize.Z;
+                    VirtualSize.Z = length;
                     if (AspectRatioFixed && ImageMode == true) {
-                        tokenLength = virtualImageMax.Z / AspectRatio;
+                        tokenLength = VirtualSize.Z / AspectRatio;
                         if (tokenLength < 0.001f){
                             tokenLength = 0.001f;
                         }
-                        virtualImageMax.X = tokenLength;
+                        VirtualSize.X = tokenLength;
                     }   
                     break;
             }
@@ -403,14 +403,14 @@ namespace telvoVia
                     break;
             }
 
-            OpenTK.Matrix4 rm = OpenTK.Matrix4.CreateFromQuaternion(DQuat);
+            OpenTK.Matrix4 rm = OpenTK.Matrix4.CreateFromQuaternion(ModelRotation);
             OpenTK.Vector3 rRotDelta = OpenTK.Vector3.TransformPosition(delta, rm);
             // The offset is stored rather than applied, so the real location is unchanged until
             // the resize is committed.
-            virtualDRelDelta = rRotDelta;
+            VirtualModelLocation = rRotDelta;
 
-            SetPictureVertex(virtualImageMax, ref imageVertex, true);
-            boardTransform.Set(Location, DQuat, virtualImageMax + new Vector3(0.1f, 0.1f, 0.1f), false);
+            SetPictureVertex(VirtualSize, ref imageVertex, true);
+            mOBBox.Set(Location, ModelRotation, VirtualSize + new Vector3(0.1f, 0.1f, 0.1f), false);
 
         }
         #endregion
@@ -422,9 +422,9 @@ namespace telvoVia
       
             if (reCreateVertex)
             {
-                DrawFace(ModelDrawMode.eDrawFaceOnly, ref vertex,baselineList);
-                DrawFace(true, ref vertex, baselineList);
-                DrawFace(false, ref vertex, baselineList);
+                MakeModelList(ModelDrawMode.eDrawFaceOnly, ref vertex,Faces);
+                MakeModelList(true, ref vertex, Faces);
+                MakeModelList(false, ref vertex, Faces);
             }
         }
 
@@ -432,8 +432,8 @@ namespace telvoVia
 
         public override void ResetShapeExec()
         {
-            SetSquareVertex(imageMin, ref vertex);
-            boardTransform.Set(DLocation, DQuat, imageMin + new Vector3(0.1f, 0.1f, 0.1f), false);
+            SetSquareVertex(ModelSize, ref Vertexes);
+            mOBBox.Set(ModelLocation, ModelRotation, ModelSize + new Vector3(0.1f, 0.1f, 0.1f), false);
         }
         #endregion
 
@@ -452,7 +452,7 @@ namespace telvoVia
 
             if (base_id != 0)
             {
-                GL.DeleteLists(base_id, commentText.Length);
+                GL.DeleteLists(base_id, mText.Length);
                 base_id = 0;
             }
 
@@ -495,28 +495,28 @@ namespace telvoVia
 
             // Builds the glyph display lists and fills imageSize, scaleList and base_id, which
             // Draw uses for text layout.
-            text.TextOutline(commentText, DLabelFont, ref imageSize, ref scaleList, out base_id);
+            pText.TextOutline(mText, DLabelFont, ref imageSize, ref scaleList, out base_id);
         }
 
         [XmlElement("CommentText")]
         public override string CommentText { 
             get
             {
-                return commentText;
+                return mText;
             }
             set
             {
-                // The old commentText length must still be in place when the lists are deleted,
+                // The old mText length must still be in place when the lists are deleted,
                 // because that length is the count that was allocated. Assigning value first would
                 // free the wrong range.
                 if (base_id != 0)
                 {
-                    GL.DeleteLists(base_id, commentText.Length);
+                    GL.DeleteLists(base_id, mText.Length);
                 }
                 base_id = 0;
                 // base_id is now 0 but no new lists are built here. Glyph lists come back only
                 // once ResetText runs again.
-                commentText = value;
+                mText = value;
             }
         }
 
@@ -545,14 +545,14 @@ namespace telvoVia
             Param[2] = 0.0f;
             Param[3] = 0.0f;
 
-            // While a resize preview is active (nonzero virtualImageMax), the preview vertices and
+            // While a resize preview is active (nonzero VirtualSize), the preview vertices and
             // size are used. imageVertex can still be null before the first preview, so vertex is
             // the fallback.
-            Vector3[] imageVertex_tmp = virtualImageMax.Length == 0 ? vertex : imageVertex;
-            Vector3 DW3D_tmp = virtualImageMax.Length == 0 ? imageMin : virtualImageMax;
+            Vector3[] imageVertex_tmp = VirtualSize.Length == 0 ? Vertexes : imageVertex;
+            Vector3 DW3D_tmp = VirtualSize.Length == 0 ? ModelSize : VirtualSize;
 
             if (imageVertex_tmp == null)
-                imageVertex_tmp = vertex;
+                imageVertex_tmp = Vertexes;
 
             // The caller's OmitMode is always overridden here, so the texture path below always
             // runs.
@@ -565,14 +565,14 @@ namespace telvoVia
 
             GL.PushMatrix();
                 GL.Translate(VirtualLocation);
-                OpenTK.Matrix4 rm = OpenTK.Matrix4.CreateFromQuaternion(DQuat);
+                OpenTK.Matrix4 rm = OpenTK.Matrix4.CreateFromQuaternion(ModelRotation);
                 GL.MultMatrix(ref rm);
 
-                if (isSelect == true)
+                if (gIsSelected == true)
                 {
                     GL.Color3(1.0f, 0.1f, 0.1f);
                 }
-                else if (isLock == true)
+                else if (gIsHovered == true)
                 {
                     GL.Color3(0.1f, 0.1f, 1.0f);
                 }
@@ -581,27 +581,27 @@ namespace telvoVia
                     GL.Color3(Color.Black);
                 }
 
-                // In selection mode only the name ID and the geometry from reWriteGL are emitted,
+                // In selection mode only the name ID and the geometry from DrawPickArea are emitted,
                 // with no colour or texture state.
                 if (eDrawOperation == ModelDrawOperation.eOperationSelect)
                 {
-                    GL.PushName(idCount);
-                    reWriteGL();
+                    GL.PushName(mSelectName);
+                    DrawPickArea();
                     GL.PopName();
                 }
                 else
                 {
                     GL.Disable(EnableCap.Lighting);
 
-                    if ((isSelect || isLock || (FrameVisibled == true)))// 칼라판넬
+                    if ((gIsSelected || gIsHovered || (FrameVisibled == true)))// 칼라판넬
                     {
                         if (DrawMode != ModelDrawMode.eDrawOutLine)
                         {
-                            if (isLock == true)
+                            if (gIsHovered == true)
                             {
                                 GL.LineWidth(2.0f);
                             }
-                            else if (isSelect == true)
+                            else if (gIsSelected == true)
                             {
                                 GL.LineWidth(1.5f);
                             }
@@ -611,7 +611,7 @@ namespace telvoVia
                             }
                         }
 
-                        DrawFace(true, ref vertex, baselineList);
+                        MakeModelList(true, ref Vertexes, Faces);
                     }
 
                     GL.Disable(EnableCap.Lighting);
@@ -736,20 +736,20 @@ namespace telvoVia
                         GL.Translate(new Vector3(-imageSize.X / 2, -iLenY / 2.0f, 0));
                         // Needs scaleList to hold at least one entry. Each '\n' moves to the next
                         // entry, so scaleList needs one entry per line, built by ResetText from
-                        // the same commentText.
+                        // the same mText.
                         GL.Translate(scaleList[0].X, scaleList[0].Y, 0);
                         int LineIndex = 0;
-                        for (int i = 0; i < commentText.Length; i++)
+                        for (int i = 0; i < mText.Length; i++)
                         {
-                            if ((commentText[i] != '\r') && (commentText[i] != '\n'))
+                            if ((mText[i] != '\r') && (mText[i] != '\n'))
                             {
                                 // Display list IDs run parallel to the characters: base_id + i
                                 // draws character i, so '\r' and '\n' still use up an ID. The
-                                // count passed to GL.DeleteLists elsewhere is commentText.Length
+                                // count passed to GL.DeleteLists elsewhere is mText.Length
                                 // for this reason.
                                 GL.CallList((int)(base_id + i));
                             }
-                            else if (commentText[i] == '\n')
+                            else if (mText[i] == '\n')
                             {
                                 // Undoes the current line's offset before applying the next one,
                                 // so line offsets are not added up from line to line.
@@ -792,7 +792,7 @@ namespace telvoVia
                     {
                         Font fnt = new Font(FontFamily, FontSizePt, FontStyle);
                         SolidBrush brush = new SolidBrush(ForeColor);
-                        text.CreateTextTexture(commentText, fnt, out bmp, ForeColor, BackColor, BackColor, new System.Windows.Point(1, 1), 5);
+                        pText.CreateTextTexture(mText, fnt, out bmp, ForeColor, BackColor, BackColor, new System.Windows.Point(1, 1), 5);
                     }
                     else
                     {

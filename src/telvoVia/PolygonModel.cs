@@ -122,14 +122,14 @@ namespace telvoVia
         [XmlIgnore()]
         public override Vector3 Size
         {
-            get { return mtSize; }
+            get { return ModelSize; }
             set {
-                mtSize = value;
+                ModelSize = value;
                 // Vertices are regenerated from the size only while no loaded vertex list exists;
                 // a polygon built from explicit vertices keeps its shape when resized.
                 if(mlistVertex == null)
                 {
-                    this.SetSquareVertex(this.mtSize,ref this.listVertex);
+                    this.SetSquareVertex(this.ModelSize,ref this.Vertexes);
                 }
             }
         }
@@ -178,17 +178,17 @@ namespace telvoVia
                 // The getter joins with StringControl.Space() but the setter splits on ',', so a
                 // round trip only works if that separator is a comma. Parsing uses the current
                 // culture.
-                return mtSize.X.ToString() + StringControl.Space()
-                    + mtSize.Y.ToString() + StringControl.Space()
-                    + mtSize.Z.ToString();
+                return ModelSize.X.ToString() + StringControl.Space()
+                    + ModelSize.Y.ToString() + StringControl.Space()
+                    + ModelSize.Z.ToString();
             }
             set
             {
                 char[] del = { ',' };
                 string[] buf = value.Split(del);
-                mtSize.X = float.Parse(buf[0]);
-                mtSize.Y = float.Parse(buf[1]);
-                mtSize.Z = float.Parse(buf[2]);
+                ModelSize.X = float.Parse(buf[0]);
+                ModelSize.Y = float.Parse(buf[1]);
+                ModelSize.Z = float.Parse(buf[2]);
                 PolygonModel polygon = this;
                 // Setting the size from XML rebuilds from divisions, which replaces any loaded
                 // vertex data with a generated box.
@@ -391,9 +391,9 @@ namespace telvoVia
             // by 4, so divisions are expected to be at least 1.
             int num5 = 8 + (num - 1) * 4 + (num2 - 1) * 4 + (num3 - 1) * 4;
             
-            this.listVertex = null;
+            this.Vertexes = null;
             this.listWorldVertex = null;
-            this.listVertex = new Vector3[num5];
+            this.Vertexes = new Vector3[num5];
             this.listWorldVertex = new Vector3[num5];
 
             mlistAABBVertex = new List<Vector3>();
@@ -401,19 +401,19 @@ namespace telvoVia
             {
                 // Corner i is the size divided by the per-axis factors from glide, so the corner
                 // layout depends entirely on that table's row order.
-                listVertex[i] = new Vector3(this.mtSize.X / array[i, 0], this.mtSize.Y / array[i, 1], this.mtSize.Z / array[i, 2]);
+                Vertexes[i] = new Vector3(this.ModelSize.X / array[i, 0], this.ModelSize.Y / array[i, 1], this.ModelSize.Z / array[i, 2]);
                 num4++;
             }
             // The AABB list is stored in a different corner order (1,2,0,3,4,7,5,6) from
-            // listVertex; code reading AABBVertex relies on this order, not the listVertex order.
-            mlistAABBVertex.Add(new Vector3(listVertex[1]));
-            mlistAABBVertex.Add(new Vector3(listVertex[2]));
-            mlistAABBVertex.Add(new Vector3(listVertex[0]));
-            mlistAABBVertex.Add(new Vector3(listVertex[3]));
-            mlistAABBVertex.Add(new Vector3(listVertex[4]));
-            mlistAABBVertex.Add(new Vector3(listVertex[7]));
-            mlistAABBVertex.Add(new Vector3(listVertex[5]));
-            mlistAABBVertex.Add(new Vector3(listVertex[6]));
+            // Vertexes; code reading AABBVertex relies on this order, not the Vertexes order.
+            mlistAABBVertex.Add(new Vector3(Vertexes[1]));
+            mlistAABBVertex.Add(new Vector3(Vertexes[2]));
+            mlistAABBVertex.Add(new Vector3(Vertexes[0]));
+            mlistAABBVertex.Add(new Vector3(Vertexes[3]));
+            mlistAABBVertex.Add(new Vector3(Vertexes[4]));
+            mlistAABBVertex.Add(new Vector3(Vertexes[7]));
+            mlistAABBVertex.Add(new Vector3(Vertexes[5]));
+            mlistAABBVertex.Add(new Vector3(Vertexes[6]));
 
 
             // Edge points start from corners 1, 2, 5 and 6 and step along X by size/div; e.g. size
@@ -421,63 +421,63 @@ namespace telvoVia
             // X side.
             for (int j = 1; j < num; j++)
             {
-                float num6 = this.mtSize.X / (float)num * (float)j;
-                listVertex[num4] = listVertex[1];
-                listVertex[num4].X = listVertex[num4].X + num6;
+                float num6 = this.ModelSize.X / (float)num * (float)j;
+                Vertexes[num4] = Vertexes[1];
+                Vertexes[num4].X = Vertexes[num4].X + num6;
                 num4++;
-                listVertex[num4] = listVertex[2];
-                listVertex[num4].X = listVertex[num4].X + num6;
+                Vertexes[num4] = Vertexes[2];
+                Vertexes[num4].X = Vertexes[num4].X + num6;
                 num4++;
-                listVertex[num4] = listVertex[5];
-                listVertex[num4].X = listVertex[num4].X + num6;
+                Vertexes[num4] = Vertexes[5];
+                Vertexes[num4].X = Vertexes[num4].X + num6;
                 num4++;
-                listVertex[num4] = listVertex[6];
-                listVertex[num4].X = listVertex[num4].X + num6;
+                Vertexes[num4] = Vertexes[6];
+                Vertexes[num4].X = Vertexes[num4].X + num6;
                 num4++;
             }
             // Edge points on Y start from corners 2, 3, 6 and 7 and step along Y by size/div per
             // step.
             for (int k = 1; k < num2; k++)
             {
-                float num7 = this.mtSize.Y / (float)num2 * (float)k;
-                listVertex[num4] = listVertex[2];
-                listVertex[num4].Y = listVertex[num4].Y + num7;
+                float num7 = this.ModelSize.Y / (float)num2 * (float)k;
+                Vertexes[num4] = Vertexes[2];
+                Vertexes[num4].Y = Vertexes[num4].Y + num7;
                 num4++;
-                listVertex[num4] = listVertex[3];
-                listVertex[num4].Y = listVertex[num4].Y + num7;
+                Vertexes[num4] = Vertexes[3];
+                Vertexes[num4].Y = Vertexes[num4].Y + num7;
                 num4++;
-                listVertex[num4] = listVertex[6];
-                listVertex[num4].Y = listVertex[num4].Y + num7;
+                Vertexes[num4] = Vertexes[6];
+                Vertexes[num4].Y = Vertexes[num4].Y + num7;
                 num4++;
-                listVertex[num4] = listVertex[7];
-                listVertex[num4].Y = listVertex[num4].Y + num7;
+                Vertexes[num4] = Vertexes[7];
+                Vertexes[num4].Y = Vertexes[num4].Y + num7;
                 num4++;
             }
             // Edge points on Z start from corners 4, 5, 6 and 7 and step along Z by size/div per
             // step.
             for (int l = 1; l < num3; l++)
             {
-                float num8 = this.mtSize.Z / (float)num3 * (float)l;
-                listVertex[num4] = listVertex[4];
-                listVertex[num4].Z = listVertex[num4].Z +num8;
+                float num8 = this.ModelSize.Z / (float)num3 * (float)l;
+                Vertexes[num4] = Vertexes[4];
+                Vertexes[num4].Z = Vertexes[num4].Z +num8;
                 num4++;
-                listVertex[num4] = listVertex[5];
-                listVertex[num4].Z = listVertex[num4].Z + num8;
+                Vertexes[num4] = Vertexes[5];
+                Vertexes[num4].Z = Vertexes[num4].Z + num8;
                 num4++;
-                listVertex[num4] = listVertex[6];
-                listVertex[num4].Z = listVertex[num4].Z + num8;
+                Vertexes[num4] = Vertexes[6];
+                Vertexes[num4].Z = Vertexes[num4].Z + num8;
                 num4++;
-                listVertex[num4] = listVertex[7];
-                listVertex[num4].Z = listVertex[num4].Z + num8;
+                Vertexes[num4] = Vertexes[7];
+                Vertexes[num4].Z = Vertexes[num4].Z + num8;
                 num4++;
             }
 
             // Faces refer only to indices 0 to 7, so the division points added above are used as
             // snap vertices and never as face corners.
-            This_Plane.Clear();
+            Faces.Clear();
 
 
-            This_Plane.Add(new FaceInfo(4, (new int[]
+            Faces.Add(new FaceInfo(4, (new int[]
             {
                 0,
                 1,
@@ -491,7 +491,7 @@ namespace telvoVia
                 1
             })));
 
-            This_Plane.Add(new FaceInfo(4, new int[]
+            Faces.Add(new FaceInfo(4, new int[]
             {
                 4,
                 7,
@@ -506,7 +506,7 @@ namespace telvoVia
             })));
 
 
-            This_Plane.Add(new FaceInfo(4, new int[]
+            Faces.Add(new FaceInfo(4, new int[]
             {
                 0,
                 4,
@@ -520,7 +520,7 @@ namespace telvoVia
                 1
             })));
 
-            This_Plane.Add(new FaceInfo(4, new int[]
+            Faces.Add(new FaceInfo(4, new int[]
             {
                 2,
                 6,
@@ -534,7 +534,7 @@ namespace telvoVia
                 1
             })));
 
-            This_Plane.Add(new FaceInfo(4, new int[]
+            Faces.Add(new FaceInfo(4, new int[]
             {
                 3,
                 7,
@@ -548,7 +548,7 @@ namespace telvoVia
                 1
             })));
 
-            This_Plane.Add(new FaceInfo(4, new int[]
+            Faces.Add(new FaceInfo(4, new int[]
             {
                 1,
                 5,
@@ -571,28 +571,28 @@ namespace telvoVia
             // snap vertices or past the end.
             int num2 = aabb_vertex.Count + snap_vertex.Count;
             ModelObject.glide(out float[,] array);
-            this.listVertex = null;
+            this.Vertexes = null;
             this.listWorldVertex = null;
-            this.listVertex = new Vector3[num2];
+            this.Vertexes = new Vector3[num2];
             this.listWorldVertex = new Vector3[num2];
 
             // The caller's lists are only read here; the instance copies are built in the
             // constructor.
             for (int i = 0; i < aabb_vertex.Count; i++)
             {
-                listVertex[i] = aabb_vertex[i];
+                Vertexes[i] = aabb_vertex[i];
                 num++;
             }
             for (int j = 0; j < snap_vertex.Count; j++)
             {
-                listVertex[num] = snap_vertex[j];
+                Vertexes[num] = snap_vertex[j];
                 num++;
             }
 
-            This_Plane.Clear();
+            Faces.Clear();
 
 
-            This_Plane.Add(new FaceInfo(4, (new int[]
+            Faces.Add(new FaceInfo(4, (new int[]
             {
                 0,
                 1,
@@ -606,7 +606,7 @@ namespace telvoVia
                 1
             })));
 
-            This_Plane.Add(new FaceInfo(4, new int[]
+            Faces.Add(new FaceInfo(4, new int[]
             {
                 4,
                 7,
@@ -621,7 +621,7 @@ namespace telvoVia
             })));
 
 
-            This_Plane.Add(new FaceInfo(4, new int[]
+            Faces.Add(new FaceInfo(4, new int[]
             {
                 0,
                 4,
@@ -635,7 +635,7 @@ namespace telvoVia
                 1
             })));
 
-            This_Plane.Add(new FaceInfo(4, new int[]
+            Faces.Add(new FaceInfo(4, new int[]
             {
                 2,
                 6,
@@ -649,7 +649,7 @@ namespace telvoVia
                 1
             })));
 
-            This_Plane.Add(new FaceInfo(4, new int[]
+            Faces.Add(new FaceInfo(4, new int[]
             {
                 3,
                 7,
@@ -663,7 +663,7 @@ namespace telvoVia
                 1
             })));
 
-            This_Plane.Add(new FaceInfo(4, new int[]
+            Faces.Add(new FaceInfo(4, new int[]
             {
                 1,
                 5,
@@ -685,15 +685,15 @@ namespace telvoVia
         public override void Draw(ModelDrawMode DrawMode, ModelDrawOperation eDrawOperation, bool OmitMode, Color4 LayerColor = default(Color4))
         {
             //スポット
-            float[] spotAmbient = { mLightFactor, mLightFactor, mLightFactor, 1.0f };
-            float[] spotDiffuse = { mDiffuseFactor, mDiffuseFactor, mDiffuseFactor, 1.0f };
+            float[] spotAmbient = { mAmbient, mAmbient, mAmbient, 1.0f };
+            float[] spotDiffuse = { mSpecular, mSpecular, mSpecular, 1.0f };
 
             GL.PushMatrix();
             //移動
             GL.Translate(VirtualLocation);
             //回転
             Matrix4 matrix = new Matrix4();
-            matrix = Matrix4.CreateFromQuaternion(mtQuaternion);
+            matrix = Matrix4.CreateFromQuaternion(ModelRotation);
             GL.MultMatrix(ref matrix);//四元数で行列をセットしている
 
             //描画モードに合わせて太さを調整する
@@ -724,7 +724,7 @@ namespace telvoVia
             { 
                 //当たり判定から
                 //ワールドにモデル名を登録する
-                GL.PushName(caNameID);
+                GL.PushName(mSelectName);
 
                 //当たり判定は、と照明がかからない。四角の当たり判定となる。
                 DrawPickArea();
@@ -739,11 +739,11 @@ namespace telvoVia
                 {
                     GL.Material(MaterialFace.Front, MaterialParameter.Ambient, spotAmbient);
                     GL.Material(MaterialFace.Front, MaterialParameter.Specular, spotDiffuse);
-                    GL.Material(MaterialFace.Front, MaterialParameter.Shininess, mMaterialSpecular);
+                    GL.Material(MaterialFace.Front, MaterialParameter.Shininess, mDiffuse);
                     //選択されているオブジェクトはハイライトの色になる
 
                     Color4 mesh_color = LayerColor != default(Color4) ? LayerColor : mColorFace;
-                    if (IsRed)
+                    if (gIsSelected)
                     {
                         if (Ming_BoundingBox)
                         {
@@ -756,7 +756,7 @@ namespace telvoVia
                             GL.Material(MaterialFace.Front, MaterialParameter.Diffuse, colorRedEdge);
                         }
                     }
-                    else if (Green_Edge_lock)
+                    else if (gIsHovered)
                     {
                         GL.Material(MaterialFace.Front, MaterialParameter.Diffuse, mesh_color);
                     }
@@ -773,7 +773,7 @@ namespace telvoVia
 
                 //Edgeを描く
 
-                if (DrawMode != ModelDrawMode.eDrawFaceOnly || Green_Edge_lock || mStyle == ModelDrawStyle.eStyleEdge)
+                if (DrawMode != ModelDrawMode.eDrawFaceOnly || gIsHovered || mStyle == ModelDrawStyle.eStyleEdge)
                 {
                     // Unreachable in the shadow pass since that branch is taken earlier, but it
                     // keeps lighting state unchanged if the order of branches changes.
@@ -781,9 +781,9 @@ namespace telvoVia
                     {
                         GL.Disable(EnableCap.Lighting);
                         //Edge色
-                        if (IsRed)
+                        if (gIsSelected)
                         {
-                            if (Green_Edge_lock)
+                            if (gIsHovered)
                             {
                                 // Red takes priority over the lock colour, but the lock still
                                 // widens the line.
@@ -791,7 +791,7 @@ namespace telvoVia
                             }
                             GL.Color3(1.0f, 0.1f, 0.1f);
                         }
-                        else if (Green_Edge_lock)
+                        else if (gIsHovered)
                         {
                             GL.LineWidth(2.0f);
                             GL.Color3(0.1f, 0.1f, 1.0f);

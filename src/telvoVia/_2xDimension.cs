@@ -61,17 +61,17 @@ namespace telvoVia
             {
                 // The box spans only half the X size because the dimension geometry runs from X =
                 // 0 to X = size.X/2 and never covers the negative half.
-                return new OpenTK.Vector3(this.mSize.X / 2, this.mSize.Y, this.mSize.Z);
+                return new OpenTK.Vector3(this.ModelSize.X / 2, this.ModelSize.Y, this.ModelSize.Z);
             }
         }
 
         [XmlIgnore]
         public override OpenTK.Vector3 Size
         {
-            get { return this.mSize; }
+            get { return this.ModelSize; }
             set
             {
-                this.mSize = value;
+                this.ModelSize = value;
                 this.ResetShapeExec();
             }
         }
@@ -80,17 +80,17 @@ namespace telvoVia
         public override string SizeStr
         {
             // The saved string is split on ',' when it is loaded again, so the separator from
-            // Lang.ac(3004) has to produce a comma, or the file cannot be read back.
-            get { return this.mSize.X.ToString() + Lang.ac(3004) + this.mSize.Y.ToString() + Lang.ac(3004) + this.mSize.Z.ToString(); }
+            // StringControl.Space() has to produce a comma, or the file cannot be read back.
+            get { return this.ModelSize.X.ToString() + StringControl.Space() + this.ModelSize.Y.ToString() + StringControl.Space() + this.ModelSize.Z.ToString(); }
             set
             {
                 // The string needs at least three comma-separated parts in the current culture's
-                // float format; a short or badly formed string throws here, and mSize is then left
+                // float format; a short or badly formed string throws here, and ModelSize is then left
                 // partly updated.
                 String[] strSize = value.Split(',');
-                this.mSize.X = float.Parse(strSize[0]);
-                this.mSize.Y = float.Parse(strSize[1]);
-                this.mSize.Z = float.Parse(strSize[2]);
+                this.ModelSize.X = float.Parse(strSize[0]);
+                this.ModelSize.Y = float.Parse(strSize[1]);
+                this.ModelSize.Z = float.Parse(strSize[2]);
                 // Only the geometry is rebuilt after loading; the text is not, so the label stays
                 // stale until ResetText runs.
                 this.BuildVertices();
@@ -108,8 +108,8 @@ namespace telvoVia
         {
             this.ModelType = telvoVia.ModelType.eModelTypeDimension;
             // The cube is drawn only as the eEndQube line end, scaled in Draw.
-            this.gBaseObject = new _2xPrimitive();      // Cube
-            this.gTextObject = new TextModel();
+            this.pPrimitive = new _2xPrimitive();      // Cube
+            this.pText = new TextModel();
 
             this.mTextFontBitmap = 0;
             this.mFontFamily = Lang.ac(3192);
@@ -123,31 +123,31 @@ namespace telvoVia
             this.mTextVisibled = true;
 
             this.isSymmetricable = false;
-            this.mCurrentScale = new Vector3();
-            this.LastLocation = new Vector3();
-            this.LastRotation = 0;
+            this.OffsetRotation = new Vector3();
+            this.OffsetLocation = new Vector3();
+            this.OffsetAngle = 0;
 
             this.BuildVertices();
         }
 
         public override void FinalizeGL()
         {
-            if (mDrawListIndex > 0)
+            if (DrawModelList > 0)
             {
-                GL.DeleteLists(mDrawListIndex, 1);
-                mDrawListIndex = -1;
+                GL.DeleteLists(DrawModelList, 1);
+                DrawModelList = -1;
             }
 
-            if (mDrawListIndexOBB > 0)
+            if (DrawSelectModelList > 0)
             {
-                GL.DeleteLists(mDrawListIndexOBB, 1);
-                mDrawListIndexOBB = -1;
+                GL.DeleteLists(DrawSelectModelList, 1);
+                DrawSelectModelList = -1;
             }
 
-            if (mDrawListIndexPicker > 0)
+            if (DrawProcessModelList > 0)
             {
-                GL.DeleteLists(mDrawListIndexPicker, 1);
-                mDrawListIndexPicker = -1;
+                GL.DeleteLists(DrawProcessModelList, 1);
+                DrawProcessModelList = -1;
             }
             
             if (mTextFontBitmap != 0)
@@ -163,14 +163,14 @@ namespace telvoVia
         public _2xDimension(ModelObject model)
             :base(model)
         {
-            // When the copy source is also a dimension, it shares the same gBaseObject and
-            // gTextObject instances and does not clone them.
+            // When the copy source is also a dimension, it shares the same pPrimitive and
+            // pText instances and does not clone them.
             _2xDimension pModel = model as _2xDimension;
 
             if (pModel != null)
             {
-                this.gBaseObject = pModel.gBaseObject;      // Cube
-                this.gTextObject = pModel.gTextObject;
+                this.pPrimitive = pModel.pPrimitive;      // Cube
+                this.pText = pModel.pText;
 
                 this.mFontFamily = pModel.mFontFamily;
                 this.mFontEm = pModel.mFontEm;
@@ -189,15 +189,15 @@ namespace telvoVia
                 this.mLineColor = pModel.mLineColor;
 
                 this.isSymmetricable = false;
-                this.mCurrentScale = new Vector3();
-                this.LastLocation = new Vector3();
-                this.LastRotation = 0;
+                this.OffsetRotation = new Vector3();
+                this.OffsetLocation = new Vector3();
+                this.OffsetAngle = 0;
 
                 return;
             }
 
-            this.gBaseObject = new _2xPrimitive();      // Cube
-            this.gTextObject = new TextModel();
+            this.pPrimitive = new _2xPrimitive();      // Cube
+            this.pText = new TextModel();
             this.mFontFamily = Lang.ac(3192);
             this.mFontEm = 12;
             this.mFontStyle = System.Drawing.FontStyle.Regular;
@@ -213,18 +213,18 @@ namespace telvoVia
             this.mLineColor = new Color4(0.2f, 0.2f, 0.2f, 1.0f);
 
             this.isSymmetricable = false;
-            this.mCurrentScale = new Vector3();
-            this.LastLocation = new Vector3();
-            this.LastRotation = 0;
+            this.OffsetRotation = new Vector3();
+            this.OffsetLocation = new Vector3();
+            this.OffsetAngle = 0;
         }
 
         public override void ResetText()
         {
             float fAngle = 0;
-            // During an interactive drag mVirtualScale holds the preview size, and a zero-length
+            // During an interactive drag VirtualSize holds the preview size, and a zero-length
             // vector means no preview, so the label shows the preview length and otherwise the
-            // committed length in mSize.Z.
-            Vector3 currentScale = this.mVirtualScale.Length == 0 ? this.mSize : this.mVirtualScale;
+            // committed length in ModelSize.Z.
+            Vector3 currentScale = this.VirtualSize.Length == 0 ? this.ModelSize : this.VirtualSize;
             // The glyph lists from the previous text are freed before mText is replaced, because
             // the delete count is the length of the old string.
             if (this.mTextFontBitmap != 0)
@@ -236,7 +236,7 @@ namespace telvoVia
 
             using (System.Drawing.Font fontFace = new System.Drawing.Font(mFontFamily, mFontEm, mFontStyle))
             {
-                this.gTextObject.TextOutline(this.mText, fontFace, ref this.gAdvanced, ref fAngle, out this.mTextFontBitmap);
+                this.pText.TextOutline(this.mText, fontFace, ref this.gAdvanced, ref fAngle, out this.mTextFontBitmap);
             }
             
             // The glyph lists are built first and then dropped, so that a hidden label keeps
@@ -255,10 +255,10 @@ namespace telvoVia
 
         void BuildVertices()
         {
-            this.BuildVertices(this.mSize, ref this.mRenderVertices, ref this.mRenderFaceList);
-            this.ModelDraw(ModelDrawMode.eDrawFaceOnly, ref this.mRenderVertices, this.mRenderFaceList);
-            this.ModelDraw(true, ref this.mRenderVertices, this.mRenderFaceList);
-            this.ModelDraw(false, ref this.mRenderVertices, this.mRenderFaceList);
+            this.BuildVertices(this.ModelSize, ref this.Vertexes, ref this.Faces);
+            this.MakeModelList(ModelDrawMode.eDrawFaceOnly, ref this.Vertexes, this.Faces);
+            this.MakeModelList(true, ref this.Vertexes, this.Faces);
+            this.MakeModelList(false, ref this.Vertexes, this.Faces);
         }
 
         // 치수의 렌더링 데이터 만들기
@@ -268,9 +268,9 @@ namespace telvoVia
 
             if(SetDrawList)
             {
-                this.ModelDraw(ModelDrawMode.eDrawFaceOnly, ref vertices, polyfaces);
-                this.ModelDraw(true, ref vertices, polyfaces);
-                this.ModelDraw(false, ref vertices, polyfaces);
+                this.MakeModelList(ModelDrawMode.eDrawFaceOnly, ref vertices, polyfaces);
+                this.MakeModelList(true, ref vertices, polyfaces);
+                this.MakeModelList(false, ref vertices, polyfaces);
             }
         }
 
@@ -286,7 +286,7 @@ namespace telvoVia
                 // Twenty slots hold 8 cube corners plus 12 midpoints of edges and faces. A
                 // non-null array passed in must already hold at least 20 elements.
                 vertices = new OpenTK.Vector3[20];
-                mOriVertices = new OpenTK.Vector3[20];
+                listWorldVertex = new OpenTK.Vector3[20];
             }
 
             for (int i = 0; i < 8; i++)
@@ -333,23 +333,23 @@ namespace telvoVia
             polyfaces.Add(new FaceInfo(4, new int[] { 1, 5, 6, 2 }, true, 1, new int[] { 1, 1, 1, 1 }));
 
             // Cached display lists refer to the old vertices, so they are deleted and marked -1;
-            // the caller's ModelDraw passes then rebuild them.
-            if (this.mDrawListIndex > 0)
+            // the caller's MakeModelList passes then rebuild them.
+            if (this.DrawModelList > 0)
             {
-                GL.DeleteLists(this.mDrawListIndex, 1);
-                this.mDrawListIndex = -1;
+                GL.DeleteLists(this.DrawModelList, 1);
+                this.DrawModelList = -1;
             }
 
-            if (this.mDrawListIndexOBB > 0)
+            if (this.DrawSelectModelList > 0)
             {
-                GL.DeleteLists(this.mDrawListIndexOBB, 1);
-                this.mDrawListIndexOBB = -1;
+                GL.DeleteLists(this.DrawSelectModelList, 1);
+                this.DrawSelectModelList = -1;
             }
 
-            if (this.mDrawListIndexPicker > 0)
+            if (this.DrawProcessModelList > 0)
             {
-                GL.DeleteLists(this.mDrawListIndexPicker, 1);
-                this.mDrawListIndexPicker = -1;
+                GL.DeleteLists(this.DrawProcessModelList, 1);
+                this.DrawProcessModelList = -1;
             }
         }
 
@@ -375,13 +375,13 @@ namespace telvoVia
                     length = 0.01f;
                 }
 
-                fSize = this.mSize.X;
-                this.mSize.X = length;
+                fSize = this.ModelSize.X;
+                this.ModelSize.X = length;
             }
             else if (mode == 2 || mode == 3)
             {
-                fSize = this.mSize.Z;
-                this.mSize.Z = length;
+                fSize = this.ModelSize.Z;
+                this.ModelSize.Z = length;
             }
 
             // Modes 2 and 3 keep the opposite end still: the center moves by half the change in
@@ -398,27 +398,27 @@ namespace telvoVia
             }
 
             Matrix4 matRotation = new Matrix4();
-            matRotation = Matrix4.CreateFromQuaternion(this.mQuaternion);
+            matRotation = Matrix4.CreateFromQuaternion(this.ModelRotation);
             Vector3 worldTransPosition = Vector3.TransformPosition(vSymOffset, matRotation);
 
-            this.mLocation = this.mLocation + worldTransPosition;
+            this.ModelLocation = this.ModelLocation + worldTransPosition;
 
             this.ResetText();
 
             // While a preview is active, the committed geometry is rebuilt without its display
             // lists, so the preview's lists are left in place.
-            if (this.mVirtualScale.Length == 0)
+            if (this.VirtualSize.Length == 0)
             {
-                BuildVertices(this.mSize, ref mRenderVertices, ref mRenderFaceList, true);
+                BuildVertices(this.ModelSize, ref Vertexes, ref Faces, true);
             }
             else
             {
-                BuildVertices(this.mSize, ref mRenderVertices, ref mRenderFaceList);
+                BuildVertices(this.ModelSize, ref Vertexes, ref Faces);
             }
 
             // The OBB is padded by 0.1 on each axis so that a dimension with a zero-thickness axis
             // can still be picked.
-            this.mOBBox.Set(this.mLocation, this.mQuaternion, this.mSize + new Vector3(0.1f, 0.1f, 0.1f));
+            this.mOBBox.Set(this.ModelLocation, this.ModelRotation, this.ModelSize + new Vector3(0.1f, 0.1f, 0.1f));
         }
 
         public override void SetVirtualLengthExec(float length, int mode)
@@ -428,8 +428,8 @@ namespace telvoVia
             Vector3 vSymOffset = new Vector3();      // +치수일때 반대 치수
             
             // The preview starts from the committed size, and only the axis chosen by the mode is
-            // replaced; mSize and mLocation are not changed.
-            this.mVirtualScale = this.mSize;
+            // replaced; ModelSize and ModelLocation are not changed.
+            this.VirtualSize = this.ModelSize;
 
             // Only a negative length is clamped here. A value between 0 and 0.001 passes, unlike
             // in SetLengthExec.
@@ -441,13 +441,13 @@ namespace telvoVia
 
             if (mode == 0 || mode == 1)
             {
-                fSize = this.mSize.X;
-                this.mVirtualScale.X = length;
+                fSize = this.ModelSize.X;
+                this.VirtualSize.X = length;
             }
             else if (mode == 2 || mode == 3)
             {
-                fSize = this.mSize.Z;
-                this.mVirtualScale.Z = length;
+                fSize = this.ModelSize.Z;
+                this.VirtualSize.Z = length;
             }
 
             switch (mode)
@@ -461,26 +461,26 @@ namespace telvoVia
             }
 
             Matrix4 matRotation = new Matrix4();
-            matRotation = Matrix4.CreateFromQuaternion(this.mQuaternion);
+            matRotation = Matrix4.CreateFromQuaternion(this.ModelRotation);
             Vector3 worldTransPosition = Vector3.TransformPosition(vSymOffset, matRotation);
 
-            // mVirtualLocation holds only the offset, not an absolute position.
-            this.mVirtualLocation = worldTransPosition;
+            // VirtualModelLocation holds only the offset, not an absolute position.
+            this.VirtualModelLocation = worldTransPosition;
 
             Vector3[] Vertics = null;
             List<FaceInfo> Face = new List<FaceInfo>();
-            // Throwaway arrays are used so the committed mRenderVertices stay untouched; passing
+            // Throwaway arrays are used so the committed Vertexes stay untouched; passing
             // true still rebuilds this object's display lists from the preview geometry.
-            this.BuildVertices(this.mVirtualScale, ref Vertics, ref Face, true);
+            this.BuildVertices(this.VirtualSize, ref Vertics, ref Face, true);
 
-            this.mOBBox.Set(this.Location, this.mQuaternion, this.mVirtualScale + new Vector3(0.1f, 0.1f, 0.1f));
+            this.mOBBox.Set(this.Location, this.ModelRotation, this.VirtualSize + new Vector3(0.1f, 0.1f, 0.1f));
         }
 
         public override void ResetShapeExec()
         {
             this.BuildVertices();
 
-            this.mOBBox.Set(this.mLocation, this.mQuaternion, this.mSize + new Vector3(0.1f, 0.1f, 0.1f));
+            this.mOBBox.Set(this.ModelLocation, this.ModelRotation, this.ModelSize + new Vector3(0.1f, 0.1f, 0.1f));
         }
 
         public override void Draw(ModelDrawMode DrawMode, ModelDrawOperation eDrawOperation, bool OmitMode, OpenTK.Graphics.Color4 LayerColor = new Color4())
@@ -496,7 +496,7 @@ namespace telvoVia
             // SetVirtualLengthExec moves the drawing during a drag.
             GL.Translate(this.VirtualLocation);
             Matrix4 matRotation = new Matrix4();
-            matRotation = Matrix4.CreateFromQuaternion(this.mQuaternion);
+            matRotation = Matrix4.CreateFromQuaternion(this.ModelRotation);
             GL.MultMatrix(ref matRotation);
 
             float[] MatAmbient =
@@ -542,7 +542,7 @@ namespace telvoVia
                     GL.LineWidth(2.0f);
                 }
 
-                this.ModelDraw(true, ref this.mRenderVertices, this.mRenderFaceList);
+                this.MakeModelList(true, ref this.Vertexes, this.Faces);
 
                 GL.Enable(EnableCap.Lighting);
             }
@@ -552,24 +552,24 @@ namespace telvoVia
             if(eDrawOperation == ModelDrawOperation.eOperationSelect)
             {
                 GL.PushName(this.mSelectName);
-                this.ModelDrawCube1();
+                this.DrawPickArea();
                 GL.PopName();
             }
             else if (this.gIsSelected == true || this.gIsHovered == true)
             {
-                this.ModelDraw(DrawMode, ref this.mRenderVertices, this.mRenderFaceList);
+                this.MakeModelList(DrawMode, ref this.Vertexes, this.Faces);
             }
 
             if (eDrawOperation != ModelDrawOperation.eOperationSelect)
             {
-                float fArrowSize1 = this.gArrowSize * 0.4f;
-                float fArrowSize2 = this.gArrowSize * 0.2f;
-                float fThick = this.gArrowSize * 0.03f;
+                float fArrowSize1 = this.ArrowSize * 0.4f;
+                float fArrowSize2 = this.ArrowSize * 0.2f;
+                float fThick = this.ArrowSize * 0.03f;
                 // gAdvanced is the text extent in glyph units, and it is scaled by fArrowSize2
                 // because the text is drawn at that scale further down.
                 float fOffsetX = this.gAdvanced.X * fArrowSize2;
                 float fOffsetY = this.gAdvanced.Y * fArrowSize2;
-                Vector3 TrueSize = this.mVirtualScale.Length == 0 ? this.mSize : this.mVirtualScale;
+                Vector3 TrueSize = this.VirtualSize.Length == 0 ? this.ModelSize : this.VirtualSize;
 
                 GL.Disable(EnableCap.Lighting);
 
@@ -647,7 +647,7 @@ namespace telvoVia
                 if (this.mLineEndType == ArrowType.eEndQube)
                 {
                     GL.Scale(fArrowSize1 * 0.5, fArrowSize1 * 0.5, fArrowSize1 * 0.5);
-                    this.gBaseObject.DrawModelCube();
+                    this.pPrimitive.DrawModelCube();
                 }
 
                 GL.PopMatrix();
@@ -679,7 +679,7 @@ namespace telvoVia
                 if(this.mLineEndType == ArrowType.eEndQube)
                 {
                     GL.Scale(fArrowSize1 * 0.5, fArrowSize1 * 0.5, fArrowSize1 * 0.5);
-                    this.gBaseObject.DrawModelCube();
+                    this.pPrimitive.DrawModelCube();
                 }
 
                 GL.PopMatrix();

@@ -100,7 +100,7 @@ namespace telvoVia
         {
             get
             {
-                return ModelSize.X.ToString() + (string)Manipulation.EmbeddedStrings.Ш() + ModelSize.Y.ToString() + (string)Manipulation.EmbeddedStrings.Ш() + ModelSize.Z.ToString();
+                return ModelSize.X.ToString() + StringControl.Space() + ModelSize.Y.ToString() + StringControl.Space() + ModelSize.Z.ToString();
             }
             set
             {
@@ -140,11 +140,11 @@ namespace telvoVia
                 DrawProcessModelList = -1;
             }
 
-            // The label list is one block of NameText.Length consecutive lists, not a single list
+            // The label list is one block of mText.Length consecutive lists, not a single list
             // like the model lists above, and m_nameTextList is not reset here.
             if(m_nameTextList > 0)
             {
-                GL.DeleteLists(m_nameTextList, NameText.Length);
+                GL.DeleteLists(m_nameTextList, mText.Length);
             }
         }
 
@@ -246,25 +246,25 @@ namespace telvoVia
             // 再生成前に削除
             if (m_nameTextList != 0)
             {
-                // This count uses the old NameText, which still matches the old list; once
-                // NameText is reassigned, a label of a different length would no longer free the
+                // This count uses the old mText, which still matches the old list; once
+                // mText is reassigned, a label of a different length would no longer free the
                 // right number of lists.
-                GL.DeleteLists(m_nameTextList, NameText.Length);
+                GL.DeleteLists(m_nameTextList, mText.Length);
             }
-            NameText = GeometryMath.DegStrFull(m_Angle);
+            mText = GeometryMath.DegStrFull(m_Angle);
 
             using (Font textFont = new Font(m_fontStr, m_emSize, m_fontStyle))
             {
                 // TextOutline hands back the first of a run of display lists, one per character of
-                // NameText, so it has to be deleted with NameText.Length, and that is why the old
-                // list is removed before NameText is replaced.
-                pText.TextOutline(NameText, textFont, ref m_EmPlace, ref height, out m_nameTextList);
+                // mText, so it has to be deleted with mText.Length, and that is why the old
+                // list is removed before mText is replaced.
+                pText.TextOutline(mText, textFont, ref m_EmPlace, ref height, out m_nameTextList);
             }
 
             // 未使用リストは破棄
             if (m_TextVisibled == false && m_nameTextList != 0)
             {
-                GL.DeleteLists(m_nameTextList, NameText.Length);
+                GL.DeleteLists(m_nameTextList, mText.Length);
                 m_nameTextList = 0;
             }
         } // ResetText
@@ -297,7 +297,7 @@ namespace telvoVia
 
             // The collider is padded by 0.1 on each axis, so picking still works when the
             // protractor is flat with a Y size of zero.
-            CollisionCollider.Set(ModelLocation, ModelRotation, ModelSize + new Vector3(0.1f, 0.1f, 0.1f), false);
+            mOBBox.Set(ModelLocation, ModelRotation, ModelSize + new Vector3(0.1f, 0.1f, 0.1f), false);
         } // SetLengthExec
 
         public override void SetVirtualLengthExec(float length, int mode)
@@ -326,7 +326,7 @@ namespace telvoVia
             SetProtractorVertex(VirtualSize, ref dummyVertexes, ref dummyFaces,true);
 
 
-            CollisionCollider.Set(Location, ModelRotation, VirtualSize + new Vector3(0.1f, 0.1f, 0.1f), false);
+            mOBBox.Set(Location, ModelRotation, VirtualSize + new Vector3(0.1f, 0.1f, 0.1f), false);
             
         } // SetVirtualLengthExec
 
@@ -334,7 +334,7 @@ namespace telvoVia
         {
             MakeProtractorModel();
 
-            CollisionCollider.Set(ModelLocation, ModelRotation, ModelSize + new Vector3(0.1f, 0.1f, 0.1f), false);
+            mOBBox.Set(ModelLocation, ModelRotation, ModelSize + new Vector3(0.1f, 0.1f, 0.1f), false);
         }
 
         void MakeProtractorModel()
@@ -365,12 +365,12 @@ namespace telvoVia
             if (Vertexes == null)
             {
                 Vertexes = new Vector3[5];
-                MakedVertexes = new Vector3[5];
+                listWorldVertex = new Vector3[5];
             }
 
             // The pick quad is a half-disc bounding box from X -r to r and Z 0 to r, where r is
             // half of ModelSize.X; it does not use the Size argument. Vertex 4 is the centre and
-            // is not part of the face. MakedVertexes is only created alongside the first
+            // is not part of the face. listWorldVertex is only created alongside the first
             // allocation of Vertexes.
             Vertexes[0] = new Vector3(ModelSize.X /2, 0,  ModelSize.X /2);
             Vertexes[1] = new Vector3(ModelSize.X /2, 0, 0);
@@ -413,17 +413,17 @@ namespace telvoVia
             m = Matrix4.CreateFromQuaternion(ModelRotation);
             GL.MultMatrix(ref m);
 
-            float[] Face_colorA = new float[] { Mat_a, Mat_a, Mat_a, 1.0f };
-            float[] Face_colorD = new float[] { Mat_d, Mat_d, Mat_d, 1.0f }; //front
+            float[] Face_colorA = new float[] { mAmbient, mAmbient, mAmbient, 1.0f };
+            float[] Face_colorD = new float[] { mSpecular, mSpecular, mSpecular, 1.0f }; //front
             GL.Material(MaterialFace.Front, MaterialParameter.Ambient, Face_colorA);
             GL.Material(MaterialFace.Front, MaterialParameter.Specular, Face_colorD);
 
-            GL.Material(MaterialFace.Front, MaterialParameter.Shininess, Mat_s);
-            if (IsDragging)
+            GL.Material(MaterialFace.Front, MaterialParameter.Shininess, mDiffuse);
+            if (gIsSelected)
             {
                 GL.Material(MaterialFace.Front, MaterialParameter.Diffuse, new float[] { 1.0f, 0.0f, 0.0f, 0.2f });
             }
-            else if (IsTraction)
+            else if (gIsHovered)
             {
                 GL.Material(MaterialFace.Front, MaterialParameter.Diffuse, new float[] { 0.5f, 0.5f, 1.0f, 0.2f });
             }
@@ -432,20 +432,20 @@ namespace telvoVia
             // anywhere inside the angle hits the object. Lines and text are skipped.
             if (eDrawOperation == ModelDrawOperation.eOperationSelect)
             {
-                GL.PushName(ObjectName);
+                GL.PushName(mSelectName);
             }
 
-            if (IsDragging || IsTraction || eDrawOperation == ModelDrawOperation.eOperationSelect)
+            if (gIsSelected || gIsHovered || eDrawOperation == ModelDrawOperation.eOperationSelect)
             {
                 //塗りつぶし表示
                 SelectDrawProtractorFace();
             }
 
             //ワイア表示
-            if (IsTraction && eDrawOperation != ModelDrawOperation.eOperationSelect)
+            if (gIsHovered && eDrawOperation != ModelDrawOperation.eOperationSelect)
             {
                 GL.Disable(EnableCap.Lighting);
-                if (IsDragging)
+                if (gIsSelected)
                 {
                     //ドラッグは赤色
                     GL.Color4(1.0f, 0.1f, 0.1f, 1.0f);
@@ -535,7 +535,7 @@ namespace telvoVia
 
 
             // シャドウ 
-            if (IsDragging || IsTraction)
+            if (gIsSelected || gIsHovered)
             {
                 if (mode != ModelDrawMode.eDrawOutLine)
                 {
@@ -562,7 +562,7 @@ namespace telvoVia
             GL.Color4(m_LineColor);
 
             GL.Enable(EnableCap.LineStipple);
-            GL.LineStipple(1, this.Paint_LinePattern(m_LinePattern2));
+            GL.LineStipple(1, this.ConvertLinePattern(m_LinePattern2));
             GL.Begin(PrimitiveType.Lines);
             // The 0.0001 Y lift keeps the lines just above the face plane so they are not hidden
             // by depth fighting with the filled disc.
@@ -577,7 +577,7 @@ namespace telvoVia
             GL.Vertex3(new Vector3((float)(Size.X * 0.55f * System.Math.Cos(th)), 0.0001f, (float)(Size.X * 0.55f * System.Math.Sin(th))));
             GL.End();
 
-            GL.LineStipple(1, this.Paint_LinePattern(m_LinePattern1));
+            GL.LineStipple(1, this.ConvertLinePattern(m_LinePattern1));
             double startDeg, endDeg;
             if (m_LineEndType != ArrowType.eEndArrowOutside)
             {
@@ -683,13 +683,13 @@ namespace telvoVia
                 GL.Scale(baseLabelSpace, baseLabelSpace, baseLabelSpace);
                 GL.Rotate(-90f, 0f, 1f, 0f);
                 GL.Rotate(-90f, 1f, 0f, 0f);
-                for (int j = 0; j < NameText.Length; j++)
+                for (int j = 0; j < mText.Length; j++)
                 {
                     GL.CallList((uint)(m_nameTextList + j));
                 }
                 GL.PopMatrix();
 
-                if (IsDragging || IsTraction)
+                if (gIsSelected || gIsHovered)
                 {
                     // The second copy is drawn at -0.0001 Y so it can still be read from below
                     // while the protractor is highlighted. Culling is off for the same reason.
@@ -699,7 +699,7 @@ namespace telvoVia
                     GL.Scale(baseLabelSpace, baseLabelSpace, baseLabelSpace);
                     GL.Rotate(-90f, 0f, 1f, 0f);
                     GL.Rotate(-90f, 1f, 0f, 0f);
-                    for (int j = 0; j < NameText.Length; j++)
+                    for (int j = 0; j < mText.Length; j++)
                     {
                         GL.CallList((uint)(m_nameTextList + j));
                     }

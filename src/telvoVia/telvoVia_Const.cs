@@ -287,6 +287,8 @@ namespace telvoVia
 		eModelTypeComment,
 		eModelTypeScrew,
 		eModelTypePicture,
+		eModelTypeCube,
+		eModelType3DPrinter,
 	};
 	public enum ModelDrawStyle
 	{
@@ -294,6 +296,13 @@ namespace telvoVia
 		eStyleEdge	= 1,
 		eStyleNone = 2
 	};
+	/// <summary>
+	/// The wood style of a part is its draw style: deal (plain wood) is the normal style.
+	/// </summary>
+	public static class WoodStyle
+	{
+		public const ModelDrawStyle WoodStyleDeal = ModelDrawStyle.eStyleNormal;
+	}
 	public enum ModelDrawMode
 	{
 		eDrawFaceAndEdge	= 0,

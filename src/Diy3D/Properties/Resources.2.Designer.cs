@@ -1,4 +1,6 @@
-namespace Diy3D.Properties {
+using Strings = Manipulation;
+
+namespace telvoVia.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>

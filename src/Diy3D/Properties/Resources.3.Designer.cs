@@ -1,4 +1,6 @@
-namespace Diy3D.Properties {
+using Strings = Manipulation;
+
+namespace telvoVia.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -10,163 +12,163 @@ namespace Diy3D.Properties {
 
         internal class StringLookup {
             internal static string GetResourceString01() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment207(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment207(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString02() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment206(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment206(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString03() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment205(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment205(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString04() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment204(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment204(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString05() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment203(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment203(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString06() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment202(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment202(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString07() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment201(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment201(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString08() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment200(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment200(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString09() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment199(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment199(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString10() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment198(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment198(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString11() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment197(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment197(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString12() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment196(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment196(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString13() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment195(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment195(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString14() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment194(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment194(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString15() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment193(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment193(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString16() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment192(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment192(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString17() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment191(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment191(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString18() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment190(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment190(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString19() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment189(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment189(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString20() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment188(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment188(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString21() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment187(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment187(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString22() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment186(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment186(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString23() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment185(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment185(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString24() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment184(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment184(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString25() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment183(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment183(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString26() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment182(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment182(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString27() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment181(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment181(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString28() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment180(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment180(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString29() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment179(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment179(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString30() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment178(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment178(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString31() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment177(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment177(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString32() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment176(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment176(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString33() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment175(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment175(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString34() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment174(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment174(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString35() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment173(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment173(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString36() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment172(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment172(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString37() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment171(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment171(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString38() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment170(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment170(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString39() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment169(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment169(), Resources.cultureOverride);
             }
 
             internal static string GetResourceString40() {
-                return ResourceManager.GetString(Strings.EmbeddedStrings.ReadTextSegment168(), Resources.cultureOverride);
+                return ResourceManager.GetString((string)Strings.EmbeddedStrings.ReadTextSegment168(), Resources.cultureOverride);
             }
         }
     }

@@ -1,11 +1,13 @@
 #pragma warning disable 1591
 
-namespace Diy3D.Properties {
+using Strings = Manipulation;
+
+namespace telvoVia.Properties {
     
     
     public partial class Resources {
         
-        internal partial class LocalizedTexts {
+        internal partial class Lookup {
 
             internal static string LocalizedText001() {
                 return ResourceManager.GetString((string)Strings.EmbeddedStrings.giv(), cultureOverride);

@@ -1,4 +1,6 @@
-namespace Diy3D.Properties {
+using Strings = Manipulation;
+
+namespace telvoVia.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -96,6 +98,7 @@ namespace Diy3D.Properties {
             static internal string GetResourceString0184() {
                 return ResourceManager.GetString(((string)(Strings.EmbeddedStrings.etw())), cultureOverride);
             }
+        }
 
             static internal string GetResourceString0194() {
                 return ResourceManager.GetString(((string)(Strings.EmbeddedStrings.etv())), cultureOverride);
@@ -1096,6 +1099,5 @@ namespace Diy3D.Properties {
             static internal string GetResourceString265() {
                 return ResourceManager.GetString(((string)(Strings.EmbeddedStrings.ekj())), cultureOverride);
             }
-        }
     }
 }

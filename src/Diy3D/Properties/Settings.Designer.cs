@@ -1,3 +1,5 @@
+using Strings = Manipulation;
+
 namespace Diy3D.Properties {
     
     
@@ -49,19 +51,19 @@ namespace Diy3D.Properties {
             }
 
             internal static bool GetNotifyWhatisNew(object settings) {
-                return ((bool)(((global::System.Configuration.SettingsBase)settings)[Strings.EmbeddedStrings.ReadTextSegment167()]));
+                return ((bool)(((global::System.Configuration.SettingsBase)settings)[(string)Strings.EmbeddedStrings.ReadTextSegment167()]));
             }
 
             internal static void SetNotifyWhatisNew(object settings, bool value) {
-                ((global::System.Configuration.SettingsBase)settings)[Strings.EmbeddedStrings.ReadTextSegment167()] = ((object)(value));
+                ((global::System.Configuration.SettingsBase)settings)[(string)Strings.EmbeddedStrings.ReadTextSegment167()] = ((object)(value));
             }
 
             internal static bool GetNotifyVersion(object settings) {
-                return ((bool)(((global::System.Configuration.SettingsBase)settings)[Strings.EmbeddedStrings.ReadTextSegment166()]));
+                return ((bool)(((global::System.Configuration.SettingsBase)settings)[(string)Strings.EmbeddedStrings.ReadTextSegment166()]));
             }
 
             internal static void SetNotifyVersion(object settings, bool value) {
-                ((global::System.Configuration.SettingsBase)settings)[Strings.EmbeddedStrings.ReadTextSegment166()] = ((object)(value));
+                ((global::System.Configuration.SettingsBase)settings)[(string)Strings.EmbeddedStrings.ReadTextSegment166()] = ((object)(value));
             }
         }
     }

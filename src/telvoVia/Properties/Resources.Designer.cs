@@ -34,88 +34,88 @@ namespace telvoVia.Properties {
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         public static global::System.Globalization.CultureInfo Culture {
             get {
-                return Lookup.GetCulture();
+                return ResourceLookup.GetCulture();
             }
             set {
-                Lookup.SetCulture(value);
+                ResourceLookup.SetCulture(value);
             }
         }
         
         public static string _2objectsplashbwProgressMsgRun {
             get {
-                return Lookup.GetLocalizedString01();
+                return ResourceLookup.GetLocalizedString01();
             }
         }
         
         public static string _2xBooleanmsgexceptionErrorMQO {
             get {
-                return Lookup.GetLocalizedString02();
+                return ResourceLookup.GetLocalizedString02();
             }
         }
         
         public static string _2xBooleanmsgexceptionErrorOBJ {
             get {
-                return Lookup.GetLocalizedString03();
+                return ResourceLookup.GetLocalizedString03();
             }
         }
         
         public static string _2xBooleanmsgexceptionErrorSTL {
             get {
-                return Lookup.GetLocalizedString04();
+                return ResourceLookup.GetLocalizedString04();
             }
         }
         
         public static string _2xCameraViewModeTextBack {
             get {
-                return Lookup.GetLocalizedString05();
+                return ResourceLookup.GetLocalizedString05();
             }
         }
         
         public static string _2xCameraViewModeTextBottom {
             get {
-                return Lookup.GetLocalizedString06();
+                return ResourceLookup.GetLocalizedString06();
             }
         }
         
         public static string _2xCameraViewModeTextFront {
             get {
-                return Lookup.GetLocalizedString07();
+                return ResourceLookup.GetLocalizedString07();
             }
         }
         
         public static string _2xCameraViewModeTextLeft {
             get {
-                return Lookup.GetLocalizedString08();
+                return ResourceLookup.GetLocalizedString08();
             }
         }
         
         public static string _2xCameraViewModeTextRight {
             get {
-                return Lookup.GetLocalizedString09();
+                return ResourceLookup.GetLocalizedString09();
             }
         }
         
         public static string _2xCameraViewModeTextTop {
             get {
-                return Lookup.GetLocalizedString10();
+                return ResourceLookup.GetLocalizedString10();
             }
         }
         
         public static string _2xFilefolder {
             get {
-                return Lookup.GetLocalizedString11();
+                return ResourceLookup.GetLocalizedString11();
             }
         }
         
         public static string _2xHslColorHue {
             get {
-                return Lookup.GetLocalizedString12();
+                return ResourceLookup.GetLocalizedString12();
             }
         }
         
         public static string _2xHslColorInvalidHue {
             get {
-                return Lookup.GetLocalizedString13();
+                return ResourceLookup.GetLocalizedString13();
             }
         }
         

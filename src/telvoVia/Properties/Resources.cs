@@ -12,11 +12,11 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgLblProcInfo1 {
             get {
-                // A null resourceCulture makes ResourceManager use the current UI culture of the
+                // A null cultureOverride makes ResourceManager use the current UI culture of the
                 // calling thread. A missing entry falls back through parent cultures to the
                 // neutral resources. The cast throws InvalidCastException if the entry holds a
                 // non-string object.
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgLblProcInfo1", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgLblProcInfo1", cultureOverride)));
             }
         }
         
@@ -26,7 +26,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgLblProcInfo2 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgLblProcInfo2", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgLblProcInfo2", cultureOverride)));
             }
         }
         
@@ -36,7 +36,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgLinkPrinterProperty {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgLinkPrinterProperty", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgLinkPrinterProperty", cultureOverride)));
             }
         }
         
@@ -47,25 +47,25 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgSaveDXFcboDXFType1 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboDXFType1", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboDXFType1", cultureOverride)));
             }
         }
         
         public static string mainbstgSaveDXFcboDXFType2 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboDXFType2", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboDXFType2", cultureOverride)));
             }
         }
         
         public static string mainbstgSaveDXFcboDXFType3 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboDXFType3", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboDXFType3", cultureOverride)));
             }
         }
         
         public static string mainbstgSaveDXFcboDXFType4 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboDXFType4", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboDXFType4", cultureOverride)));
             }
         }
         
@@ -75,7 +75,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgSaveDXFcboTxtBlk {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboTxtBlk", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboTxtBlk", cultureOverride)));
             }
         }
         
@@ -85,7 +85,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgSaveDXFStatusBar {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFStatusBar", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFStatusBar", cultureOverride)));
             }
         }
         
@@ -95,25 +95,25 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTabItemSaveARForm {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTabItemSaveARForm", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTabItemSaveARForm", cultureOverride)));
             }
         }
         
         public static string mainbstgTabItemSaveDXF {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTabItemSaveDXF", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTabItemSaveDXF", cultureOverride)));
             }
         }
         
         public static string mainbstgTabItemSaveImage {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTabItemSaveImage", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTabItemSaveImage", cultureOverride)));
             }
         }
         
         public static string mainbstgTabItemSaveSTL {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTabItemSaveSTL", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTabItemSaveSTL", cultureOverride)));
             }
         }
         
@@ -123,25 +123,25 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTBcboItem4Page {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBcboItem4Page", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBcboItem4Page", cultureOverride)));
             }
         }
         
         public static string mainbstgTBcboItemLong {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBcboItemLong", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBcboItemLong", cultureOverride)));
             }
         }
         
         public static string mainbstgTBcboItemSngPage {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBcboItemSngPage", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBcboItemSngPage", cultureOverride)));
             }
         }
         
         public static string mainbstgTBcboItemVert {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBcboItemVert", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBcboItemVert", cultureOverride)));
             }
         }
         
@@ -151,25 +151,25 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTBExistOpen {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBExistOpen", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBExistOpen", cultureOverride)));
             }
         }
         
         public static string mainbstgTBImgSave {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBImgSave", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBImgSave", cultureOverride)));
             }
         }
         
         public static string mainbstgTBImgSel {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBImgSel", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBImgSel", cultureOverride)));
             }
         }
         
         public static string mainbstgTBLatestFile {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBLatestFile", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBLatestFile", cultureOverride)));
             }
         }
         
@@ -179,37 +179,37 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTBLicenseInfo {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBLicenseInfo", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBLicenseInfo", cultureOverride)));
             }
         }
         
         public static string mainbstgTBLicenseInfo1 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBLicenseInfo1", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBLicenseInfo1", cultureOverride)));
             }
         }
         
         public static string mainbstgTBLicenseInfo2 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBLicenseInfo2", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBLicenseInfo2", cultureOverride)));
             }
         }
         
         public static string mainbstgTBNew {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBNew", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBNew", cultureOverride)));
             }
         }
         
         public static string mainbstgTBNewFile {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBNewFile", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBNewFile", cultureOverride)));
             }
         }
         
         public static string mainbstgTBOpen {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOpen", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOpen", cultureOverride)));
             }
         }
         
@@ -219,13 +219,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTBOpenGLInfo {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOpenGLInfo", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOpenGLInfo", cultureOverride)));
             }
         }
         
         public static string mainbstgTBOption {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOption", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOption", cultureOverride)));
             }
         }
         
@@ -235,55 +235,55 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTBOtherLInfo1 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOtherLInfo1", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOtherLInfo1", cultureOverride)));
             }
         }
         
         public static string mainbstgTBOtherLInfo2 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOtherLInfo2", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOtherLInfo2", cultureOverride)));
             }
         }
         
         public static string mainbstgTBPaperOrnt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPaperOrnt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPaperOrnt", cultureOverride)));
             }
         }
         
         public static string mainbstgTBPrint {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrint", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrint", cultureOverride)));
             }
         }
         
         public static string mainbstgTBPrinter {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrinter", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrinter", cultureOverride)));
             }
         }
         
         public static string mainbstgTBPrintLayout {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrintLayout", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrintLayout", cultureOverride)));
             }
         }
         
         public static string mainbstgTBPrintObj {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrintObj", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrintObj", cultureOverride)));
             }
         }
         
         public static string mainbstgTBPrintWS {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrintWS", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrintWS", cultureOverride)));
             }
         }
         
         public static string mainbstgTBProdInfo {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBProdInfo", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBProdInfo", cultureOverride)));
             }
         }
         
@@ -292,19 +292,19 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTBSave2 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBSave2", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBSave2", cultureOverride)));
             }
         }
         
         public static string mainbstgTBSaveAs {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBSaveAs", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBSaveAs", cultureOverride)));
             }
         }
         
         public static string mainbstgTBSetMsg {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBSetMsg", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBSetMsg", cultureOverride)));
             }
         }
         
@@ -314,13 +314,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTBStlInfo1 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBStlInfo1", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBStlInfo1", cultureOverride)));
             }
         }
         
         public static string mainbstgTBStlInfo2 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBStlInfo2", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBStlInfo2", cultureOverride)));
             }
         }
         
@@ -330,25 +330,25 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTBStlOutRatio {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBStlOutRatio", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBStlOutRatio", cultureOverride)));
             }
         }
         
         public static string mainbstgTBSystemInfo {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBSystemInfo", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBSystemInfo", cultureOverride)));
             }
         }
         
         public static string mainbstgTBUserInfo {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBUserInfo", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBUserInfo", cultureOverride)));
             }
         }
         
         public static string mainbstgTBWndEdit {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBWndEdit", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBWndEdit", cultureOverride)));
             }
         }
         
@@ -358,49 +358,49 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTIClose {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIClose", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIClose", cultureOverride)));
             }
         }
         
         public static string mainbstgTINew {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTINew", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTINew", cultureOverride)));
             }
         }
         
         public static string mainbstgTIOpen {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIOpen", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIOpen", cultureOverride)));
             }
         }
         
         public static string mainbstgTIOption {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIOption", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIOption", cultureOverride)));
             }
         }
         
         public static string mainbstgTIPrint {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIPrint", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIPrint", cultureOverride)));
             }
         }
         
         public static string mainbstgTIProdInfo {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIProdInfo", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIProdInfo", cultureOverride)));
             }
         }
         
         public static string mainbstgTISaveAs {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTISaveAs", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTISaveAs", cultureOverride)));
             }
         }
         
         public static string mainbstgTxtBlkExport {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkExport", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkExport", cultureOverride)));
             }
         }
         
@@ -410,37 +410,37 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTxtBlkSaveARFormPC {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveARFormPC", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveARFormPC", cultureOverride)));
             }
         }
         
         public static string mainbstgTxtBlkSaveARFormPCInfo {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveARFormPCInfo", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveARFormPCInfo", cultureOverride)));
             }
         }
         
         public static string mainbstgTxtBlkSaveARFormToDevice {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveARFormToDevice", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveARFormToDevice", cultureOverride)));
             }
         }
         
         public static string mainbstgTxtBlkSaveDXF {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveDXF", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveDXF", cultureOverride)));
             }
         }
         
         public static string mainbstgTxtBlkSaveSTL {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveSTL", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveSTL", cultureOverride)));
             }
         }
         
         public static string mainbstgTxtBlkSiteModel {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSiteModel", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSiteModel", cultureOverride)));
             }
         }
         
@@ -450,7 +450,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbtnAddFldrFldrName {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbtnAddFldrFldrName", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbtnAddFldrFldrName", cultureOverride)));
             }
         }
         
@@ -460,19 +460,19 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string maincmbStatusBarPersItemModerate {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarPersItemModerate", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarPersItemModerate", cultureOverride)));
             }
         }
         
         public static string maincmbStatusBarPersItemStrong {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarPersItemStrong", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarPersItemStrong", cultureOverride)));
             }
         }
         
         public static string maincmbStatusBarPersItemWeak {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarPersItemWeak", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarPersItemWeak", cultureOverride)));
             }
         }
         
@@ -482,19 +482,19 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string maincmbStatusBarViewModeActualsize {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarViewModeActualsize", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarViewModeActualsize", cultureOverride)));
             }
         }
         
         public static string maincmbStatusBarViewModeDrawing {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarViewModeDrawing", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarViewModeDrawing", cultureOverride)));
             }
         }
         
         public static string maincmbStatusBarViewModeWalkthrough {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarViewModeWalkthrough", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarViewModeWalkthrough", cultureOverride)));
             }
         }
         
@@ -504,55 +504,55 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string maincontextMenuFolderAddDown {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderAddDown", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderAddDown", cultureOverride)));
             }
         }
         
         public static string maincontextMenuFolderAddUp {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderAddUp", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderAddUp", cultureOverride)));
             }
         }
         
         public static string maincontextMenuFolderCameraErase {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderCameraErase", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderCameraErase", cultureOverride)));
             }
         }
         
         public static string maincontextMenuFolderCameraRec {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderCameraRec", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderCameraRec", cultureOverride)));
             }
         }
         
         public static string maincontextMenuFolderColorEnable {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderColorEnable", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderColorEnable", cultureOverride)));
             }
         }
         
         public static string maincontextMenuFolderCopy {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderCopy", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderCopy", cultureOverride)));
             }
         }
         
         public static string maincontextMenuFolderDelete {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderDelete", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderDelete", cultureOverride)));
             }
         }
         
         public static string maincontextMenuFolderVisibleAllFalse {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderVisibleAllFalse", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderVisibleAllFalse", cultureOverride)));
             }
         }
         
         public static string maincontextMenuFolderVisibleAllTrue {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderVisibleAllTrue", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderVisibleAllTrue", cultureOverride)));
             }
         }
         
@@ -562,25 +562,25 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainDInfoScraddHelp {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScraddHelp", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScraddHelp", cultureOverride)));
             }
         }
         
         public static string mainDInfoScrdiameter {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrdiameter", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrdiameter", cultureOverride)));
             }
         }
         
         public static string mainDInfoScrlength {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrlength", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrlength", cultureOverride)));
             }
         }
         
         public static string mainDInfoScrobjCnt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrobjCnt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrobjCnt", cultureOverride)));
             }
         }
         
@@ -590,13 +590,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainDInfoScrrefPrice {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrrefPrice", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrrefPrice", cultureOverride)));
             }
         }
         
         public static string mainDInfoScrrefPriceless {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrrefPriceless", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrrefPriceless", cultureOverride)));
             }
         }
         
@@ -606,13 +606,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainDInfoScrthikness {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrthikness", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrthikness", cultureOverride)));
             }
         }
         
         public static string mainDInfoScrweight {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrweight", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrweight", cultureOverride)));
             }
         }
         
@@ -622,25 +622,25 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainDIYlabelWireMeshD {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshD", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshD", cultureOverride)));
             }
         }
         
         public static string mainDIYlabelWireMeshP1 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshP1", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshP1", cultureOverride)));
             }
         }
         
         public static string mainDIYlabelWireMeshP2 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshP2", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshP2", cultureOverride)));
             }
         }
         
         public static string mainDIYlabelWireMeshTtipText {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshTtipText", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshTtipText", cultureOverride)));
             }
         }
         
@@ -650,7 +650,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainDIYlabelWireMeshTtipTitile {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshTtipTitile", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshTtipTitile", cultureOverride)));
             }
         }
         
@@ -661,13 +661,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string maindlgFilterbmp {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterbmp", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterbmp", cultureOverride)));
             }
         }
         
         public static string maindlgFilterjpeg {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterjpeg", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterjpeg", cultureOverride)));
             }
         }
         
@@ -677,13 +677,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string maindlgFilterOpenImage {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterOpenImage", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterOpenImage", cultureOverride)));
             }
         }
         
         public static string maindlgFilterpng {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterpng", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterpng", cultureOverride)));
             }
         }
         
@@ -692,13 +692,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string maindlgFilterSaveStlAs {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterSaveStlAs", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterSaveStlAs", cultureOverride)));
             }
         }
         
         public static string maindlgFiltertiff {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maindlgFiltertiff", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maindlgFiltertiff", cultureOverride)));
             }
         }
         
@@ -708,19 +708,19 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string maindlgTtlSaveAs {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maindlgTtlSaveAs", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maindlgTtlSaveAs", cultureOverride)));
             }
         }
         
         public static string maindlgTtlSaveImageAs {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maindlgTtlSaveImageAs", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maindlgTtlSaveImageAs", cultureOverride)));
             }
         }
         
         public static string maindlgTtlSaveStlAs {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maindlgTtlSaveStlAs", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("maindlgTtlSaveStlAs", cultureOverride)));
             }
         }
         
@@ -730,7 +730,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainExecuteSizeSnapsnap {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainExecuteSizeSnapsnap", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainExecuteSizeSnapsnap", cultureOverride)));
             }
         }
         
@@ -740,7 +740,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainExmsgFileLoadProb {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainExmsgFileLoadProb", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainExmsgFileLoadProb", cultureOverride)));
             }
         }
         
@@ -750,13 +750,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainFormatChange {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainFormatChange", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainFormatChange", cultureOverride)));
             }
         }
         
         public static string mainFormatChanging {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainFormatChanging", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainFormatChanging", cultureOverride)));
             }
         }
         
@@ -766,43 +766,43 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainGalMeshSelectionCngmOther {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainGalMeshSelectionCngmOther", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainGalMeshSelectionCngmOther", cultureOverride)));
             }
         }
         
         public static string mainGalSelectionCngmCylinder {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmCylinder", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmCylinder", cultureOverride)));
             }
         }
         
         public static string mainGalSelectionCngmDiyMat {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmDiyMat", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmDiyMat", cultureOverride)));
             }
         }
         
         public static string mainGalSelectionCngmLumber {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmLumber", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmLumber", cultureOverride)));
             }
         }
         
         public static string mainGalSelectionCngmPboard {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmPboard", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmPboard", cultureOverride)));
             }
         }
         
         public static string mainGalSelectionCngmPlywood {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmPlywood", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmPlywood", cultureOverride)));
             }
         }
         
         public static string mainGalSelectionCngmRBoard {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmRBoard", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmRBoard", cultureOverride)));
             }
         }
         
@@ -812,7 +812,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainglControl1_MouseDownResetMsg {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainglControl1_MouseDownResetMsg", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainglControl1_MouseDownResetMsg", cultureOverride)));
             }
         }
         
@@ -822,19 +822,19 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainglctrlMDnsLength {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnsLength", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnsLength", cultureOverride)));
             }
         }
         
         public static string mainglctrlMDnsThickNess {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnsThickNess", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnsThickNess", cultureOverride)));
             }
         }
         
         public static string mainglctrlMDnsWidth {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnsWidth", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnsWidth", cultureOverride)));
             }
         }
         
@@ -844,31 +844,31 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainglctrlMDnxRot {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnxRot", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnxRot", cultureOverride)));
             }
         }
         
         public static string mainglctrlMDnyRot {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnyRot", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnyRot", cultureOverride)));
             }
         }
         
         public static string mainglctrlMDnzRot {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnzRot", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnzRot", cultureOverride)));
             }
         }
         
         public static string mainGrpEdit {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainGrpEdit", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainGrpEdit", cultureOverride)));
             }
         }
         
         public static string mainHeadrbnButtonSave {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainHeadrbnButtonSave", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainHeadrbnButtonSave", cultureOverride)));
             }
         }
         
@@ -878,7 +878,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainInvalidInputMsg {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainInvalidInputMsg", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainInvalidInputMsg", cultureOverride)));
             }
         }
         
@@ -887,7 +887,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmanipulatorInfoCutDegree {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmanipulatorInfoCutDegree", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmanipulatorInfoCutDegree", cultureOverride)));
             }
         }
         
@@ -896,13 +896,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmdlMovemove {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmdlMovemove", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmdlMovemove", cultureOverride)));
             }
         }
         
         public static string mainmdlMovemove1 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmdlMovemove1", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmdlMovemove1", cultureOverride)));
             }
         }
         
@@ -912,19 +912,19 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmdlRotxRot {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmdlRotxRot", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmdlRotxRot", cultureOverride)));
             }
         }
         
         public static string mainmdlRotyRot {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmdlRotyRot", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmdlRotyRot", cultureOverride)));
             }
         }
         
         public static string mainmdlRotzRot {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmdlRotzRot", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmdlRotzRot", cultureOverride)));
             }
         }
         
@@ -934,43 +934,43 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjbuttonStandardAddTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjbuttonStandardAddTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjbuttonStandardAddTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjbuttonStandardSaveTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjbuttonStandardSaveTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjbuttonStandardSaveTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonDiyMatCustomAddTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonDiyMatCustomAddTtipTtl", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonDiyMatCustomAddTtipTtl", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonDiyMatCustomAddTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonDiyMatCustomAddTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonDiyMatCustomAddTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonPolygonImageCaptureTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonImageCaptureTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonImageCaptureTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonPolygonImageDeleteTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonImageDeleteTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonImageDeleteTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonPolygonImageSelectTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonImageSelectTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonImageSelectTtipTxt", cultureOverride)));
             }
         }
         
@@ -980,37 +980,37 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjEditbuttonPolygonInportAddTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonInportAddTtipTtl", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonInportAddTtipTtl", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonPolygonInportAddTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonInportAddTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonInportAddTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonPolygonInportTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonInportTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonInportTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStandardCopyTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandardCopyTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandardCopyTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStandardMaterialUpdateTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandardMaterialUpdateTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandardMaterialUpdateTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStandardPropertyUpdateTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandardPropertyUpdateTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandardPropertyUpdateTtipTxt", cultureOverride)));
             }
         }
         
@@ -1019,25 +1019,25 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjEditbuttonStandarImageDeleteTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandarImageDeleteTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandarImageDeleteTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStandarImageSelectTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandarImageSelectTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandarImageSelectTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStdEditStdAddTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStdEditStdAddTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStdEditStdAddTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStdEditTypeAddTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStdEditTypeAddTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStdEditTypeAddTtipTxt", cultureOverride)));
             }
         }
         
@@ -1047,31 +1047,31 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjEditbuttonStndardDelTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardDelTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardDelTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStndardDownTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardDownTtipTtl", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardDownTtipTtl", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStndardDownTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardDownTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardDownTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStndardUpTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardUpTtipTtl", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardUpTtipTtl", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStndardUpTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardUpTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardUpTtipTxt", cultureOverride)));
             }
         }
         
@@ -1081,79 +1081,79 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjEditDIYbuttonDiyMatCustomAdd {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYbuttonDiyMatCustomAdd", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYbuttonDiyMatCustomAdd", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditDIYgrpDiyMatPropertyHeader {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYgrpDiyMatPropertyHeader", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYgrpDiyMatPropertyHeader", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditDIYlblDiyMatPropertycolor {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYlblDiyMatPropertycolor", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYlblDiyMatPropertycolor", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditDIYlblDiyMatPropertyName {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYlblDiyMatPropertyName", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYlblDiyMatPropertyName", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditDIYlblDiyMatPropertyRefl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYlblDiyMatPropertyRefl", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYlblDiyMatPropertyRefl", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditDIYlblDiyMatPropertyTrans {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYlblDiyMatPropertyTrans", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYlblDiyMatPropertyTrans", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditDIYtextDiyMatName {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYtextDiyMatName", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYtextDiyMatName", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditDIYtextDiyMatNameTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYtextDiyMatNameTtipTtl", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYtextDiyMatNameTtipTtl", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditDIYtextDiyMatNameTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYtextDiyMatNameTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYtextDiyMatNameTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditdropdownButtonDiyMatColorTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditdropdownButtonDiyMatColorTtipTtl", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditdropdownButtonDiyMatColorTtipTtl", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditdropdownButtonDiyMatColorTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditdropdownButtonDiyMatColorTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditdropdownButtonDiyMatColorTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditdropdownButtonPolygonColorTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditdropdownButtonPolygonColorTtipTtl", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditdropdownButtonPolygonColorTtipTtl", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditdropdownButtonPolygonColorTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditdropdownButtonPolygonColorTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditdropdownButtonPolygonColorTtipTxt", cultureOverride)));
             }
         }
         
@@ -1163,31 +1163,31 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjEditOhterbuttonPolygonImageCapture {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImageCapture", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImageCapture", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditOhterbuttonPolygonImageDefault {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImageDefault", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImageDefault", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditOhterbuttonPolygonImageSelect {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImageSelect", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImageSelect", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditOhterbuttonPolygonImport {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImport", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImport", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditOhterbuttonPolygonImportAdd {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImportAdd", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImportAdd", cultureOverride)));
             }
         }
         
@@ -1197,73 +1197,73 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjEditOhtergrpOtherOrigDataAxis {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataAxis", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataAxis", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditOhtergrpOtherOrigDataUnit {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataUnit", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataUnit", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditOhtergrpOtherOrigDataXAxis {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataXAxis", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataXAxis", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditOhtergrpOtherOrigDataYAxis {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataYAxis", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataYAxis", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditOhtergrpOtherOrigDataZAxis {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataZAxis", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataZAxis", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditOhtergrpotherPartsHeader {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpotherPartsHeader", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpotherPartsHeader", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditOhterlabelPolygonImage {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlabelPolygonImage", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlabelPolygonImage", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditOhterlabelPolygonNameTitle {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlabelPolygonNameTitle", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlabelPolygonNameTitle", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditOhterlblPartsPropertycolor {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlblPartsPropertycolor", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlblPartsPropertycolor", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditOhterlblPartsPropertyTrans {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlblPartsPropertyTrans", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlblPartsPropertyTrans", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditOhterlblPartsRefl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlblPartsRefl", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlblPartsRefl", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditOhtertextboxPolygonName {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtertextboxPolygonName", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtertextboxPolygonName", cultureOverride)));
             }
         }
         
@@ -1272,91 +1272,91 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjEditStdbuttonStandardMaterialUpdate {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdbuttonStandardMaterialUpdate", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdbuttonStandardMaterialUpdate", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdbuttonStandardPropertyUpdate {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdbuttonStandardPropertyUpdate", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdbuttonStandardPropertyUpdate", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdbuttonStandarImageDefault {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdbuttonStandarImageDefault", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdbuttonStandarImageDefault", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdbuttonStandarImageSelect {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdbuttonStandarImageSelect", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdbuttonStandarImageSelect", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdgroupBoxMaterialStandardHeader {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdgroupBoxMaterialStandardHeader", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdgroupBoxMaterialStandardHeader", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdlabelStandardImage {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlabelStandardImage", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlabelStandardImage", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdLblMatAddDraw {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdLblMatAddDraw", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdLblMatAddDraw", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdLblMatSearch {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdLblMatSearch", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdLblMatSearch", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdlblMatStdName {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblMatStdName", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblMatStdName", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdlblMatstdTexture {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblMatstdTexture", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblMatstdTexture", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdlblNewKind {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblNewKind", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblNewKind", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdlblstdCopy {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblstdCopy", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblstdCopy", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdlblstdDelete {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblstdDelete", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblstdDelete", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdlblStdMatKindColor {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblStdMatKindColor", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblStdMatKindColor", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdlblStdNew {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblStdNew", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblStdNew", cultureOverride)));
             }
         }
         
@@ -1366,19 +1366,19 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjEditStdstdMatKindCboItemStdcolor {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdcolor", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdcolor", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdstdMatKindCboItemStdHinoki {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdHinoki", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdHinoki", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdstdMatKindCboItemStdOther {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdOther", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdOther", cultureOverride)));
             }
         }
         
@@ -1388,31 +1388,31 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjEditStdstdMatKindCboItemStdRedCeder {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdRedCeder", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdRedCeder", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdstdMatKindCboItemStdtsugi {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdtsugi", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdtsugi", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdstdMatKindCboItemStdUlin {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdUlin", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdUlin", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEditStdtxtMatKind {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdtxtMatKind", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdtxtMatKind", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjEdittextboxPolygonNameTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEdittextboxPolygonNameTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEdittextboxPolygonNameTxt", cultureOverride)));
             }
         }
         
@@ -1422,49 +1422,49 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjlblLengthwithUnit {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblLengthwithUnit", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblLengthwithUnit", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjlblPricewithCurrency {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblPricewithCurrency", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblPricewithCurrency", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjlblThicknessWithUnit {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblThicknessWithUnit", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblThicknessWithUnit", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjlblWeightwithUnit {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblWeightwithUnit", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblWeightwithUnit", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjlblWidthWithUnit {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblWidthWithUnit", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblWidthWithUnit", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjtextboxPolygonNameTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjtextboxPolygonNameTtipTtl", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjtextboxPolygonNameTtipTtl", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjtextboxPolygonNameTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjtextboxPolygonNameTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjtextboxPolygonNameTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainMenuaddObjToggleButtonStandardEditModeTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjToggleButtonStandardEditModeTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjToggleButtonStandardEditModeTtipTxt", cultureOverride)));
             }
         }
         
@@ -1474,13 +1474,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmenuBtnTtipTtlDefrection {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuBtnTtipTtlDefrection", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuBtnTtipTtlDefrection", cultureOverride)));
             }
         }
         
         public static string mainmenuBtnTtipTxtDefrection {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuBtnTtipTxtDefrection", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuBtnTtipTxtDefrection", cultureOverride)));
             }
         }
         
@@ -1490,7 +1490,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmenucbDeflectionWoodSpecies1 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies1", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies1", cultureOverride)));
             }
         }
         
@@ -1499,73 +1499,73 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmenucbDeflectionWoodSpecies10 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies10", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies10", cultureOverride)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies11 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies11", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies11", cultureOverride)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies12 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies12", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies12", cultureOverride)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies13 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies13", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies13", cultureOverride)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies2 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies2", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies2", cultureOverride)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies3 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies3", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies3", cultureOverride)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies4 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies4", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies4", cultureOverride)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies5 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies5", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies5", cultureOverride)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies6 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies6", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies6", cultureOverride)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies7 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies7", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies7", cultureOverride)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies8 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies8", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies8", cultureOverride)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies9 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies9", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies9", cultureOverride)));
             }
         }
         
@@ -1575,7 +1575,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmenuComboTtipTtlGridWidth {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTtlGridWidth", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTtlGridWidth", cultureOverride)));
             }
         }
         
@@ -1585,37 +1585,37 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmenuComboTtipTtlLangage {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTtlLangage", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTtlLangage", cultureOverride)));
             }
         }
         
         public static string mainmenuComboTtipTtlYangPre {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTtlYangPre", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTtlYangPre", cultureOverride)));
             }
         }
         
         public static string mainmenuComboTtipTxtGridWidth {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTxtGridWidth", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTxtGridWidth", cultureOverride)));
             }
         }
         
         public static string mainmenuComboTtipTxtLangage {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTxtLangage", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTxtLangage", cultureOverride)));
             }
         }
         
         public static string mainmenuComboTtipTxtYangPre {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTxtYangPre", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTxtYangPre", cultureOverride)));
             }
         }
         
         public static string mainMenucontextMenuCutListDelete {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenucontextMenuCutListDelete", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenucontextMenuCutListDelete", cultureOverride)));
             }
         }
         
@@ -1625,37 +1625,37 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuDispgrpGWalkthroughEye {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispgrpGWalkthroughEye", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispgrpGWalkthroughEye", cultureOverride)));
             }
         }
         
         public static string mainMenuDispGWalkthroughEyelblWalkthroughEye {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyelblWalkthroughEye", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyelblWalkthroughEye", cultureOverride)));
             }
         }
         
         public static string mainMenuDispGWalkthroughEyerbtWalkthroughHi {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyerbtWalkthroughHi", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyerbtWalkthroughHi", cultureOverride)));
             }
         }
         
         public static string mainMenuDispGWalkthroughEyerbtWalkthroughLow {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyerbtWalkthroughLow", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyerbtWalkthroughLow", cultureOverride)));
             }
         }
         
         public static string mainMenuDispGWalkthroughEyerbtWalkthroughMid {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyerbtWalkthroughMid", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyerbtWalkthroughMid", cultureOverride)));
             }
         }
         
         public static string mainMenuDispGWalkthroughEyetbtWTFloorCheck {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyetbtWTFloorCheck", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyetbtWTFloorCheck", cultureOverride)));
             }
         }
         
@@ -1665,49 +1665,49 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmenuDspBGRbtDarkBackGrnd {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtDarkBackGrnd", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtDarkBackGrnd", cultureOverride)));
             }
         }
         
         public static string mainmenuDspBGRbtGradation {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtGradation", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtGradation", cultureOverride)));
             }
         }
         
         public static string mainmenuDspBGRbtRBBrightBackGrnd {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtRBBrightBackGrnd", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtRBBrightBackGrnd", cultureOverride)));
             }
         }
         
         public static string mainmenuDspBGRbtTtipTtlBrightBackGrnd {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTtlBrightBackGrnd", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTtlBrightBackGrnd", cultureOverride)));
             }
         }
         
         public static string mainmenuDspBGRbtTtipTtlDarkBackGrnd {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTtlDarkBackGrnd", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTtlDarkBackGrnd", cultureOverride)));
             }
         }
         
         public static string mainmenuDspBGRbtTtipTtlGradation {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTtlGradation", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTtlGradation", cultureOverride)));
             }
         }
         
         public static string mainmenuDspBGRbtTtipTxtBrightBackGrnd {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTxtBrightBackGrnd", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTxtBrightBackGrnd", cultureOverride)));
             }
         }
         
         public static string mainmenuDspBGRbtTtipTxtDarkBackGrnd {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTxtDarkBackGrnd", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTxtDarkBackGrnd", cultureOverride)));
             }
         }
         
@@ -1717,7 +1717,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmenuDspBGRbtTtipTxtRBGradation {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTxtRBGradation", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTxtRBGradation", cultureOverride)));
             }
         }
         
@@ -1727,43 +1727,43 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmenuDspGrpCameraPlay {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlay", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlay", cultureOverride)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayBtn360View {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtn360View", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtn360View", cultureOverride)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayBtn360ViewTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtn360ViewTtipTtl", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtn360ViewTtipTtl", cultureOverride)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayBtn360ViewTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtn360ViewTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtn360ViewTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayBtnAutoPlay {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtnAutoPlay", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtnAutoPlay", cultureOverride)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayBtnAutoPlayTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtnAutoPlayTtipTtl", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtnAutoPlayTtipTtl", cultureOverride)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayBtnAutoPlayTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtnAutoPlayTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtnAutoPlayTtipTxt", cultureOverride)));
             }
         }
         
@@ -1772,31 +1772,31 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmenuDspGrpCameraPlayRbt10Sec {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt10Sec", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt10Sec", cultureOverride)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayRbt10SecTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt10SecTtipTtl", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt10SecTtipTtl", cultureOverride)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayRbt10SecTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt10SecTtipTxt", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt10SecTtipTxt", cultureOverride)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayRbt2Sec {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt2Sec", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt2Sec", cultureOverride)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayRbt2SecTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt2SecTtipTtl", resourceCulture)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt2SecTtipTtl", cultureOverride)));
             }
         }
     }

@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// The tests reach the internal classes (e.g. AppLogger).
+[assembly: InternalsVisibleTo("telvoVia.Tests")]

@@ -1,0 +1,14 @@
+namespace telvoVia
+{
+    /// <summary>
+    /// Values shared by the start-up code.
+    /// </summary>
+    public static class namespaceVarious
+    {
+        /// <summary>
+        /// The encoding of the culture setting file (telvoViaCultureInfoSetting.txt), whose first
+        /// line is a culture name such as "ja-JP".
+        /// </summary>
+        public const string thread_simulation_culture_setting = "utf-8";
+    }
+}

@@ -2,7 +2,6 @@ using telvoVia;
 using OpenTK;
 using System.Collections.Generic;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Media;
 
 namespace Manipulation

@@ -124,7 +124,8 @@ namespace telvoVia
 
         /// <summary>
         /// Cleared at the start of a match with the scene; IsObject sets it again for each part
-        /// whose model is still there, and DeleteDieParts drops the others.
+        /// whose model is still there, parts added since count as alive, and DeleteDieParts drops
+        /// the others.
         /// </summary>
         public bool Alive
         {
@@ -290,6 +291,7 @@ namespace telvoVia
             parts.Location = place;
             parts.LayerColorMode = m_LayerColorMode;
             m_PartsList.Add(parts);
+            m_AliveParts.Add(parts);
             LayoutRemake();
             return true;
         }
@@ -303,6 +305,7 @@ namespace telvoVia
             {
                 return false;
             }
+            m_AliveParts.Remove(parts);
             if (m_Selected == parts)
             {
                 m_Selected = null;
@@ -354,8 +357,8 @@ namespace telvoVia
         }
 
         /// <summary>
-        /// Takes off the parts not marked alive since Alive was cleared. Returns whether any part
-        /// is left.
+        /// Takes off the parts neither marked alive nor added since Alive was cleared. Returns
+        /// whether any part is left.
         /// </summary>
         public bool DeleteDieParts(Canvas canvas)
         {

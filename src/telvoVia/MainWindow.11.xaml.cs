@@ -751,7 +751,7 @@ namespace telvoVia
 						pli.Camera.SetRealSize(this.PrintableArea, this.OrientationComboBox.SelectedIndex, this.PrintScaleComboBox.SelectedIndex);
 					}
 				}
-				this.RefreshPrintPreview(this.PrintListBox.SelectedIndex);
+				this.ShowPrintPreview(this.PrintListBox.SelectedIndex);
 			}
 		}
 

@@ -925,7 +925,7 @@ namespace telvoVia
                     // image needs 3,200,000 bytes.
                     var requestImage = printCompositeImage.Width * printCompositeImage.Height * 4; // 1 pixel = 4 bytes (BGRA)
                     var source = BitmapSource.Create(printCompositeImage.Width, printCompositeImage.Height, printCompositeImage.HorizontalResolution, printCompositeImage.VerticalResolution, PixelFormats.Bgra32, null, bmpData.Scan0, requestImage, bmpData.Stride);
-                    var ximage = XImage.FromBitmapSource(source);
+                    var ximage = CreatePdfImage(source);
                     // The image is drawn with a 20-point margin on every side, so it is stretched
                     // to the page size minus 40 in each dimension.
                     gfx.DrawImage(ximage, 20, 20, page.Width.Value - 40, page.Height.Value - 40);
@@ -1162,7 +1162,7 @@ namespace telvoVia
                     case 4:
                         if (itemCommandButton.IsEnabled)
                         {
-                            OnItemCommandClick(new object(), new RoutedEventArgs());
+                            EditCopyExecute(new object(), new RoutedEventArgs());
                         }
                         break;
                     case 6:

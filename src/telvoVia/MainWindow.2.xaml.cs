@@ -180,7 +180,7 @@ namespace telvoVia
 				// ones.
 				if (tempHistMatlist.Count > 0)
 				{
-					RefreshPolygonHistoryItems(tempHistMatlist, saveHistMatlist);
+					RefreshStandardHistoryItems(tempHistMatlist, saveHistMatlist);
 				}
 			}
 			else

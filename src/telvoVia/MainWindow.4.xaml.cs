@@ -30,7 +30,7 @@ namespace telvoVia
                 return newlstString;
             }
 
-            if (aSTVI.Type == eStandardTreeViewItem.PreDefine)
+            if (aSTVI.Type == StandardCategoryType.eTypeMaterial)
             {
                 foreach (StandardTreeViewItem tItem in aSTVI.Items)
                 {

@@ -54,5 +54,81 @@ namespace telvoVia.Tests
             Assert.Null(plain.VertexNormalize);
             Assert.Equal(new Vector3(0, 0, 1), plain.FaceNormalize);
         }
+
+        [Fact]
+        public void PresetViewSnapsAnglesAndDragLeavesThePreset()
+        {
+            var camera = new SceneCamera();
+            camera.dist = 10;
+            camera.viewMode = ViewMode.eViewRight;
+            camera.Position();
+
+            Assert.Equal(90, camera.theta);
+            Assert.Equal(0, camera.Pitch);
+            Assert.Equal(20, camera.fov);
+            // Eye mode orbits the target: from the right the camera stands on +X.
+            Assert.Equal(10, camera.vPosition.X, 4);
+            Assert.Equal(0, camera.vPosition.Z, 4);
+
+            camera.fov = 45;
+            camera.Rotation(10, 100);
+
+            Assert.Equal(ViewMode.eViewPerspective, camera.viewMode);
+            Assert.Equal(100, camera.theta);
+            Assert.Equal(-89.99, camera.Pitch, 4);
+            Assert.Equal(45, camera.fov);
+        }
+
+        [Fact]
+        public void TopViewTurnsByQuarterTurnsAndWraps()
+        {
+            var camera = new SceneCamera();
+            camera.viewMode = ViewMode.eViewTop;
+
+            camera.OrthoRotCCW();
+            Assert.Equal(270, camera.theta);
+            camera.OrthoRotCW();
+            camera.OrthoRotCW();
+            Assert.Equal(90, camera.theta);
+
+            camera.viewMode = ViewMode.eViewFront;
+            camera.OrthoRotCW();
+            Assert.Equal(0, camera.theta);
+        }
+
+        [Fact]
+        public void HslColourRoundTripsThroughRgb()
+        {
+            var pink = System.Drawing.Color.FromArgb(255, 0, 128);
+            _2xHslColor hsl = _2xHslColor.FromRgb(pink);
+
+            Assert.Equal(330, hsl.Hue, 0);
+            Assert.Equal(1f, hsl.Saturation, 4);
+            Assert.Equal(0.5f, hsl.Lightness, 2);
+            var back = _2xHslColor.ToRgb(hsl);
+            Assert.Equal(pink.ToArgb(), back.ToArgb());
+
+            var grey = _2xHslColor.FromRgb(System.Drawing.Color.FromArgb(128, 128, 128));
+            Assert.Equal(0f, grey.Saturation);
+            Assert.Throws<ArgumentException>(() => new _2xHslColor(360f, 0.5f, 0.5f));
+        }
+
+        [Fact]
+        public void TriangleHitTestIgnoresHeightAndWinding()
+        {
+            var triangle = new Polygon3();
+            triangle.vertex[0] = new Vector3(0, 5, 0);
+            triangle.vertex[1] = new Vector3(0, 5, 10);
+            triangle.vertex[2] = new Vector3(10, 5, 0);
+
+            Assert.True(triangle.IsHitPolygonXZ(new Vector3(2, -100, 2)));
+            Assert.False(triangle.IsHitPolygonXZ(new Vector3(8, 5, 8)));
+
+            var reversed = new Polygon3(triangle);
+            reversed.vertex[1] = triangle.vertex[2];
+            reversed.vertex[2] = triangle.vertex[1];
+            Assert.True(reversed.IsHitPolygonXZ(new Vector3(2, 5, 2)));
+            Assert.Equal(-triangle.normalize().Y, reversed.normalize().Y, 4);
+        }
     }
 }

@@ -52,8 +52,6 @@ namespace telvoVia.Tests
             CommentModel comment = new CommentModel();
             Place(comment, new Vector3(0.1f, 0.05f, 0), new Vector3(0.5f, 0.5f, 0.5f), 0);
             comment.CommentText = "shelf";
-            _2xDimension dimension = new _2xDimension();
-            Place(dimension, new Vector3(0.9f, 0.05f, 0), new Vector3(0, 0, 1), 1.5f);
 
             BooleanObject mesh = new BooleanObject();
             mesh.MeshVertex = new[] { new Vector3(0, 0, 0), new Vector3(1, 0, 0), new Vector3(0, 1, 0), new Vector3(0, 0, 1) };
@@ -71,7 +69,9 @@ namespace telvoVia.Tests
 
             FileStorage file = new FileStorage();
             file.Version = "1";
-            file.listObject.AddRange(new ModelObject[] { board, lumber, cylinder, comment, dimension, mesh });
+            // A dimension builds GL display lists in its constructor, which XmlSerializer calls too, so
+            // it cannot be made without a GL context and is left out here.
+            file.listObject.AddRange(new ModelObject[] { board, lumber, cylinder, comment, mesh });
             file.listBooleanMeshInfo.Add(meshInfo);
 
             // The layer list holds WPF brushes and the cut-list entries are built from WPF controls;
@@ -99,7 +99,7 @@ namespace telvoVia.Tests
             Assert.Equal("shelf", loaded.listObject[3].CommentText);
 
             // The mesh is stored once in the mesh list and found again by its ID, as LoadFile does.
-            BooleanObject readMesh = (BooleanObject)loaded.listObject[5];
+            BooleanObject readMesh = (BooleanObject)loaded.listObject[4];
             _2xBooleanMeshInfo readInfo = loaded.listBooleanMeshInfo.Find(info => info.MeshInfoID == readMesh.MeshInfoID);
             readMesh.MeshFaceInfo = readInfo.MeshFaceInfo;
             readMesh.MeshVertexStr = readInfo.MeshVertexStr;

@@ -206,7 +206,7 @@ namespace telvoVia
                         // The starting location is saved so that typed offsets apply relative to
                         // it. The snap accumulator is also reset, so each entry starts from zero.
                         local_Move = InfoBar.Location;
-                        wrk_Param.Location = InfoBar.Location;
+                        Manipulator.Location = InfoBar.Location;
 
                         operationIndex = InfoBar.Operation;
                         snapXYZE = 0.0f;
@@ -382,7 +382,7 @@ namespace telvoVia
             {
                 CurrentFileState = telvoVia.Properties.Resources.mainInvalidInputMsg;
                 MainWindow_RenderSizeChanged();
-                DrawGLScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
                 return;
             }
             // The balloon is hidden only after the input has parsed successfully.
@@ -549,7 +549,7 @@ namespace telvoVia
                 if (TextureRenderer.DrawOpacity < 100)
                 {
                     TextureRenderer.IsVisibled = false;
-                    TimerMouseO.Enabled = false;
+                    timer_move_layer.Enabled = false;
                 }
                 else
                 {
@@ -557,7 +557,7 @@ namespace telvoVia
                         return;
                 }
                 InfoBar.ButtonAnimationIndex = 0;
-                TimerButtonAnimetion.Enabled = false;
+                timer_hotspot.Enabled = false;
             }
 
             // A short fade-out across four frames: DrawRate goes 100, 67, 34, 1. Each step redraws
@@ -565,7 +565,7 @@ namespace telvoVia
             for (int a = 100; a >= 0; a -= 33)
             {
                 BalloonOverlay.DrawRate = a;
-                DrawGLScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             }
 
             InfoBar.Infomation = "";
@@ -675,15 +675,15 @@ namespace telvoVia
             // final frame. The mode then goes back to move.
             if (IsMoveY_Btn.IsChecked == true)
             {
-                DrawGLScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
                 CaptureScreenArea(temporaryPaletteRect);
                 InfoBar.Mode = ModelingMode.eModelingMove;
             }
-            TimerOperation.Enabled = false;
-            SelectMode.Selected = false;
-            SelectMode.IsControlExecute = false;
+            timer_condition.Enabled = false;
+            icons.Selected = false;
+            icons.IsControlExecute = false;
 
-            DrawGLScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             // A palette operation records its own history entry once, when the drag ends.
             if (isPaletteMode)
             {
@@ -825,7 +825,7 @@ namespace telvoVia
                 {
                     SceneCamera.ZoomOut(0.05f);
                 }
-                DrawGLScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
             }
         }
         #endregion
@@ -868,8 +868,8 @@ namespace telvoVia
                     System.Drawing.Point mouseLocation = System.Windows.Forms.Cursor.Position;
                     System.Drawing.Point po2 = GlControl.PointToClient(mouseLocation);
 
-                    float diffWidth = CursorBeforeMove.X - po2.X;
-                    float diffHeight = CursorBeforeMove.Y - po2.Y;
+                    float diffWidth = pMouseMoveStart.X - po2.X;
+                    float diffHeight = pMouseMoveStart.Y - po2.Y;
                     if (InfoBar.Mode == ModelingMode.eModelingMove)
                     {
                         GraphicsWindow_MouseMove(diffWidth, diffHeight, true);
@@ -881,10 +881,10 @@ namespace telvoVia
                     }
                     // The cursor reference is updated so the next mouse move does not apply the
                     // same delta again.
-                    CursorBeforeMove.X = po2.X;
-                    CursorBeforeMove.Y = po2.Y;
+                    pMouseMoveStart.X = po2.X;
+                    pMouseMoveStart.Y = po2.Y;
                     altKeyDowned = true;
-                    DrawGLScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                    RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
                 }
             }
             else
@@ -901,7 +901,7 @@ namespace telvoVia
                 // Any other key closes the balloon and redraws before its shortcut runs.
                 ClearBalloon();
 
-                DrawGLScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
 
                 // Ribbon shortcuts work only while the ribbon is enabled and neither text-input
                 // mode is selected, so letters typed there do not trigger commands. Each command

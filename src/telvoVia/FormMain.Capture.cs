@@ -74,13 +74,13 @@ namespace telvoVia
                         PolygonModel poly = it as PolygonModel;
                         // A negative mesh index means the model could not be generated, and the
                         // object is dropped from the export.
-                        poly.ListPolygon = WavefrontModels.GenerateModel(poly.ModelName);
+                        poly.ListPolygon = MeshManager.GenerateModel(poly.ModelName);
 
                         if (poly.ListPolygon < 0)
                         {
                             continue;
                         }
-                        MeshInfoItem item = WavefrontModels.GetItem(poly.ListPolygon);
+                        MeshInfoItem item = MeshManager.GetItem(poly.ListPolygon);
 
 
 
@@ -301,7 +301,7 @@ namespace telvoVia
                 System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             // Must render before ReadPixels so the framebuffer holds the capture-mode image at
             // this size.
-            Render(RenderMode.RENDER_CAPTURE, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_CAPTURE, SceneObjects, SceneCamera, false);
 
             Rectangle r = new System.Drawing.Rectangle(0, 0, (int)ViewSize.Width, (int)ViewSize.Height);
 

@@ -30,20 +30,20 @@ namespace telvoVia
         {
 
             AppSettings.ObjectTextSize = TextSize.e_TextSizeLarge;
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
         }
 
         void OnTextSizeMediumClick(object sender, RoutedEventArgs e)
         {
 
             AppSettings.ObjectTextSize = TextSize.e_TextSizeMedium;
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
         }
 
         void OnTextSizeSmallClick(object sender, RoutedEventArgs e)
         {
             AppSettings.ObjectTextSize = TextSize.e_TextSizeSmall;
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
         }
 
         void OnLayerColorModeClick2(object sender, RoutedEventArgs e)
@@ -73,7 +73,7 @@ namespace telvoVia
                 sentip.Text = toolTextOff;
                 SceneCamera.LayerColorMode = true;
             }
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
         }
 
         /// <summary>
@@ -218,12 +218,12 @@ namespace telvoVia
 
                 // The texture is rebuilt at the current DPI scale after the culture change.
                 TextureRenderer = new Manipulation.ObjectStumpMenu();
-                TextureRenderer.SetDpiScale(DPIXScale);
+                TextureRenderer.SetDpiScale(m_dpiScale);
                 TextureRenderer.LoadTexture();
                 FirstComboBox.SelectedIndex = 0;
                 SecondComboBox.SelectedIndex = 0;
 
-                Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
                 UpdateWindowTitle(CurrentFileName);
                 RecentItems.Clear();
      
@@ -331,7 +331,7 @@ namespace telvoVia
             SceneCamera = null;
             SceneCamera = new SceneCamera();
 
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
             UpdateWindowTitle(CurrentFileName);
             RecentItems.Clear();
             PushHistoryState(true);
@@ -405,7 +405,7 @@ namespace telvoVia
                         for (int rate = 34; rate <= 100; rate += 33)
                         {
                             BalloonOverlay.DrawRate = rate;
-                            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
+                            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
                         }
 
                         wait(500);
@@ -413,7 +413,7 @@ namespace telvoVia
                         for (int rate = 100; rate >= 0; rate -= 33)
                         {
                             BalloonOverlay.DrawRate = rate;
-                            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
+                            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
                         }
             }
             else
@@ -427,7 +427,7 @@ namespace telvoVia
                 for (int rate = 34; rate <= 100; rate += 33)
                 {
                     BalloonOverlay.DrawRate = rate;
-                    Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
+                    RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
                 }
 
                 
@@ -458,19 +458,19 @@ namespace telvoVia
                     }
 
                     wait(50);
-                    Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
+                    RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
                 }
                 wait(300);
                 
                 for (int rate = 100; rate >= 0; rate -= 33)
                 {
                     BalloonOverlay.DrawRate = rate;
-                    Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
+                    RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
                 }
             }
             
 
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
             BalloonOverlay.DrawType = BalloonType.typeNone;
             InfoBar.Infomation = "";
         }
@@ -541,16 +541,16 @@ namespace telvoVia
                 // stored in the layer item.
                 SceneCamera tempCamera = new SceneCamera(checkSel.Camera);
                 RestoreViewMode(ref tempCamera, false);
-                ReflectionCameraToForm(tempCamera);
+                ApplyCamera(tempCamera);
 
                 // When figure mode is turned off, the selection is cleared.
                 if (tempCamera.ViewingMode == ViewingMode.eViewingEye || IsLicensed)
                 {
-                    figureModeControl.IsFigureMode = true;
+                    icons.IsFigureMode = true;
                 }
                 else
                 {
-                    figureModeControl.IsFigureMode = false;
+                    icons.IsFigureMode = false;
                     foreach (ModelObject item in SceneObjects)
                     {
                         item.Selected = false;
@@ -558,13 +558,13 @@ namespace telvoVia
                     SelectedObjects.Clear();
                 }
             }
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
         }
 
         void OnSpinViewClick(object sender, RoutedEventArgs e)
         {
             SpinStartTheta = SceneCamera.theta;
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
             // Uses the time of the render just above to pick a step count. For example, a 20 ms
             // render gives 2000/20 = 100, and 360/100 = 3 steps. It is at least 1.
             float ticksPerMs = (float)2000 / ElapsedTimer.ElapsedMilliseconds;
@@ -632,7 +632,7 @@ namespace telvoVia
             if (SelectedObjects.Count > 0)
             {
                 SetMovable(true);
-                Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
                 PushHistoryState(false);
 
             }
@@ -661,7 +661,7 @@ namespace telvoVia
             }
 
             AppSettings.FloorMainGridBrightness = (int)FloorMainSlider.Value;
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
         }
 
         // SubGrid Light Controller
@@ -678,7 +678,7 @@ namespace telvoVia
             }
 
             AppSettings.FloorSubGridBrightness = (int)FloorSubSlider.Value;
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
         }
 
         // Floor Interval changed.
@@ -699,7 +699,7 @@ namespace telvoVia
                 // The pitch is in metres and shown in millimetres. For example, 0.05 is shown as
                 // 50.
                 GridPitchText.Text = string.Format(CultureResources.GetResourceString("mainlFrmPreferenceTxtGridInterval"), (int)(AppSettings.FloorGridPitch * 1000));
-                Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
             }
 
         }

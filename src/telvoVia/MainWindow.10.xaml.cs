@@ -52,7 +52,7 @@ namespace telvoVia
             // to the same number.
             GridPitchText.Text = string.Format(telvoVia.Properties.Resources.maindlgFloorGridPitch, (int)(AppSettings.FloorGridPitch * 1000));
 
-            RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace telvoVia
             var cbi = (ComboBoxItem)cbFloorGridDiv.SelectedItem;
             AppSettings.FloorGridDiv = int.Parse(cbi.Tag.ToString());
 
-            RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace telvoVia
                 }
             }
 
-            RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
 
         #region テキスト
@@ -121,7 +121,7 @@ namespace telvoVia
 
             var newPicture = new Picture();
             // The device context has to be set before ResetText, which builds the text image.
-            newPicture.SetHDC(glDialog);
+            newPicture.SetHDC(m_nhDC);
             newPicture.ResetText();
 
             newPicture.Location = basedPosition;
@@ -203,7 +203,7 @@ namespace telvoVia
             // The history state is pushed after selection and panels are refreshed, so undo
             // returns to a state that already contains the panel.
             PushHistoryState(false);
-            RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace telvoVia
                 PushHistoryState(false);
             }
 
-            RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
 
         /// <summary>
@@ -296,7 +296,7 @@ namespace telvoVia
                 }
             }
 
-            RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             PushHistoryState(false);
         }
 
@@ -353,7 +353,7 @@ namespace telvoVia
                 PushHistoryState(false);
             }
 
-            RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
 
         /// <summary>
@@ -389,7 +389,7 @@ namespace telvoVia
         /// <param name="e"></param>
         private void OnFluentButtonPropertyChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
-            if (IsButtonsLocked && sender.GetType() == typeof(Fluent.Button))
+            if (allLimitMode && sender.GetType() == typeof(Fluent.Button))
             {
                 ((Fluent.Button)sender).IsEnabled = false;
             }
@@ -437,7 +437,7 @@ namespace telvoVia
                 PushHistoryState(false);
             }
 
-            RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
 
         /// <summary>
@@ -482,7 +482,7 @@ namespace telvoVia
                 PushHistoryState(false);
             }
 
-            RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
 
         /// <summary>
@@ -526,7 +526,7 @@ namespace telvoVia
             tb.Text = iret.ToString(telvoVia.Properties.Resources.maindlgFontSize);
 
             PushHistoryState(false);
-            RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
 
         /// <summary>
@@ -575,7 +575,7 @@ namespace telvoVia
             tb.Text = iret.ToString(telvoVia.Properties.Resources.maindlgFontSize);
 
             PushHistoryState(false);
-            RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
 
         /// <summary>
@@ -610,7 +610,7 @@ namespace telvoVia
                 PushHistoryState(false);
             }
 
-            RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
 
         /// <summary>
@@ -683,7 +683,7 @@ namespace telvoVia
                 PushHistoryState(false);
             }
 
-            RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
         #endregion
 
@@ -725,7 +725,7 @@ namespace telvoVia
 
             ShowBalloon(BalloonType.typeHide, cv, "");
 
-            RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
 
         /// <summary>
@@ -745,7 +745,7 @@ namespace telvoVia
 
             ShowBalloon(BalloonType.typeHi, new Vector3(), "");
 
-            RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
 
         /// <summary>
@@ -845,7 +845,7 @@ namespace telvoVia
                             v.SetLength(v.Size.Z - (diff / 4.0f), 2);
                         }
                         WaitCursorPanelOpen(30);
-                        RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                        RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
                     }
 
                     foreach (var v in SelectedObjects)
@@ -868,7 +868,7 @@ namespace telvoVia
                 }
 
                 PushHistoryState(false);
-                RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             }
         }
         #endregion
@@ -974,7 +974,7 @@ namespace telvoVia
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ResetDrawState(object sender, System.Windows.Input.MouseEventArgs e)
+        private void ResetDrawState(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // Sets the "no interaction in progress" marker that the focus, wheel and button
             // handlers test for.
@@ -983,7 +983,7 @@ namespace telvoVia
             InfoBar.Infomation = "";
             BalloonOverlay.DrawType = BalloonType.typeNone;
             BalloonOverlay.DrawRate = 0;
-            RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
 
         /// <summary>
@@ -1076,7 +1076,7 @@ namespace telvoVia
             InfoBar.Infomation = "";
             BalloonOverlay.DrawType = BalloonType.typeNone;
             BalloonOverlay.DrawRate = 0;
-            RenderFullScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
 
         /// <summary>
@@ -1273,7 +1273,7 @@ namespace telvoVia
             {
                 // Collapsing puts back the row height saved when the panel was expanded. The
                 // minimum of 150 keeps the splitter from dragging it too small.
-                grdMainMargin.RowDefinitions[4].Height = new GridLength(mExpanderRowSetHeight);
+                grdMainMargin.RowDefinitions[4].Height = new GridLength(folder_register_height);
                 grdMainMargin.RowDefinitions[4].MinHeight = 150;
                 if (OperationPanelSplitter != null)
                 {
@@ -1294,14 +1294,14 @@ namespace telvoVia
             {
                 // The current height is saved before shrinking the row to 24, so collapsing can
                 // restore it. It is also persisted in the settings.
-                mExpanderRowSetHeight = grdMainMargin.RowDefinitions[4].Height.Value;
+                folder_register_height = grdMainMargin.RowDefinitions[4].Height.Value;
                 grdMainMargin.RowDefinitions[4].Height = new GridLength(24);
                 grdMainMargin.RowDefinitions[4].MinHeight = 0;
                 if (OperationPanelSplitter != null)
                 {
                     OperationPanelSplitter.Height = 0;
                 }
-                AppSettings.ExpanderFolderHeight = mExpanderRowSetHeight;
+                AppSettings.ExpanderFolderHeight = folder_register_height;
             }
         }
         #endregion

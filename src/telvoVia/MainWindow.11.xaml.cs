@@ -51,8 +51,8 @@ namespace telvoVia
 						bool flag5 = e.Delta != 0;
 						if (flag5)
 						{
-							this.BalloonTotalValue += num;
-							this.InfoBar.Infomation = string.Format(EmbeddedStrings.ValueFormat(), this.BalloonTotalValue);
+							this.mWheelTotal += num;
+							this.InfoBar.Infomation = string.Format(EmbeddedStrings.ValueFormat(), this.mWheelTotal);
 							this.BalloonOverlay.DrawType = BalloonType.typeEmpty;
 							this.BalloonOverlay.DrawRate = 100;
 							textBox.Text = string.Format(EmbeddedStrings.ValueFormat(), num);
@@ -253,15 +253,15 @@ namespace telvoVia
 		/// </summary>
 		private void ResetBalloonValues (object sender, EventArgs e)
 		{
-			bool flag = this.BalloonTotalValue == 999999f;
+			bool flag = this.mWheelTotal == 999999f;
 			if (flag)
 			{
-				this.BalloonTotalValue = 0f;
+				this.mWheelTotal = 0f;
 			}
-			bool flag2 = this.BalloonSubValue == 999999f;
+			bool flag2 = this.mOperationTotal == 999999f;
 			if (flag2)
 			{
-				this.BalloonSubValue = 0f;
+				this.mOperationTotal = 0f;
 			}
 			this.BalloonOverlay.DrawType = BalloonType.typeNone;
 			this.BalloonOverlay.DrawRate = 0;
@@ -272,8 +272,8 @@ namespace telvoVia
 		/// </summary>
 		private void ClearBalloonInfo (object sender, EventArgs e)
 		{
-			this.BalloonSubValue = 999999f;
-			this.BalloonTotalValue = 999999f;
+			this.mOperationTotal = 999999f;
+			this.mWheelTotal = 999999f;
 			this.InfoBar.Infomation = "";
 			this.BalloonOverlay.DrawType = BalloonType.typeNone;
 			this.BalloonOverlay.DrawRate = 0;
@@ -297,7 +297,7 @@ namespace telvoVia
 				{
 					this.RemoteOpenPending = true;
 					this.FileOpenRequested = true;
-					this.RemoteWindow.RemoteMessage.Text = this.OpenListDialog.OpenFilePath;
+					this.m_RemoteCtrl.RemoteMessage.Text = this.OpenListDialog.OpenFilePath;
 					flag = this.OpenOptionCheckBox.IsChecked;
 					bool flag4 = flag.GetValueOrDefault() == true & flag != null;
 					if (flag4)
@@ -520,7 +520,7 @@ namespace telvoVia
 			bool flag = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).ProductMajorPart != 2;
 			if (!flag)
 			{
-				this.FigureModePanel.Visibility = ((!this.DrawingState.IsFigureMode) ? Visibility.Collapsed : Visibility.Visible);
+				this.FigureModePanel.Visibility = ((!this.icons.IsFigureMode) ? Visibility.Collapsed : Visibility.Visible);
 			}
 		}
 
@@ -569,7 +569,7 @@ namespace telvoVia
 				// view and view button.
 				this.SecondComboBox.SelectedIndex = 2;
 				this.OpenOptionCheckBox.IsEnabled = false;
-				this.DrawingState.IsFigureMode = false;
+				this.icons.IsFigureMode = false;
 				// Walkthrough drops all selection and hover state, since editing is unavailable
 				// there.
 				foreach (ModelObject of in this.SelectedObjects)
@@ -620,7 +620,7 @@ namespace telvoVia
 				this.DrawTab.IsSelected = true;
 				this.ViewSettingsGroup.IsEnabled = true;
 				this.OpenOptionCheckBox.IsEnabled = true;
-				this.DrawingState.IsFigureMode = true;
+				this.icons.IsFigureMode = true;
 			}
 			this.UpdateFigureModeVisibility();
 			this.UpdateLayerControls(mode);
@@ -728,18 +728,18 @@ namespace telvoVia
 
 		public static System.Windows.Forms.DialogResult ShowPrinterProperties(IntPtr hwnd, PrintDocument pd)
 		{
-			return MainWindow.PrinterNativeMethods.ShowPrinterPropertiesDialog(hwnd, pd);
+			return MainWindow.Helpers.ShowPrinterProperties(hwnd, pd);
 		}
 
 		private void OnPrinterSetupClick (object sender, RoutedEventArgs e)
 		{
-			bool flag = System.Windows.Forms.DialogResult.OK == MainWindow.ShowPrinterProperties(new WindowInteropHelper(this).Handle, this.PrinterDocument);
+			bool flag = System.Windows.Forms.DialogResult.OK == MainWindow.ShowPrinterProperties(new WindowInteropHelper(this).Handle, this.PrintDoc);
 			if (flag)
 			{
-				this.PrintableArea = this.PrinterDocument.PrinterSettings.DefaultPageSettings.PrintableArea;
-				this.PaperBounds = new System.Drawing.Rectangle(0, 0, this.PrinterDocument.PrinterSettings.DefaultPageSettings.PaperSize.Width, this.PrinterDocument.PrinterSettings.DefaultPageSettings.PaperSize.Height);
+				this.PrintableArea = this.PrintDoc.PrinterSettings.DefaultPageSettings.PrintableArea;
+				this.paperSize = new System.Drawing.Rectangle(0, 0, this.PrintDoc.PrinterSettings.DefaultPageSettings.PaperSize.Width, this.PrintDoc.PrinterSettings.DefaultPageSettings.PaperSize.Height);
 				// Landscape maps to combo index 0 and portrait to index 1.
-				this.OrientationComboBox.SelectedIndex = (this.PrinterDocument.PrinterSettings.DefaultPageSettings.Landscape ? 0 : 1);
+				this.OrientationComboBox.SelectedIndex = (this.PrintDoc.PrinterSettings.DefaultPageSettings.Landscape ? 0 : 1);
 				foreach (object obj in this.PrintListBox.Items)
 				{
 					PrintListItem pli = (PrintListItem)obj;
@@ -1082,10 +1082,10 @@ namespace telvoVia
 								cutPartsControl.CutID = of11.UniqueID;
 								cutPartsControl.Object = of11;
 								cutPartsControl.LayerColor = this.GetLayerColor(of11.Layer, true);
-								this.CutPartsList.Add(cutPartsControl);
+								this.CutControlArray.Add(cutPartsControl);
 								this.CutPartsPanel.Children.Add(cutPartsControl);
 							}
-							this.CutPartsList.RefreshAggregateList(this.SceneObjects);
+							this.CutControlArray.RefreshAggregateList(this.SceneObjects);
 							this.InfoBar.Mode = ModelingMode.eModelingMove;
 							this.MoveModeButton.IsChecked = new bool?(true);
 							this.PushHistoryState(false);
@@ -1181,13 +1181,13 @@ namespace telvoVia
 							// A negative index means the polygon model could not be generated. In
 							// that case the part is skipped, just like a type that is not
 							// supported.
-							of3.ListPolygon = this.PolygonManager.GenerateModel(of3.ModelName);
+							of3.ListPolygon = this.MeshManager.GenerateModel(of3.ModelName);
 							bool flag5 = of3.ListPolygon < 0;
 							if (flag5)
 							{
 								return null;
 							}
-							MeshInfoItem item2 = this.PolygonManager.GetItem(of3.ListPolygon);
+							MeshInfoItem item2 = this.MeshManager.GetItem(of3.ListPolygon);
 							of.SetPolygonFaceInfo(item2.MeshVertex, item2.MeshFaceInfo);
 						}
 						else
@@ -1228,7 +1228,7 @@ namespace telvoVia
 			bool flag = listBoxItem.Content is LayerListItem && (listBoxItem.Content as LayerListItem).DragHandle.Visibility == Visibility.Hidden;
 			if (!flag)
 			{
-				bool flag2 = e.LeftButton == MouseButtonState.Pressed && this.DragAdorner == null && this.DragSourceItem == listBoxItem;
+				bool flag2 = e.LeftButton == MouseButtonState.Pressed && this._dragIndicatorItem == null && this.DragSourceItem == listBoxItem;
 				if (flag2)
 				{
 					Point position = e.GetPosition(listBoxItem);
@@ -1249,15 +1249,15 @@ namespace telvoVia
 							2.0
 						};
 						AdornerLayer adornerLayer = AdornerLayer.GetAdornerLayer(this.LayerListBox);
-						this.DragAdorner = new DragInsertionAdorner(this.LayerListBox, listBoxItem, 0.5, this.DragStartPoint);
-						adornerLayer.Add(this.DragAdorner);
+						this._dragIndicatorItem = new DragInsertionAdorner(this.LayerListBox, listBoxItem, 0.5, this.DragStartPoint);
+						adornerLayer.Add(this._dragIndicatorItem);
 						// DoDragDrop blocks until the drop ends, so the cleanup after it always
 						// runs once the drag is over, whether it was dropped or cancelled.
 						DragDrop.DoDragDrop(listBoxItem, listBoxItem, DragDropEffects.Move);
 						this.LayerListBox.Items.Remove(this.DropPlaceholder);
 						this.DropPlaceholder = null;
-						adornerLayer.Remove(this.DragAdorner);
-						this.DragAdorner = null;
+						adornerLayer.Remove(this._dragIndicatorItem);
+						this._dragIndicatorItem = null;
 						this.DragSourceItem = null;
 						this.LayerListBox.AllowDrop = false;
 					}

@@ -51,10 +51,10 @@ namespace telvoVia
                 {
                     var wih = new WindowInteropHelper(this);
                     var hScreen = System.Windows.Forms.Screen.FromHandle(wih.Handle);
-                    // Both axes are divided by UnitDpi.X, so the Y offset is right only when
+                    // Both axes are divided by m_dpiScale.X, so the Y offset is right only when
                     // horizontal and vertical DPI are equal.
-                    posWindow.X += hScreen.Bounds.X / UnitDpi.X;
-                    posWindow.Y += hScreen.Bounds.Y / UnitDpi.X;
+                    posWindow.X += hScreen.Bounds.X / m_dpiScale.X;
+                    posWindow.Y += hScreen.Bounds.Y / m_dpiScale.X;
                 }
                 // The offsets are the cursor position relative to the layer list, in
                 // device-independent units.
@@ -97,11 +97,11 @@ namespace telvoVia
                 {
                     // The indicator rectangle is taken out before inserting so the list never
                     // holds two copies of it.
-                    LayerListBox.Items.Remove(_dropIndicatorItem);
+                    LayerListBox.Items.Remove(DropPlaceholder);
                     // An index equal to the item count means dropping after the last row, which
                     // Insert cannot take, so Add is used.
-                    if (dropIndex < LayerListBox.Items.Count) LayerListBox.Items.Insert(dropIndex, _dropIndicatorItem);
-                    else LayerListBox.Items.Add(_dropIndicatorItem);
+                    if (dropIndex < LayerListBox.Items.Count) LayerListBox.Items.Insert(dropIndex, DropPlaceholder);
+                    else LayerListBox.Items.Add(DropPlaceholder);
 
                     // If dragging above or below the list scroll the view to compensate.
                     if (VisualTreeHelper.GetChild(LayerListBox, 0) is not Border border)
@@ -341,7 +341,7 @@ namespace telvoVia
             toolbarOutCamera.IsEnabled = currlayerEditable;
             toolbarReset.IsEnabled = currlayerEditable;
 
-            RedrawViewport(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             OnSceneEdited();
         }
         #endregion
@@ -386,7 +386,7 @@ namespace telvoVia
             ToggleButtonOne.IsChecked = false;
             ToggleButtonTwo.IsChecked = false;
 
-            RedrawViewport(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             OnSceneEdited();
         }
         #endregion
@@ -479,8 +479,8 @@ namespace telvoVia
                 cutParts.Object = item;
                 cutParts.LayerColor = GetLayerColor(item.Layer, true);
 
-                cutparts_aggrelist.Add(cutParts);
-                cutparts_aggrelist.RefreshAggregateList(SceneObjects);
+                CutControlArray.Add(cutParts);
+                CutControlArray.RefreshAggregateList(SceneObjects);
                 cutPartsPanel.Children.Add(cutParts);
             }
 
@@ -537,7 +537,7 @@ namespace telvoVia
 
             InfoBar.Mode = ModelingMode.eModelingMove;
             ToggleButtonModelMove.IsChecked = true;
-            RedrawViewport(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             // The recent items list is emptied before the history push.
             RecentItems.Clear();
             PushHistoryState(true);
@@ -710,7 +710,7 @@ namespace telvoVia
                 ToggleButtonTwo.IsChecked = false;
 
                 Item_StatusbarMessage(resourceString.MainWindowCaptureStatusMessage);
-                RedrawViewport(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             }
             else
             {
@@ -755,8 +755,8 @@ namespace telvoVia
             var point = PointFromScreen(openTK.PointToScreen(new System.Windows.Point(0, 0)));
             // The viewport origin is turned from device-independent units to pixels, then offset
             // by the window's screen rectangle, giving the screen point CopyFromScreen needs.
-            point.X *= UnitDpi.X;
-            point.Y *= UnitDpi.Y;
+            point.X *= m_dpiScale.X;
+            point.Y *= m_dpiScale.Y;
             point.X += rc.left;
             point.Y += rc.top;
 
@@ -794,19 +794,19 @@ namespace telvoVia
 
             // The pending list is rebuilt on every export from the checked rows only, in list
             // order.
-            _printingList.Clear();
+            PrintPages.Clear();
 
             foreach (var item in printTaskList.Items)
             {
                 if (item is PrintListItem pItem)
                 {
                     if (pItem.Checked == true)
-                        _printingList.Add(pItem);
+                        PrintPages.Add(pItem);
                 }
             }
 
             // With nothing checked, the user is told and no save dialog is shown.
-            if (_printingList.Count == 0)
+            if (PrintPages.Count == 0)
             {
                 MessageBox.Show(resourceString.mainmsgPrintselObject,
                                 resourceString.mainmsgTtlConf, MessageBoxButton.OK, MessageBoxImage.Information);
@@ -870,7 +870,7 @@ namespace telvoVia
             {
                 // Each pass emits one page and removes one or more items from the list, so the
                 // loop ends once every checked item is placed.
-                while (_printingList.Count > 0)
+                while (PrintPages.Count > 0)
                 {
                     var page = document.AddPage();
                     var gfx = XGraphics.FromPdfPage(page);
@@ -895,12 +895,12 @@ namespace telvoVia
                     System.Drawing.Rectangle sRectangle = new(0, 0, printCompositeImage.Width, printCompositeImage.Height);
                     // The composite image is rendered from the head of the pending list before
                     // those items are removed from it, so removal must come after this call.
-                    RealPrintDrawingOperate(_printingList, 0);
+                    RealPrintDrawingOperate(PrintPages, 0);
                     if (buttonRealPrintPaperSize2.SelectedIndex == 0)
                     {
                         // Index 0 of the second paper combo prints one item per page, so only the
                         // first pending item is consumed.
-                        _printingList.RemoveAt(0);
+                        PrintPages.RemoveAt(0);
                     }
                     else
                     {
@@ -909,9 +909,9 @@ namespace telvoVia
                         // page without error.
                         for (var k = 0; k < 4; k++)
                         {
-                            if (_printingList.Count > 0)
+                            if (PrintPages.Count > 0)
                             {
-                                _printingList.RemoveAt(0);
+                                PrintPages.RemoveAt(0);
                             }
                         }
                     }
@@ -984,7 +984,7 @@ namespace telvoVia
             {
                 PushHistoryState(false);
             }
-            RedrawViewport(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
         #endregion
 
@@ -1007,13 +1007,13 @@ namespace telvoVia
             if (model.ModelType == ModelType.eModelTypePolygon)
             {
                 var polygon = model as PolygonModel;
-                polygon.ListPolygon = polygonMeshManager.GenerateModel(polygon.ModelName);
+                polygon.ListPolygon = MeshManager.GenerateModel(polygon.ModelName);
                 // A negative list index means no mesh was made for the polygon, so its area is 0.
                 if (polygon.ListPolygon < 0)
                 {
                     return area;
                 }
-                var meshItem = polygonMeshManager.GetItem(polygon.ListPolygon);
+                var meshItem = MeshManager.GetItem(polygon.ListPolygon);
                 faceObject = new ModelObject(model);
                 faceObject.SetPolygonFaceInfo(meshItem.MeshVertex, meshItem.MeshFaceInfo);
             }

@@ -24,7 +24,7 @@ public partial class MainWindow
 {
     public MainWindow()
     {
-        lastChoosefolder = new List<HistoryMatListItems>();
+        ListHistoryManagedByMatListPane = new List<HistoryMatListItems>();
         line_distance = 999999f;
         stip_move_distance = 999999f;
         idcount = 1;
@@ -70,29 +70,29 @@ public partial class MainWindow
             Fluent.Ribbon.Localization.Culture = new CultureInfo(app.curCulture.Name);
             SceneCamera = new SceneCamera();
             s_Camera2D = new SceneCamera();
-            forcematerial = new VertexLabels();
-            forcesetting = new SnapLineMarker();
-            forcestandard = new SnapPointMarker();
-            m_StandardBridgePreviewer = new NavigationOverlay();
-            mouse_sound = new MakerLinkOverlay();
+            stvMouseOperation = new VertexLabels();
+            dim2DLines = new SnapLineMarker();
+            dim90AngleLines = new SnapPointMarker();
+            icons = new NavigationOverlay();
+            iconDOF = new MakerLinkOverlay();
             AppSettings = _2xSettings.Instance;
             StandardManager = new _2xStandardManager();
             SceneObjects = new List<ModelObject>();
             SelectedObjects = new List<ModelObject>();
             pickupBuffer = new uint[8192];
-            text = new TextModel();
-            layer = new MeshCache();
+            m_civAlphabets = new TextModel();
+            MeshManager = new MeshCache();
             RecentItems = new ToolPalette();
             BalloonOverlay = new BalloonRenderer();
             BalloonOverlay.EnterKeyDown += OnInputTextConfirmed;
             trim = new PrintMarginOverlay();
             InitializeCutLayout();
 
-            m_pd = new PrintDocument();
-            m_pd.PrintPage += OnPrintPage;
+            PrintDoc = new PrintDocument();
+            PrintDoc.PrintPage += OnPrintPage;
             // A fallback page size used when no printer is installed or reading its settings
             // fails.
-            pageMarginBounds = new RectangleF(15, 15, 800, 1140);
+            PrintableArea = new RectangleF(15, 15, 800, 1140);
             paperSize = new Rectangle(0, 0, 830, 1170);
 
             string l = telvoVia.Properties.Resources.mainPrinterSettingError;
@@ -103,11 +103,11 @@ public partial class MainWindow
                 // printer name or an exception reading the settings shows the same warning.
                 if (PrinterSettings.InstalledPrinters.Count > 0)
                 {
-                    if (m_pd.PrinterSettings.PrinterName != "")
+                    if (PrintDoc.PrinterSettings.PrinterName != "")
                     {
-                        pageMarginBounds = m_pd.DefaultPageSettings.PrintableArea;
-                        paperSize = new Rectangle(0, 0, m_pd.DefaultPageSettings.PaperSize.Width,
-                            m_pd.DefaultPageSettings.PaperSize.Height);
+                        PrintableArea = PrintDoc.DefaultPageSettings.PrintableArea;
+                        paperSize = new Rectangle(0, 0, PrintDoc.DefaultPageSettings.PaperSize.Width,
+                            PrintDoc.DefaultPageSettings.PaperSize.Height);
                     }
                     else
                     {
@@ -136,7 +136,7 @@ public partial class MainWindow
             CurrentFileState = "";
             myDoubleBuffering = null;
 
-            printList = new List<PrintListItem>();
+            PrintPages = new List<PrintListItem>();
 
             Target3DMove = false;
 
@@ -173,7 +173,7 @@ public partial class MainWindow
             RTC_operation.IsEnabled = false;
             Btn_MakeBridge.IsEnabled = false;
             tglBtn_front_cut.IsChecked = true;
-            m_cuttingMode = CuttingMode.eCutFront;
+            CutMode = CuttingMode.eCutFront;
             tglBtn_front_cut.IsEnabled = true;
             tglBtn_back_cut.IsEnabled = true;
             tglBtn_view_textsize_l.IsChecked = false;
@@ -216,9 +216,9 @@ public partial class MainWindow
             GlControl.LostFocus += ResetHoverState;
             MainViewHwhost.Child = GlControl;
 
-            m_StandardBridgePreviewer.FigureModeChanged += OnFigureModeChanged;
+            icons.FigureModeChanged += OnFigureModeChanged;
 
-            m_StandardBridgePreviewer.IsLimitMode = IsLicensed;
+            icons.IsLimitMode = IsLicensed;
 
             timer_map3D = new Timer();
             timer_map3D.Enabled = false;
@@ -493,12 +493,12 @@ public partial class MainWindow
             // program.
             var autoFileFooter = Process.GetCurrentProcess().Id;
             var autoFileFiled = autoFileHeader + autoFileBody + autoFileFooter.ToString() + EmbeddedStrings.deu();
-            autoFilepath = Path.Combine(Path.GetTempPath(), autoFileFiled);
+            m_strNowModelFilename = Path.Combine(Path.GetTempPath(), autoFileFiled);
 
             print_select_Item1 = null;
             print_select_Item3 = null;
 
-            myMat = new ModelObject();
+            Manipulator = new ModelObject();
             labelList = new MainViewModel();
             DataContext = labelList;
 
@@ -510,7 +510,7 @@ public partial class MainWindow
             InitializeDefaultLayer();
             StandardManager.LoadFile();
             PopulatePrinterList();
-            materialStandardRefresh();
+            InitializeMainView();
             setLanguage();
             cmbLanguage.SelectedItem = app.curCulture;
 
@@ -682,12 +682,12 @@ public partial class MainWindow
 
     private void OnMessageRenderingInfoUpdated(object sender, EventArgs e)
     {
-        renderingReserve(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+        RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
     }
 
     private void OnFigureModeChanged(object sender, EventArgs e)
     {
-        if (m_StandardBridgePreviewer.IsFigureMode)
+        if (icons.IsFigureMode)
         {
             tab_StandardWireMesh.IsEnabled = true;
             UpdateHistoryVisibility();
@@ -740,7 +740,7 @@ public partial class MainWindow
 
             SceneCamera.theta = vv;
 
-            renderingReserve(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             SpinStepIndex = SpinStepIndex + SpinStepCount;
             return;
         }
@@ -749,7 +749,7 @@ public partial class MainWindow
         SceneCamera.theta = SpinStartTheta;
         IsEnabled = true;
         SpinTimer.Enabled = false;
-        renderingReserve(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+        RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
     }
 
     // オートプレイのタイマー
@@ -782,7 +782,7 @@ public partial class MainWindow
         // 1 before that.
         if (autoPlayCount < auto_time)
         {
-            renderingReserve(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
         else
         {
@@ -869,7 +869,7 @@ public partial class MainWindow
                 autoPlayCount = 0;
             }
 
-            renderingReserve(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
     }
 
@@ -882,7 +882,7 @@ public partial class MainWindow
         // Opacity rises by 20 each 10 ms tick and the timer stops at 100, so a fade from 0 takes 5
         // ticks.
         TextureRenderer.DrawOpacity = TextureRenderer.DrawOpacity + 20;
-        renderingReserve(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+        RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
 
         if (TextureRenderer.DrawOpacity >= 100)
         {
@@ -933,6 +933,6 @@ public partial class MainWindow
             timer_hotspot.Enabled = false;
         }
 
-        renderingReserve(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+        RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
     }
 }

@@ -68,7 +68,7 @@ namespace telvoVia
 				if (File.Exists(imagePath))
 				{
 					string typename = "";
-					switch (PreviewModelType)
+					switch (_ModelType)
 					{
 					case ModelType.eModelTypeLumber:
 						typename = Properties.Resources.Stdfoldername0;
@@ -676,7 +676,7 @@ namespace telvoVia
 		// 規格登録ツリーを配置したとき
 		private void AddStandardObject(object sender, RoutedEventArgs e)
 		{
-			if (PreviewObject == null)
+			if (_2xPolygon == null)
 			{
 				return;
 			}
@@ -687,38 +687,38 @@ namespace telvoVia
 			}
 
 			// 配置画面の姿勢リセット
-			if (PreviewObject.ModelType != ModelType.eModelTypeRoundBoard)
+			if (_2xPolygon.ModelType != ModelType.eModelTypeRoundBoard)
 			{
 				// The preview is reset to identity orientation before the drop animation, except
 				// for round boards, which keep their own pose.
-				PreviewObject.Quaternion = new OpenTK.Quaternion(0.0f, 0.0f, 0.0f, 1.0f);
+				_2xPolygon.Quaternion = new OpenTK.Quaternion(0.0f, 0.0f, 0.0f, 1.0f);
 				RotateUpdate(30);
-				RenderGLScene(MainWindow.RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+				RenderScene(MainWindow.RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
 			}
 
 			// 配置画面を一段下へ移す（一瞬だけ段下げ）
 			float step_depth = 0.02f;
-			Vector3 sel_obj_loc = PreviewObject.Location;
+			Vector3 sel_obj_loc = _2xPolygon.Location;
 
-			if (PreviewObject.ModelType == ModelType.eModelTypePolygon)
+			if (_2xPolygon.ModelType == ModelType.eModelTypePolygon)
 			{
 				// For polygon models the step becomes a fifth of the lowest world Y, so five steps
 				// move the model by that whole amount.
-				step_depth = (PreviewObject as PolygonModel).GetWorldVertexMin(AxisType.eAxisY).Y / 5.0f;
+				step_depth = (_2xPolygon as PolygonModel).GetWorldVertexMin(AxisType.eAxisY).Y / 5.0f;
 			}
 
 			// The location before the drop, restored only when the call comes from the balloon
 			// button.
-			Vector3 save_loc = PreviewObject.Location;
+			Vector3 save_loc = _2xPolygon.Location;
 			// Five rendered frames each lower the preview by step_depth, for 5 × 0.02 = 0.1 in
 			// total by default, which shows a short drop.
 			for (int i = 0; i < 5; i++)
 			{
 				sel_obj_loc.Y -= step_depth;
-				PreviewObject.Location = sel_obj_loc;
+				_2xPolygon.Location = sel_obj_loc;
 
 				RotateUpdate(30);
-				RenderGLScene(MainWindow.RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
+				RenderScene(MainWindow.RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
 			}
 			// バルーンを出す
 			ShowBalloon(BalloonType.typeBump, sel_obj_loc, "");
@@ -727,41 +727,41 @@ namespace telvoVia
 			ModelObject selobj;
 			// This relies on the enum order: every model type up to RoundBoard is built from the
 			// catalogue entry.
-			if (PreviewObject.ModelType <= ModelType.eModelTypeRoundBoard)
+			if (_2xPolygon.ModelType <= ModelType.eModelTypeRoundBoard)
 			{
-				switch (PreviewStandard.StandardType)
+				switch (_StandardModel.StandardType)
 				{
 				case StandardType.eStandardTypeLumber:
-					selobj = new LumberObject(PreviewObject);
+					selobj = new LumberObject(_2xPolygon);
 					break;
 				case StandardType.eStandardTypePineBoard:
-					selobj = new BoardObject(PreviewObject);
+					selobj = new BoardObject(_2xPolygon);
 					break;
 				case StandardType.eStandardTypePlywood:
-					selobj = new BoardObject(PreviewObject);
+					selobj = new BoardObject(_2xPolygon);
 					// Plywood shares the board class, so its model type must be set afterwards.
 					selobj.ModelType = ModelType.eModelTypePlyWood;
 					break;
 				case StandardType.eStandardTypeCylinder:
-					selobj = new _2xCylinder(PreviewObject);
+					selobj = new _2xCylinder(_2xPolygon);
 					break;
 				case StandardType.eStandardTypeRoundBoard:
-					selobj = new _2xRoundBoard(PreviewObject);
+					selobj = new _2xRoundBoard(_2xPolygon);
 					break;
 				default:
-					selobj = new LumberObject(PreviewObject);
+					selobj = new LumberObject(_2xPolygon);
 					break;
 				}
 
 				// 規格登録のツリーに合わせて、規格登録ツリーからオブジェクトに寸法読み込み
-				Vector3 org_size = PreviewStandard.Size;
+				Vector3 org_size = _StandardModel.Size;
 				selobj.Size = org_size;
-				selobj.StandardSize = PreviewStandard.Size;
-				selobj.SpecificGravity = PreviewStandard.SpecificGravity;
-				selobj.UnitPrice = PreviewStandard.UnitPrice;
-				selobj.CommentText = PreviewStandard.Text;
+				selobj.StandardSize = _StandardModel.Size;
+				selobj.SpecificGravity = _StandardModel.SpecificGravity;
+				selobj.UnitPrice = _StandardModel.UnitPrice;
+				selobj.CommentText = _StandardModel.Text;
 
-				if (PreviewStandard.StandardType == StandardType.eStandardTypeRoundBoard)
+				if (_StandardModel.StandardType == StandardType.eStandardTypeRoundBoard)
 				{
 					// A round board is turned 90° about X to lie flat, so its height above the
 					// floor is half of Z, not of Y.
@@ -777,29 +777,29 @@ namespace telvoVia
 				}
 
 				// 材質番号から配置要素に材質を入れる
-				if (PreviewStandard.TextureNo != 0)
+				if (_StandardModel.TextureNo != 0)
 				{
 					// TextureNo 0 means no texture, so the table index is one lower: number 3
 					// reads entry 2.
-					selobj.TextureID = vTexNoForStandardTree[PreviewStandard.TextureNo - 1];
+					selobj.TextureID = glTexId[_StandardModel.TextureNo - 1];
 				}
 				selobj.Layer = GetActiveListBoxItemIndex();	// 配置要素にレイヤを入れる
 			}
-			else if (PreviewObject.ModelType == ModelType.eModelTypeDiyMaterial)
+			else if (_2xPolygon.ModelType == ModelType.eModelTypeDiyMaterial)
 			{
-				selobj = new _2xDiyMaterial(PreviewObject);
+				selobj = new _2xDiyMaterial(_2xPolygon);
 				selobj.Layer = GetActiveListBoxItemIndex();	// 配置要素にレイヤを入れる
 				selobj.Location = new Vector3((float)SceneCamera.vCenter.X, selobj.Size.Y / 2.0f, (float)SceneCamera.vCenter.Z);
 			}
-			else if (PreviewObject.ModelType == ModelType.eModelTypePolygon)
+			else if (_2xPolygon.ModelType == ModelType.eModelTypePolygon)
 			{
-				selobj = new PolygonModel(PreviewObject);
+				selobj = new PolygonModel(_2xPolygon);
 				selobj.TextureID = 0;
 				selobj.Layer = GetActiveListBoxItemIndex();	// 配置要素にレイヤを入れる
 			}
-			else if (PreviewObject.ModelType == ModelType.eModelTypeBoolean)
+			else if (_2xPolygon.ModelType == ModelType.eModelTypeBoolean)
 			{
-				selobj = new BooleanObject(PreviewObject);
+				selobj = new BooleanObject(_2xPolygon);
 				selobj.TextureID = 0;
 				selobj.Layer = GetActiveListBoxItemIndex();	// 配置要素にレイヤを入れる
 			}
@@ -827,7 +827,7 @@ namespace telvoVia
 				cpc.CutID = selobj.UniqueID;
 				cpc.Object = selobj;
 				cpc.LayerColor = GetLayerColor(selobj.Layer, true);
-				vCutPartsList.Add(cpc);
+				CutControlArray.Add(cpc);
 				spCutList.Children.Add(cpc);
 			}
 
@@ -842,14 +842,14 @@ namespace telvoVia
 			// placement tab, so the next piece can be added straight away.
 			if (btn != null && btn.Name == Properties.Resources.btnBalloonSTipName)
 			{
-				PreviewObject.Location = save_loc;
+				_2xPolygon.Location = save_loc;
 				return;
 			}
 
 			// 物体設置タブに切り替え
 			this.tbiModelStdAdd.Visibility = Visibility.Collapsed;
 			this.tciModelLibrary.IsSelected = true;
-			RenderGLScene(MainWindow.RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+			RenderScene(MainWindow.RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
 		}
 
 		private void RefreshSelectedObjects(object sender, RoutedEventArgs e)
@@ -874,7 +874,7 @@ namespace telvoVia
 			}
 
 			CopyClipBoardModeReset(true);
-			RenderGLScene(MainWindow.RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+			RenderScene(MainWindow.RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
 
 			// 物体設置タブに切り替え
 			this.tbiModelStdAdd.Visibility = Visibility.Collapsed;

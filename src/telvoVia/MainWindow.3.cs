@@ -1239,14 +1239,14 @@ namespace telvoVia
                 // The centre is captured before the selection is cleared, so the balloon can be
                 // placed where the deleted parts were.
                 OpenTK.Vector3 sfc_loc = GetSelectionCenter(false);
-                // Only the scene and ClTemp lists change in this loop. SelectedObjects keeps its
+                // Only the scene and CutControlArray lists change in this loop. SelectedObjects keeps its
                 // length until it is cleared afterwards.
                 for (int i = 0; i < SelectedObjects.Count; i++)
                 {
                     SceneObjects.Remove(SelectedObjects[i]);
-                    ClTemp.Delete(SelectedObjects[i]);
+                    CutControlArray.Delete(SelectedObjects[i]);
                     // フォルダーを再度描画し直す
-                    ClTemp.RefreshAggregateList(SceneObjects);
+                    CutControlArray.RefreshAggregateList(SceneObjects);
                 }
 
                 SelectedObjects.Clear();
@@ -1255,7 +1255,7 @@ namespace telvoVia
                 // 座標系を表示
                 ClipCoordinateAxes(true);
 
-                Redraw(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
                 ShowBalloon(BalloonType.typeDelete, sfc_loc, "");
 
                 // The history is saved after the removal and redraw, so undo can restore the

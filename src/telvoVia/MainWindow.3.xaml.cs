@@ -86,10 +86,10 @@ namespace telvoVia
             }
 
             // TextureNo 0 means no texture. Any other value is a 1-based index into
-            // array_PineTexture.
+            // glTexId.
             if (_StandardModel.TextureNo != 0)
             {
-                _2xPolygon.TextureID = array_PineTexture[_StandardModel.TextureNo - 1];
+                _2xPolygon.TextureID = glTexId[_StandardModel.TextureNo - 1];
             }
             _2xPolygon.CommentText = _StandardModel.Text;
             _2xPolygon.Size = _StandardModel.Size;
@@ -170,7 +170,7 @@ namespace telvoVia
 
                 if (_StandardModel.TextureNo != 0)
                 {
-                    addObject.TextureID = array_PineTexture[_StandardModel.TextureNo - 1];
+                    addObject.TextureID = glTexId[_StandardModel.TextureNo - 1];
                 }
             }
             else if (_2xPolygon.ModelType == ModelType.eModelTypeDiyMaterial)
@@ -284,7 +284,7 @@ namespace telvoVia
                 }
             }
             // The selection is refreshed on screen after the scene list has been rebuilt.
-            selectObjectFunction(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
         #endregion >>> Interface Window Event handler <<<
 
@@ -399,8 +399,8 @@ namespace telvoVia
                 WindowInteropHelper helper = new WindowInteropHelper(this);
                 System.Windows.Forms.Screen screen = System.Windows.Forms.Screen.FromHandle(helper.Handle);
                 // Scales to account for DPI and Position to account for multi-monitor
-                controlPoint.X += screen.Bounds.X / dpiScreen.X;
-                controlPoint.Y += screen.Bounds.Y / dpiScreen.Y;
+                controlPoint.X += screen.Bounds.X / m_dpiScale.X;
+                controlPoint.Y += screen.Bounds.Y / m_dpiScale.Y;
             }
 
             // The adorner offsets are the cursor position relative to the scroll viewer, in
@@ -471,7 +471,7 @@ namespace telvoVia
                         HistoryMatListItems improvedPolygon = null;
                         // The history entry is matched by ObjectID, using a temporary history item
                         // built from the dropped item.
-                        foreach (HistoryMatListItems item in _HistoryListItem)
+                        foreach (HistoryMatListItems item in ListHistoryManagedByMatListPane)
                         {
                             if (item.ObjectID == tempHistorySrc.ObjectID)
                             {
@@ -762,7 +762,7 @@ namespace telvoVia
                 if (item == null) return;
 
                 ModelListItem_DiyMat diyItem = item as ModelListItem_DiyMat;
-                DiyMaterialInfo diyInfo = DiyMaterialInfos[diyItem.DiyMatInfoIndex];
+                DiyMaterialInfo diyInfo = m_lDiyMatInfo[diyItem.DiyMatInfoIndex];
                 HistoryMatListItem_DiyMat historyItem = new HistoryMatListItem_DiyMat(diyItem, diyInfo, false);
                 historyItem.MouseDoubleClick += OnHistoryItemDoubleClick2;
                 historyItem.contextMenuItemClicked += OnHistoryItemMenuClicked;
@@ -846,7 +846,7 @@ namespace telvoVia
             foreach (object child in treeItem.Items)
             {
                 HistoryMatListItem_STD childHistory = new HistoryMatListItem_STD(((StandardTreeViewItem)child).Property, false);
-                foreach (HistoryMatListItems historyItem in _HistoryListItem)
+                foreach (HistoryMatListItems historyItem in ListHistoryManagedByMatListPane)
                 {
                     if (childHistory.ObjectID == historyItem.ObjectID)
                     {
@@ -889,18 +889,18 @@ namespace telvoVia
             _2xStandard standard = treeItem.Property;
             if (standard == null) return;
 
-            // ItemsSource is detached while _HistoryListItem changes and is set again by
+            // ItemsSource is detached while ListHistoryManagedByMatListPane changes and is set again by
             // RebuildHistoryItemsSource at the end.
             HistoryListBox.ItemsSource = new List<HistoryMatListItems>();
 
             int foundIndex = -1;
-            for (int index = 0; index <= _HistoryListItem.Count - 1; index++)
+            for (int index = 0; index <= ListHistoryManagedByMatListPane.Count - 1; index++)
             {
-                HistoryMatListItems historyItem = _HistoryListItem[index];
+                HistoryMatListItems historyItem = ListHistoryManagedByMatListPane[index];
                 if (historyItem.ObjectID == objectID)
                 {
                     foundIndex = index;
-                    _HistoryListItem.Remove(historyItem);
+                    ListHistoryManagedByMatListPane.Remove(historyItem);
                     break;
                 }
             }
@@ -915,7 +915,7 @@ namespace telvoVia
             // history.
             if (foundIndex > -1)
             {
-                _HistoryListItem.Insert(foundIndex, newItem);
+                ListHistoryManagedByMatListPane.Insert(foundIndex, newItem);
                 foreach (string historyKey in AppSettings.MatUsedHistory)
                 {
                     // Saved keys are compared after BuildHistoryKey turns them into ObjectID form.
@@ -929,7 +929,7 @@ namespace telvoVia
             }
             else
             {
-                _HistoryListItem.Insert(0, newItem);
+                ListHistoryManagedByMatListPane.Insert(0, newItem);
                 AppSettings.AddMatHistory(newKey);
             }
             RebuildHistoryItemsSource();
@@ -958,9 +958,9 @@ namespace telvoVia
                 newItem.contextMenuItemClicked += OnHistoryItemMenuClicked;
 
                 int foundIndex = -1;
-                for (int index = 0; index <= _HistoryListItem.Count - 1; index++)
+                for (int index = 0; index <= ListHistoryManagedByMatListPane.Count - 1; index++)
                 {
-                    if (_HistoryListItem[index].ObjectID == objectID)
+                    if (ListHistoryManagedByMatListPane[index].ObjectID == objectID)
                     {
                         foundIndex = index;
                         break;
@@ -970,8 +970,8 @@ namespace telvoVia
                 // Entries that are no longer in the history are not added again.
                 if (foundIndex > -1)
                 {
-                    _HistoryListItem.RemoveAt(foundIndex);
-                    _HistoryListItem.Insert(foundIndex, newItem);
+                    ListHistoryManagedByMatListPane.RemoveAt(foundIndex);
+                    ListHistoryManagedByMatListPane.Insert(foundIndex, newItem);
                     foreach (string historyKey in AppSettings.MatUsedHistory)
                     {
                         if (objectID == BuildHistoryKey(historyKey))
@@ -1004,9 +1004,9 @@ namespace telvoVia
                 if (polygonItem == null) continue;
 
                 int foundIndex = -1;
-                for (int index = 0; index <= _HistoryListItem.Count - 1; index++)
+                for (int index = 0; index <= ListHistoryManagedByMatListPane.Count - 1; index++)
                 {
-                    HistoryMatListItems historyItem = _HistoryListItem[index];
+                    HistoryMatListItems historyItem = ListHistoryManagedByMatListPane[index];
                     if (objectID == historyItem.ObjectID)
                     {
                         foundIndex = index;
@@ -1033,8 +1033,8 @@ namespace telvoVia
                 // When the mesh cannot be regenerated, the old entry stays unchanged.
                 if (newItem != null)
                 {
-                    _HistoryListItem.RemoveAt(foundIndex);
-                    _HistoryListItem.Insert(foundIndex, newItem);
+                    ListHistoryManagedByMatListPane.RemoveAt(foundIndex);
+                    ListHistoryManagedByMatListPane.Insert(foundIndex, newItem);
                     foreach (string historyKey in AppSettings.MatUsedHistory)
                     {
                         if (objectID == BuildHistoryKey(historyKey))
@@ -1058,7 +1058,7 @@ namespace telvoVia
             if (standard == null) return null;
 
             HistoryMatListItem_STD searchItem = new HistoryMatListItem_STD(standard, false);
-            foreach (HistoryMatListItems historyItem in _HistoryListItem)
+            foreach (HistoryMatListItems historyItem in ListHistoryManagedByMatListPane)
             {
                 if (historyItem.ObjectID == searchItem.ObjectID)
                     return historyItem;
@@ -1070,18 +1070,18 @@ namespace telvoVia
         {
             if (item == null) return null;
 
-            // The DIY branch is chosen by CurrentMaterialType. Any other type treats the item as a
+            // The DIY branch is chosen by _ModelType. Any other type treats the item as a
             // polygon item, and the cast throws if it is not one.
-            if (CurrentMaterialType == ModelType.eModelTypeDiyMaterial)
+            if (_ModelType == ModelType.eModelTypeDiyMaterial)
             {
                 ModelListItem_DiyMat diyItem = (ModelListItem_DiyMat)item;
                 if (diyItem == null) return null;
 
-                DiyMaterialInfo diyInfo = DiyMaterialInfos[diyItem.DiyMatInfoIndex];
+                DiyMaterialInfo diyInfo = m_lDiyMatInfo[diyItem.DiyMatInfoIndex];
                 if (diyInfo == null) return null;
 
                 HistoryMatListItem_DiyMat searchItem = new HistoryMatListItem_DiyMat(diyItem, diyInfo, false);
-                foreach (HistoryMatListItems historyItem in _HistoryListItem)
+                foreach (HistoryMatListItems historyItem in ListHistoryManagedByMatListPane)
                 {
                     if (searchItem.ObjectID == historyItem.ObjectID)
                         return historyItem;
@@ -1093,7 +1093,7 @@ namespace telvoVia
                 if (polygonItem == null) return null;
 
                 HistoryMatListItem_Polygon searchItem = new HistoryMatListItem_Polygon(polygonItem, false);
-                foreach (HistoryMatListItems historyItem in _HistoryListItem)
+                foreach (HistoryMatListItems historyItem in ListHistoryManagedByMatListPane)
                 {
                     if (searchItem.ObjectID == historyItem.ObjectID)
                         return historyItem;

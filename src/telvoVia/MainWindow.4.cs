@@ -88,7 +88,7 @@ namespace telvoVia
 									{
 										historyMatListItem_Polygon.MouseDoubleClick += new System.Windows.Input.MouseButtonEventHandler(((MainWindow)window).OnHistoryItemDoubleClick2);
 										historyMatListItem_Polygon.contextMenuItemClicked += new EventHandler<EventArgs>(((MainWindow)window).OnHistoryItemMenuClicked);
-										((MainWindow)window).HistoryItems.Add(historyMatListItem_Polygon);
+										((MainWindow)window).ListHistoryManagedByMatListPane.Add(historyMatListItem_Polygon);
 										// Only the first match is added; if the object cannot be
 										// created, the search goes on.
 										return;
@@ -133,8 +133,8 @@ namespace telvoVia
 							while (enumerator2.MoveNext())
 							{
 								ModelListItem_DiyMat modelListItem_DiyMat = (ModelListItem_DiyMat)enumerator2.Current;
-								// The item's stored index must be valid in DiyMaterials.
-								DiyMaterialInfo diyMatInfoIndex = ((MainWindow)window).DiyMaterials[modelListItem_DiyMat.DiyMatInfoIndex];
+								// The item's stored index must be valid in m_lDiyMatInfo.
+								DiyMaterialInfo diyMatInfoIndex = ((MainWindow)window).m_lDiyMatInfo[modelListItem_DiyMat.DiyMatInfoIndex];
 								// Handlers are attached before the ID check, but only the item
 								// that matches is kept.
 								HistoryMatListItem_DiyMat historyMatListItem_DiyMat = new HistoryMatListItem_DiyMat(modelListItem_DiyMat, diyMatInfoIndex, flag);
@@ -142,7 +142,7 @@ namespace telvoVia
 								historyMatListItem_DiyMat.contextMenuItemClicked += new EventHandler<EventArgs>(((MainWindow)window).OnHistoryItemMenuClicked);
 								if (historyMatListItem_DiyMat.ObjectID == objectId)
 								{
-									((MainWindow)window).HistoryItems.Add(historyMatListItem_DiyMat);
+									((MainWindow)window).ListHistoryManagedByMatListPane.Add(historyMatListItem_DiyMat);
 									return;
 								}
 							}
@@ -301,10 +301,10 @@ namespace telvoVia
 							// the page size and orientation follow the dialog too.
 							printDocument.PrinterSettings.SetHdevmode(outputDevMode);
 							printDocument.DefaultPageSettings.SetHdevmode(outputDevMode);
-							result = DialogResult.OK;
+							result = System.Windows.Forms.DialogResult.OK;
 							break;
 						case 2:
-							result = DialogResult.Cancel;
+							result = System.Windows.Forms.DialogResult.Cancel;
 							break;
 						default:
 							throw new Win32Exception();

@@ -315,10 +315,10 @@ namespace telvoVia
 
                 objMatList.Quaternion = new OpenTK.Quaternion();
                 // TextureNo is 1-based, and 0 means no texture. So TextureNo 3 reads
-                // TextureArray[2].
+                // glTexId[2].
                 if (Standard.TextureNo != 0)
                 {
-                    objMatList.TextureID = TextureArray[Standard.TextureNo - 1];
+                    objMatList.TextureID = glTexId[Standard.TextureNo - 1];
                 }
                 objMatList.CommentText = Standard.Text;
 
@@ -375,7 +375,7 @@ namespace telvoVia
                     string tlsdStandardPath = Path.GetDirectoryName(objTemp.ImagePath);
                     string tFileName = Path.GetFileNameWithoutExtension(objTemp.ImagePath);
                     string tString = Path.Combine(Path.GetFileName(tlsdStandardPath), tFileName + Resources.defStrMods);
-                    int retResult = mWorld.GenerateModel(tString);
+                    int retResult = MeshManager.GenerateModel(tString);
 
                     // A negative result from GenerateModel means the mesh could not be loaded. The
                     // user is warned and nothing is placed.
@@ -385,7 +385,7 @@ namespace telvoVia
                         return;
                     }
 
-                    MeshInfoItem mtemItemID = mWorld.GetItem(retResult);
+                    MeshInfoItem mtemItemID = MeshManager.GetItem(retResult);
 
                     // A mesh without snap vertices uses the MeshDiv constructor. Otherwise the
                     // snap and bounding-box vertices are passed instead.
@@ -494,7 +494,7 @@ namespace telvoVia
 
                 if (Standard.TextureNo != 0)
                 {
-                    objModel.TextureID = TextureArray[Standard.TextureNo - 1];
+                    objModel.TextureID = glTexId[Standard.TextureNo - 1];
                 }
 
                 objModel.Layer = Layer;
@@ -545,7 +545,7 @@ namespace telvoVia
 
             InfoBar.Mode = ModelingMode.eModelingMove;
             (toggleMove as System.Windows.Controls.Primitives.ToggleButton).IsChecked = true;
-            RenderUpdate(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
             tReportModelListTab.IsSelected = true;
 
             // DIY materials and polygon meshes never enter the cut list. Other kinds enter only
@@ -1033,7 +1033,7 @@ namespace telvoVia
                     obj.Selected = false;
                 }
                 SelectedObjects.Clear();
-                RenderUpdate(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
 
                 CutControlInContextMenu = CutControlArray.SearchElement(e.GetPosition(reportView));
 
@@ -1105,7 +1105,7 @@ namespace telvoVia
             StatusBarObjectPos.Text = string.Format(Resources.defPosition, canvasPointOffsetInRelease.X, canvasPointOffsetInRelease.Y);
 
             //re-draw
-            this.RenderUpdate(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+            this.RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
 
 
         }
@@ -1248,7 +1248,7 @@ namespace telvoVia
         private void OnRotate90Click(object sender, RoutedEventArgs e)
         {
             CutControlArray.Rotation90();
-            this.RenderUpdate(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+            this.RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
         }
 
         private void OnSizePresetClick(object sender, RoutedEventArgs e)
@@ -1362,7 +1362,7 @@ namespace telvoVia
 
             //re-draw
             CutControlArray.RefreshAggregateList(SceneObjects);
-            this.RenderUpdate(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+            this.RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
 
         }
 
@@ -1409,7 +1409,7 @@ namespace telvoVia
             {
                 CutControlArray.LayerColorMode(ColorModeOnLayer.IsChecked.Value);
                 SceneCamera.LayerColorMode = ColorModeOnLayer.IsChecked.Value;
-                this.RenderUpdate(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
+                this.RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
             }
         }
     }

@@ -86,7 +86,7 @@ namespace telvoVia
                 // load can take long; without this the tick could fire again and the same message
                 // could be handled twice. The timer is started again only after the message text
                 // is cleared.
-                m_clrTimer.Enabled = false;
+                timer_DigitalSignage.Enabled = false;
 
                 if (WindowState == System.Windows.WindowState.Minimized)
                 {
@@ -141,11 +141,11 @@ namespace telvoVia
 
                             if (SceneCamera.ViewingMode != ViewingMode.eViewingEye)
                             {
-                                m_st3DModel.IsFigureMode = true;
+                                icons.IsFigureMode = true;
                             }
                             else
                             {
-                                m_st3DModel.IsFigureMode = false;
+                                icons.IsFigureMode = false;
                             }
 
                             UpdateWindowTitle(CurrentFileName);
@@ -241,7 +241,7 @@ namespace telvoVia
                 // The message is cleared even when the file was not loaded or the user cancelled,
                 // so a rejected request is not tried again on the next tick.
                 m_RemoteCtrl.RemoteMessage.Text = "";
-                m_clrTimer.Enabled = true;
+                timer_DigitalSignage.Enabled = true;
             }
         }
 
@@ -269,7 +269,7 @@ namespace telvoVia
                 tiStr += Path.GetFileNameWithoutExtension(strFilePath);
                 // An asterisk is added when either the history or the model flag shows an unsaved
                 // change; if no file path is given, the title has only the program name.
-                if (RecentItems.Edited == true || m_boModelName == true)
+                if (RecentItems.Edited == true || isDocumentChanged == true)
                 {
                     tiStr += " *";
                 }
@@ -426,7 +426,7 @@ namespace telvoVia
             // Unlike the edited flag of the history, this flag is not cleared by
             // PushHistoryState(true), so the asterisk stays in the title until it is cleared
             // elsewhere.
-            m_boModelName = true;
+            isDocumentChanged = true;
 
             UpdateWindowTitle(CurrentFileName);
 
@@ -530,7 +530,7 @@ namespace telvoVia
 
                     // The printer whose name matches the current print settings is selected. If
                     // none matches, the first printer is selected.
-                    string strPrinterName = _2xPrint.PrinterSettings.PrinterName;
+                    string strPrinterName = PrintDoc.PrinterSettings.PrinterName;
                     foreach (string strPort in PrinterSettings.InstalledPrinters)
                     {
                         System.Windows.Controls.Grid grd = new System.Windows.Controls.Grid();
@@ -551,7 +551,7 @@ namespace telvoVia
                     }
                     m_cmbPrinters.SelectedIndex = no;
                     // The orientation index 0 means landscape; any other index means portrait.
-                    _2xPrint.DefaultPageSettings.Landscape = (m_cmbOrientation.SelectedIndex != 0) ? false : true;
+                    PrintDoc.DefaultPageSettings.Landscape = (m_cmbOrientation.SelectedIndex != 0) ? false : true;
                 }
             }
             catch
@@ -702,7 +702,7 @@ namespace telvoVia
 
             // The scene is drawn again right away, because the change of visibility changes which
             // objects are shown.
-            OnGlPanelPaint(sender, null);
+            GlWindow_Paint(sender, null);
 
             LayerListItem lliChecked = sender as LayerListItem;
             LayerListItem lliSelected = LayerListBox.SelectedItem as LayerListItem;
@@ -904,7 +904,7 @@ namespace telvoVia
 
                 if (new3Dwc.RealPrintFrameMode == true)
                 {
-                    new3Dwc.SetRealSize(m_2xRealSize, m_cmbOrientation.SelectedIndex, m_cmbPaperUnit.SelectedIndex);
+                    new3Dwc.SetRealSize(paperSize, m_cmbOrientation.SelectedIndex, m_cmbPaperUnit.SelectedIndex);
                 }
 
                 SoundPlayer2.Play(SoundType.SoundTypeCamera);
@@ -1035,8 +1035,8 @@ namespace telvoVia
             AutoPlayer.SetDpiScale(m_dpiScale);
             TextureRenderer.SetDpiScale(m_dpiScale);
             BalloonOverlay.SetDpiScale(m_dpiScale);
-            m_mainToolTip.SetDpiScale(m_dpiScale);
-            m_BackGroundShape.SetDpiScale(m_dpiScale);
+            AutoPlayer.SetDpiScale(m_dpiScale);
+            iconDOF.SetDpiScale(m_dpiScale);
             UpdateLayoutScale();
 
             App appCrnt = (System.Windows.Application.Current as App);
@@ -1084,15 +1084,15 @@ namespace telvoVia
             }
             if (m_bdrViewpoint.IsSelected)
             {
-                LayoutPanelWidth = MainGrid.ColumnDefinitions[0].Width.Value;
+                rbt_panel_3D_width = MainGrid.ColumnDefinitions[0].Width.Value;
             }
             if (m_bdrStandardPanel.IsSelected)
             {
-                StandardPanelWidth = MainGrid.ColumnDefinitions[2].Width.Value;
+                standard_panel_width = MainGrid.ColumnDefinitions[2].Width.Value;
             }
 
-            AppSettings.LayoutPanelWidth = LayoutPanelWidth;
-            AppSettings.StandardPanelWidth = StandardPanelWidth;
+            AppSettings.LayoutPanelWidth = rbt_panel_3D_width;
+            AppSettings.StandardPanelWidth = standard_panel_width;
 
             AppSettings.ExpanderNumExpanded = m_exdDigit.IsExpanded;
             AppSettings.ExpanderDimExpanded = m_exdDimension.IsExpanded;
@@ -1165,7 +1165,7 @@ namespace telvoVia
             {
                 // The hot key monitors are disposed only when licensed, the same condition they
                 // are used under.
-                foreach (HotKeyMonitoring monitor in m_hotKeyMonitors)
+                foreach (HotKeyMonitoring monitor in m_HotkeyWindows)
                 {
                     monitor.Dispose();
                 }
@@ -1239,12 +1239,12 @@ namespace telvoVia
                 InfoBar.LoadTexture();
 
                 // ガイドモデル
-                m_st3DModel.SetHDC(m_nhDC);
+                icons.SetHDC(m_nhDC);
 
                 AutoPlayer.SetHDC(m_nhDC);
 
                 // 背景
-                m_BackGroundShape.SetTexture(m_nhDC, AppSettings.SceneBackgroundMode);
+                iconDOF.SetTexture(m_nhDC, AppSettings.SceneBackgroundMode);
 
                 //	Initialize For Model Speech Balloon
                 BalloonOverlay.LoadTexture();
@@ -1255,7 +1255,7 @@ namespace telvoVia
                 TextureRenderer.LoadTexture();
 
                 // 背景グリッド、ガイドグリッド
-                m_background_grid.LoadTexture();
+                trim.LoadTexture();
 
 
                 InitializeViewControls();
@@ -1265,7 +1265,7 @@ namespace telvoVia
 
                 if (!((System.Windows.Application.Current as App).DebugMode))
                 {
-                    m_clock.Enabled = true;
+                    timer_map3D.Enabled = true;
                 }
 
                 // MainWindow State
@@ -1297,8 +1297,8 @@ namespace telvoVia
 
             // The hover state is cleared on every object and the pick is reset, so no object stays
             // highlighted after the pointer leaves.
-            m_nPickedIndex = 0;
-            m_HDPickedPointer = null;
+            HoverCount = 0;
+            HoverObject = null;
 
             RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }

@@ -85,14 +85,14 @@ namespace telvoVia
 
             // Start a new drag. FocusTextBox measures its deltas from pMouseMoveStart, so this
             // must be set before any branch below returns.
-            isGlMouseMove = false;
+            altKeyDowned = false;
             pMouseMoveStart.X = e.X;
             pMouseMoveStart.Y = e.Y;
 
             pMouseMoveRect = new System.Drawing.Rectangle();
 
             // Render once before the hit tests below, so that they work on the current frame.
-            OnRender(RenderMode.RENDER_SCREEN, this.GlControl.Width, this.GlControl.Height, this.SceneCamera);
+            SetupViewport(RenderMode.RENDER_SCREEN, this.GlControl.Width, this.GlControl.Height, this.SceneCamera);
 
 
             // The hand cursor marks camera-navigation presses. Balloons are cleared because they
@@ -131,15 +131,15 @@ namespace telvoVia
                     }
                 }
                   
-                // In eye view the zoom icon zooms on a timer rather than by dragging. ivX/ivY
+                // In eye view the zoom icon zooms on a timer rather than by dragging. ma/mz
                 // start at zero so the timer does not move until the drag sets a speed.
                 if (this.icons.HotControl == ControlIconType.ctrlTypeZoom && this.SceneCamera.ViewingMode == ViewingMode.eViewingEye)
                 {
                     this.icons.IsControlExecute = true;
-                    this.ivY = 0.0f;
-                    this.ivX = 0.0f;
+                    this.mz = 0.0f;
+                    this.ma = 0.0f;
                     this.pIconMouseDownPos = this.pMouseMoveStart;
-                    this.timerControl.Enabled = true;
+                    this.timer_condition.Enabled = true;
 
                     return;
                 }
@@ -181,7 +181,7 @@ namespace telvoVia
                         c.fov = 65.0f;
                     }
 
-                    this.ControlCamera(c);
+                    this.ApplyCamera(c);
                     return;
                 }
 
@@ -223,7 +223,7 @@ namespace telvoVia
                         c.Pitch = 8;
                         c.Position();
 
-                        ControlCamera(c);
+                        ApplyCamera(c);
 
                         c.ViewingMode = ViewingMode.eViewingCamera;
                         c.fov = 65.0f;
@@ -235,13 +235,13 @@ namespace telvoVia
                         // viewing at distance 15. The final ControlCamera call below applies the
                         // second step.
                         c.fov = 20.0f;
-                        ControlCamera(c);
+                        ApplyCamera(c);
 
                         c.ViewingMode = ViewingMode.eViewingEye;
                         c.dist = 15;
                     }
 
-                    ControlCamera(c);
+                    ApplyCamera(c);
                     return;
                 }
 
@@ -252,7 +252,7 @@ namespace telvoVia
                     this.icons.IsControlExecute = true;
                     this.pIconMouseDownPos = pMouseMoveStart;
 
-                    OnRender(RenderMode.RENDER_SCREEN, this.SceneObjects, this.SceneCamera, false);
+                    RenderScene(RenderMode.RENDER_SCREEN, this.SceneObjects, this.SceneCamera, false);
                     return;
                 }
 
@@ -291,15 +291,15 @@ namespace telvoVia
                     }
 
                     // Pressing on a hot object starts fading in the texture popup. The fade begins
-                    // at opacity 0 and is driven by timerPopup every 300 ms.
+                    // at opacity 0 and is driven by timer_move_layer every 300 ms.
                     if (hot && this.TextureRenderer.IsEnabled)
                     {
                         this.TextureRenderer.DrawOpacity = 0;
                         this.TextureRenderer.IsVisibled = true;
                         this.TextureRenderer.IsOpning = true;
-                        this.timerPopup.Interval = 300;
+                        this.timer_move_layer.Interval = 300;
 
-                        this.timerPopup.Enabled = true;
+                        this.timer_move_layer.Enabled = true;
                     }
                 }
 
@@ -324,23 +324,23 @@ namespace telvoVia
                         if (InfoBar.HotSelection(this.SceneCamera, point, ((SelectedObjects.Count == 1) ? false: true), shift))
                         {
                             // Operations 13 and 14 are button handles that animate on
-                            // timerJumpHot. FocusTextBox stops the animation once the cursor
+                            // timer_hotspot. FocusTextBox stops the animation once the cursor
                             // leaves the button.
                             if (InfoBar.Operation == 13)
                             {
-                                timerJumpHot.Enabled = true;
+                                timer_hotspot.Enabled = true;
                             }
                             else if (InfoBar.Operation == 14)
                             {
-                                timerJumpHot.Enabled = true;
+                                timer_hotspot.Enabled = true;
                             }
                             else if (InfoBar.Operation < 10)
                             {
-                                this.MenuItemPropStartPoint = InfoBar.Location;
-                                glMenuImputMove.Location = InfoBar.Location;
-                                this.MenuItemPropOperation = InfoBar.Operation;
+                                this.local_Move = InfoBar.Location;
+                                Manipulator.Location = InfoBar.Location;
+                                this.operationIndex = InfoBar.Operation;
 
-                                this.MenuItemPropSlidePlanePnt = 0.0f;
+                                this.snapXYZE = 0.0f;
                                 labelMoveXValue.Text = GeometryMath.f2mmStrFullmm(0.0f);
                                 labelMoveYValue.Text = GeometryMath.f2mmStrFullmm(0.0f);
                                 labelMoveZValue.Text = GeometryMath.f2mmStrFullmm(0.0f);
@@ -407,7 +407,7 @@ namespace telvoVia
                             for (int j = 0; j < 9; j++)
                             {
                                 RotateSelection(10.0, InfoBar.Operation);
-                                OnRender(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
+                                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
                             }
                         }
                         else
@@ -435,7 +435,7 @@ namespace telvoVia
                         {
                             InfoBar.Infomation = Resources.cZj;
 
-                            this.MenuItemPropZ1Angle = 0.0f;
+                            this.SnapXYR = 0.0f;
                             labelFreeRotationXValue.Text = Resources.cZj;
                             labelFreeRotationYValue.Text = Resources.cZj;
                             labelFreeRotationZValue.Text = Resources.cZj;
@@ -462,7 +462,7 @@ namespace telvoVia
                             for (int j = 0; j < 9; j++)
                             {
                                 RotateSelection(10.0, InfoBar.Operation - 6);
-                                OnRender(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
+                                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
                             }
 
                             ShowBalloon(BalloonType.typeEmpty, new Vector3(), Resources.cLQb);
@@ -476,7 +476,7 @@ namespace telvoVia
                         }
                         else if (InfoBar.Operation == 13)
                         {
-                            timerJumpHot.Enabled = true;
+                            timer_hotspot.Enabled = true;
                         }
                         else
                         {
@@ -553,24 +553,24 @@ namespace telvoVia
 
                         if (InfoBar.Operation == 5)
                         {
-                            operationCurrent = CuttingMode.eCutFront;
+                            CutMode = CuttingMode.eCutFront;
                         }
                         if (InfoBar.Operation == 6)
                         {
-                            operationCurrent = CuttingMode.eCutBack;
+                            CutMode = CuttingMode.eCutBack;
                         }
                         if (InfoBar.Operation == 7)
                         {
-                            operationCurrent = CuttingMode.eCutLeft;
+                            CutMode = CuttingMode.eCutLeft;
                         }
                         if (InfoBar.Operation == 8)
                         {
-                            operationCurrent = CuttingMode.eCutRight;
+                            CutMode = CuttingMode.eCutRight;
                         }
 
                         float[] minmax = new float[4];
                         RefreshCutAngles(this.SelectedObjects[0], ref minmax);
-                        InfoBar.Type(operationCurrent);
+                        InfoBar.Type(CutMode);
 
                         bVisiblePlane = true;
                     }
@@ -694,7 +694,7 @@ namespace telvoVia
 
                             SelectedObjects[0].SetRoundMode(st, ed);
                             RefreshSelectionPanel();
-                            OnRender(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
                         }
 
                         bVisiblePlane = true;
@@ -795,7 +795,7 @@ namespace telvoVia
                 if (bVisiblePlane)
                 {
                     this.BalloonOverlay.DrawRate = 100;
-                    OnRender(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                    RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
                 }
                 else
                 {
@@ -838,7 +838,7 @@ namespace telvoVia
                         }
                     }
                 }
-                OnRender(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             }
         }
 
@@ -871,7 +871,7 @@ namespace telvoVia
             x = (this.pMouseMoveStart.X - e.X);
             y = (this.pMouseMoveStart.Y - e.Y);
 
-            if (waitTimeDialog.IsVisible)
+            if (comment_window.IsVisible)
             {
                 return;
             }
@@ -916,7 +916,7 @@ namespace telvoVia
             {
                 // In eye view, zoom is stepped by 0.02 per move, by the sign of the vertical delta
                 // only. Outside eye view, the offset from the press point becomes the speed the
-                // timer reads: a drag 100 pixels up gives ivY = 1.
+                // timer reads: a drag 100 pixels up gives mz = 1.
                 if (this.SceneCamera.ViewingMode == ViewingMode.eViewingEye)
                 {
                     if (0.0f < y)
@@ -937,8 +937,8 @@ namespace telvoVia
                     y = (pIconMouseDownPos.Y - e.Y);
                     x = (pIconMouseDownPos.X - e.X);
 
-                    ivY = y / 100;
-                    ivX = x / 50;
+                    mz = y / 100;
+                    ma = x / 50;
 
                     return;
                 }
@@ -1018,14 +1018,14 @@ namespace telvoVia
                                 else if (InfoBar.Operation == 13 || InfoBar.Operation == 14)
                                 {
                                     int ope = InfoBar.Operation;
-                                    OnRender(RenderMode.RENDER_SCREEN, GlControl.Width, GlControl.Height, SceneCamera);
+                                    SetupViewport(RenderMode.RENDER_SCREEN, GlControl.Width, GlControl.Height, SceneCamera);
                                     // For button handles 13 and 14, the animation stops once the
                                     // cursor leaves the button or reaches a different handle.
                                     if (!(this.InfoBar.HotSelection(this.SceneCamera, point, ((SelectedObjects.Count == 1) ? false : true), shift) &&
                                         (ope == InfoBar.Operation)))
                                     {
                                         InfoBar.ButtonAnimationIndex = 0;
-                                        timerJumpHot.Enabled = false;
+                                        timer_hotspot.Enabled = false;
                                     }
                                 }
                                 break;
@@ -1040,11 +1040,11 @@ namespace telvoVia
                                 else if (InfoBar.Operation == 13)
                                 {
                                     int ope = InfoBar.Operation;
-                                    OnRender(RenderMode.RENDER_SCREEN, GlControl.Width, GlControl.Height, SceneCamera);
+                                    SetupViewport(RenderMode.RENDER_SCREEN, GlControl.Width, GlControl.Height, SceneCamera);
                                     if (!(this.InfoBar.HotSelection(this.SceneCamera, point, ((SelectedObjects.Count == 1) ? false : true), shift) && (ope == InfoBar.Operation)))
                                     {
                                         InfoBar.ButtonAnimationIndex = 0;
-                                        timerJumpHot.Enabled = false;
+                                        timer_hotspot.Enabled = false;
                                     }
                                 }
                                 break;
@@ -1090,7 +1090,7 @@ namespace telvoVia
                 // Hover. A fresh render comes first, because the hit tests read the current frame.
                 if (this.tbtnAreaSelect.IsChecked == false)
                 {
-                    OnRender(RenderMode.RENDER_SCREEN, this.GlControl.Width, this.GlControl.Height, this.SceneCamera);
+                    SetupViewport(RenderMode.RENDER_SCREEN, this.GlControl.Width, this.GlControl.Height, this.SceneCamera);
 
                     bool bFindSelectModeled = false;
                     bool setIconState       = false;
@@ -1147,7 +1147,7 @@ namespace telvoVia
                                 && this.iconDOF.HotIcon(point, ref CurrentFileState) == false)
                             {
 
-                                if (!this.waitTimeDialog.IsVisible)
+                                if (!this.comment_window.IsVisible)
                                 {
                                     this.GlControl.Focus();
                                 }
@@ -1183,7 +1183,7 @@ namespace telvoVia
             
             // Moves with any button down are rendered with the render flag set to true; hover-only
             // moves are rendered with it false.
-            OnRender(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, render2);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, render2);
 
         }
     }

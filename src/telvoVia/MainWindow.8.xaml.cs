@@ -172,7 +172,7 @@ namespace telvoVia
                                     // Each frame waits 30 before it is rendered, so the climb is
                                     // visible.
                                     SetTimer(30);
-                                    Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
+                                    RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
                                 }
                                 pos.Y = hPos + height;
                                 SceneCamera.vPosition = pos;
@@ -186,7 +186,7 @@ namespace telvoVia
                                 // less leave the height as it is.
                                 pos.Y = hPos + height;
                                 SceneCamera.vPosition = pos;
-                                Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
+                                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
                                 oldFMHeight = hPos;
                             }
                         }
@@ -210,7 +210,7 @@ namespace telvoVia
                 // convention.
                 SceneCamera.Rotation(ma * (-1), 0);
             }
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
         }
         private void OnZoomSliderChanged(object sender, RoutedPropertyChangedEventArgs<Double> e)
         {
@@ -223,7 +223,7 @@ namespace telvoVia
                 // matching the preset values noted above.
                 vPos.Y = this.slrFigureMode.Value / 100;
                 SceneCamera.vPosition = vPos;
-                this.Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                this.RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
 
                 // All three presets are cleared first and then only the exact match is set. Any
                 // other slider value leaves no preset checked.
@@ -354,7 +354,7 @@ namespace telvoVia
                 this.Cursor = Cursors.Wait;
                 // The capture is drawn at the control's current size, so the saved image matches
                 // the view on screen.
-                Render(RenderMode.RENDER_CAPTURE, SceneObjects, SceneCamera, false);
+                RenderScene(RenderMode.RENDER_CAPTURE, SceneObjects, SceneCamera, false);
                 System.Drawing.Imaging.BitmapData data = captureimage.LockBits(new System.Drawing.Rectangle(0, 0, (int)ViewSize.Width, (int)ViewSize.Height), System.Drawing.Imaging.ImageLockMode.ReadWrite, captureimage.PixelFormat);
                 GL.ReadPixels(0, 0, (int)ViewSize.Width, (int)ViewSize.Height, OpenTK.Graphics.OpenGL.PixelFormat.Bgra, PixelType.UnsignedByte, data.Scan0);
                 captureimage.UnlockBits(data);
@@ -368,10 +368,10 @@ namespace telvoVia
         private void OnHistoryItemDoubleClick(object sender, MouseButtonEventArgs e)
         {
             // The preview timer is stopped so it does not run while the chosen file is opened.
-            if (miniViewTimer.Enabled == true)
+            if (_mmdTimer.Enabled == true)
             {
-                miniViewTimer.Enabled = false;
-                miniViewTimer.Stop();
+                _mmdTimer.Enabled = false;
+                _mmdTimer.Stop();
             }
 
             // In figure mode the file is merged into the current scene, so no discard prompt is
@@ -411,11 +411,11 @@ namespace telvoVia
                     
                     if (SceneCamera.ViewingMode == ViewingMode.eThreeD)
                     {
-                        mapRuler3.IsFigureMode = true;
+                        icons.IsFigureMode = true;
                     }
                     else
                     {
-                        mapRuler3.IsFigureMode = false;
+                        icons.IsFigureMode = false;
                     }
                     UpdateWindowTitle(CurrentFileName);
                     // Undo history is restarted for the newly opened drawing.
@@ -456,7 +456,7 @@ namespace telvoVia
                         PushHistoryState(false);
                     }
                 }
-                Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
                 // The file moves to the top of the history even when loading failed.
                 AppSettings.AddHistory(hi.FileName);
             }
@@ -749,7 +749,7 @@ namespace telvoVia
                 obj.Selected = false;
             }
             CommentModel c = new CommentModel();
-            c.SetHDC(m_hDC);
+            c.SetHDC(m_nhDC);
             c.CommentText = Manipulation.EmbeddedStrings.dcc();
             c.ResetText();
 
@@ -941,7 +941,7 @@ namespace telvoVia
             finally
             {
                 // The view is redrawn even if applying the changes throws.
-                Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             }
         }
     }

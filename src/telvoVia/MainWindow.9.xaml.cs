@@ -96,7 +96,7 @@ namespace telvoVia
                 PrintableArea = PrintDoc.DefaultPageSettings.PrintableArea;
                 // Paper bounds start at the origin and use the paper size of the printer that was
                 // just assigned.
-                PaperBounds = new System.Drawing.Rectangle(0, 0, PrintDoc.DefaultPageSettings.PaperSize.Width, PrintDoc.DefaultPageSettings.PaperSize.Height);
+                paperSize = new System.Drawing.Rectangle(0, 0, PrintDoc.DefaultPageSettings.PaperSize.Width, PrintDoc.DefaultPageSettings.PaperSize.Height);
 
                 foreach (PrintListItem item in PrintListBox.Items)
                 {
@@ -151,12 +151,12 @@ namespace telvoVia
 
         public static System.Drawing.Rectangle MarginBounds(string PrinterName, ref System.Drawing.Rectangle PageBounds, ref Point dpi)
         {
-            return PrinterInfo.GetMarginBounds(PrinterName, ref PageBounds, ref dpi);
+            return Helpers.GetPrintableArea(PrinterName, ref PageBounds, ref dpi);
         }
 
         public static Point GetPrinterDPI(string PrinterName)
         {
-            return PrinterInfo.GetDpi(PrinterName);
+            return Helpers.GetPrinterDpi(PrinterName);
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace telvoVia
             uint depthBuffer = 0u;
             uint frameBuffer = 0u;
 
-            if (!IsGLReady)
+            if (!m_blReady)
             {
                 return;
             }

@@ -290,7 +290,7 @@ namespace telvoVia
                         i++;
                     }
                     Wait(30);
-                    Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
+                    RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
                 }
                 ShowBalloon(BalloonType.typeBump, GetSelectionCenter(false), "");
             }
@@ -304,7 +304,7 @@ namespace telvoVia
                     member.LocationMove(proc);
                     i++;
                 }
-                Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             }
 
             PaintBackground();
@@ -355,9 +355,9 @@ namespace telvoVia
                     proc.Z = listZ[z++];
                     member.LocationMove(proc);
                 }
-                Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
             }
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             SoundPlayer2.Play(SoundType.SoundTypeWind);
 
             // Records one undo state after the whole arrange. The ribbon stays disabled after
@@ -403,7 +403,7 @@ namespace telvoVia
             // setting the mode, then redraws and shows that mode's panel.
             CurrentFileState = "";
             InfoBar.Mode = ModelingMode.eModelingMove;
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             SwitchPanel.SelectedIndex = 0;
             // Dupli and Bent stay enabled only in the move and rotate modes.
             DesignDupli.IsEnabled = true;
@@ -421,7 +421,7 @@ namespace telvoVia
             ToggleButtonTwo.IsChecked = false;
             CurrentFileState = "";
             InfoBar.Mode = ModelingMode.eModelingRotFix;
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             SwitchPanel.SelectedIndex = 1;
             DesignDupli.IsEnabled = true;
             DesignBent.IsEnabled = true;
@@ -438,7 +438,7 @@ namespace telvoVia
             ToggleButtonTwo.IsChecked = false;
             CurrentFileState = "";
             InfoBar.Mode = ModelingMode.eModelingRotFree;
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             SwitchPanel.SelectedIndex = 1;
             DesignDupli.IsEnabled = true;
             DesignBent.IsEnabled = true;
@@ -465,7 +465,7 @@ namespace telvoVia
                     InfoBar.Angle = pr.Angle;
                 }
             }
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             SwitchPanel.SelectedIndex = 2;
             DesignDupli.IsEnabled = false;
             DesignBent.IsEnabled = false;
@@ -482,8 +482,8 @@ namespace telvoVia
             ToggleButtonTwo.IsChecked = false;
             CurrentFileState = "";
             InfoBar.Mode = ModelingMode.eModelingCut;
-            InfoBar.Type(MCutting_Type);
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            InfoBar.Type(CutMode);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             SwitchPanel.SelectedIndex = 3;
             DesignDupli.IsEnabled = false;
             DesignBent.IsEnabled = false;
@@ -500,7 +500,7 @@ namespace telvoVia
             ToggleButtonTwo.IsChecked = false;
             CurrentFileState = "";
             InfoBar.Mode = ModelingMode.eModelingRound;
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             SwitchPanel.SelectedIndex = 4;
             DesignDupli.IsEnabled = false;
             DesignBent.IsEnabled = false;
@@ -513,7 +513,7 @@ namespace telvoVia
         /// <param name="e"></param>
         private void RedrawSceneClick(object sender, RoutedEventArgs e)
         {
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
 
         /// <summary>
@@ -596,7 +596,7 @@ namespace telvoVia
             EyePosXZのY軸(newCam);
 
             SceneCamera.viewMode = mode;
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
 
         #region File Handling
@@ -618,14 +618,14 @@ namespace telvoVia
             SelectedObjects.Clear();
             // Deletes the temp backup, so the new document cannot later be restored from the old
             // one.
-            File.Delete(caDiyTemp);
+            File.Delete(m_strNowModelFilename);
             InitializeDefaultLayer();
-            _2x_function.Clear();
+            CutControlArray.Clear();
             SceneCamera = null;
             SceneCamera = new SceneCamera();
             FirstComboBox.SelectedIndex = 0;
             SecondComboBox.SelectedIndex = 0;
-            Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             UpdateWindowTitle(CurrentFileName);
             RecentItems.Clear();
             nowScale = 1;
@@ -678,7 +678,7 @@ namespace telvoVia
                 {
                     ColorBrushIndex = -1;
                     // Deletes the backup before the load replaces the scene.
-                    File.Delete(caDiyTemp);
+                    File.Delete(m_strNowModelFilename);
 
                     if (LoadFile(openFileDialog.FileName, ref SceneObjects, ref SceneCamera, false, false, false))
                     {
@@ -703,7 +703,7 @@ namespace telvoVia
                     // Merge path: the scene is first reloaded from the temp backup to take a
                     // snapshot of the existing objects, then the chosen file is appended. Whatever
                     // is not in the snapshot is newly added and becomes the selection.
-                    if (LoadFile(caDiyTemp, ref SceneObjects, ref SceneCamera, false, false, false))
+                    if (LoadFile(m_strNowModelFilename, ref SceneObjects, ref SceneCamera, false, false, false))
                     {
                         addListObject = new List<ModelObject>(SceneObjects);
                     }
@@ -727,7 +727,7 @@ namespace telvoVia
                     }
                 }
 
-                Render(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
 
                 AppSettings.AddHistory(openFileDialog.FileName);
             }
@@ -766,7 +766,7 @@ namespace telvoVia
             catch
             {
                 string message = "";
-                if (path != caDiyTemp)
+                if (path != m_strNowModelFilename)
                 {
                     message = string.Format(Properties.Resources.mainExmsgFileLoadProb, path);
                 }
@@ -843,7 +843,7 @@ namespace telvoVia
                 {
                     if (li.Camera.RealPrintFrameMode)
                     {
-                        li.Camera.SetRealSize(printRect, option_unit_fixed.SelectedIndex, option_render_mode.SelectedIndex);
+                        li.Camera.SetRealSize(paperSize, option_unit_fixed.SelectedIndex, option_render_mode.SelectedIndex);
                     }
                 }
                 if (li.LayerColor == null)
@@ -972,9 +972,9 @@ namespace telvoVia
                 else if (member.ModelType == ModelType.eModelTypePolygon)
                 {
                     PolygonModel poly = member as PolygonModel;
-                    poly.ListPolygon = MeshTable.GenerateModel(poly.ModelName);
+                    poly.ListPolygon = MeshManager.GenerateModel(poly.ModelName);
                     if (poly.ListPolygon < 0) continue;
-                    MeshInfoItem meshninfo = MeshTable.GetItem(poly.ListPolygon);
+                    MeshInfoItem meshninfo = MeshManager.GetItem(poly.ListPolygon);
                     poly.DivEdge = meshninfo.MeshDiv;
                     poly.ListLine = meshninfo.EdgeListID;
                 }
@@ -1004,23 +1004,23 @@ namespace telvoVia
                 }
                 else if (member.ModelType == ModelType.eModelTypeDimension)
                 {
-                    member.SetHDC(pHdc);
+                    member.SetHDC(m_nhDC);
                     member.ResetText();
 
                 }
                 else if (member.ModelType == ModelType.eModelTypeProtractor)
                 {
-                    member.SetHDC(pHdc);
+                    member.SetHDC(m_nhDC);
                     member.ResetText();
                 }
                 else if (member.ModelType == ModelType.eModelTypeComment)
                 {
-                    member.SetHDC(pHdc);
+                    member.SetHDC(m_nhDC);
                     member.ResetText();
                 }
                 else if (member.ModelType == ModelType.eModelTypeScrew)
                 {
-                    member.SetHDC(pHdc);
+                    member.SetHDC(m_nhDC);
                     member.ResetText();
                 }
                 else if (member.ModelType == ModelType.eModelTypePicture)
@@ -1044,7 +1044,7 @@ namespace telvoVia
                     {
                         continue;
                     }
-                    member.SetHDC(pHdc);
+                    member.SetHDC(m_nhDC);
                     member.ResetText();
 
                 }
@@ -1083,8 +1083,8 @@ namespace telvoVia
             {
                 RemoveHistoryItems(listObj);
             }
-            _2x_function.Load(file, add);
-            _2x_function.RefreshAggregateList(SceneObjects);
+            CutControlArray.Load(file, add);
+            CutControlArray.RefreshAggregateList(SceneObjects);
             RefreshLayerTextColors();
             // Only a full load applies the file's camera, text size, perspective, draw mode and
             // layer colour mode. Unknown perspective or draw modes fall back to weak and

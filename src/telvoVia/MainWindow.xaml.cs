@@ -23,7 +23,7 @@ namespace telvoVia
                 FillStandardTree((StandardType)i, StandardManager);
             }
             // DIYマテリアルリストは最初にすべて呼んでおく
-            InitializeStandardDiyMaterialList(StandardManager.ListDiyMaterial, ref _listDiyMaterials);
+            InitializeStandardDiyMaterialList(StandardManager.ListDiyMaterial, ref m_lDiyMatInfo);
 
             // 標準ポリゴンリストを作る
             InitializeStandardPolygonList();
@@ -172,7 +172,7 @@ namespace telvoVia
 
             // Custom items are indexed after the table entries, so their DiyMatInfoIndex points
             // past the standard ones in the same list.
-            AddDiyMaterialsToGroups(standard_diy_list, ref _listDiyMaterials);
+            AddDiyMaterialsToGroups(standard_diy_list, ref m_lDiyMatInfo);
             UpdateModelListGroup(ModelType.eModelTypeDiyMaterial, null, null);
         }
 
@@ -515,9 +515,9 @@ namespace telvoVia
                     txtMaterialUniteprice.Text = "";
                     txtMaterialWeight.Text = "";
                 }
-                _displayedStandard = null;
+                _2xPolygon = null;
                 // 3Dビューによくわからないモノが表示されるため、非表示所理
-                RenderingScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
                 return;
             }
 
@@ -622,14 +622,14 @@ namespace telvoVia
             }
             if (std != null)
             {
-                selectedStandardTreeViewItem = new _2xStandard(std);
+                _StandardModel = new _2xStandard(std);
                 ApplyStandardObject();
             }
             else
             {
-                _displayedStandard = null;
+                _2xPolygon = null;
                 // 3Dビューによくわからないモノが表示されるため、非表示所理
-                RenderingScreen(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+                RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             }
         }
 

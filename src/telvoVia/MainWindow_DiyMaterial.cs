@@ -182,7 +182,7 @@ namespace telvoVia
             newitem.BringIntoView();
 
             // Marks the document as changed.
-            m_bFileSave = true;
+            IsUnsaveData = true;
         }
         
         /// <summary>
@@ -194,7 +194,7 @@ namespace telvoVia
             // Text changes raised while data is loading, or while no preview exists, are ignored.
             if( m_bLoading )
                 return;
-            if( m_3dDiyMaterial == null)
+            if( _2xPolygon == null)
                 return;
 
             float thickness = 0.0f;
@@ -406,8 +406,8 @@ namespace telvoVia
             ModelObject obj = null;
             // The new preview object is built from the previous one plus the edited info, and then
             // takes its place.
-            obj = new _2xDiyMaterial( m_3dDiyMaterial, info );
-            m_3dDiyMaterial = obj;
+            obj = new _2xDiyMaterial( _2xPolygon, info );
+            _2xPolygon = obj;
         }
 
         /// <summary>
@@ -449,13 +449,13 @@ namespace telvoVia
             recWoodGrainColor.Fill = new SolidColorBrush( System.Windows.Media.Color.FromRgb(
                 obcolor.R, obcolor.G, obcolor.B ) );
 
-            if ( m_3dDiyMaterial != null )
+            if ( _2xPolygon != null )
             {
-                m_3dDiyMaterial.Diffuse = new OpenTK.Graphics.Color4(
+                _2xPolygon.Diffuse = new OpenTK.Graphics.Color4(
                     (float)( (double)obcolor.R / 255.0 ),
                     (float)( (double)obcolor.G / 255.0 ),
                     (float)( (double)obcolor.B / 255.0 ),
-                    m_3dDiyMaterial.Diffuse.A );
+                    _2xPolygon.Diffuse.A );
             }
         }
 
@@ -495,13 +495,13 @@ namespace telvoVia
             recWireMeshColor.Fill = new SolidColorBrush( System.Windows.Media.Color.FromRgb(
                 obcolor.R, obcolor.G, obcolor.B ) );
 
-            if ( m_3dDiyMaterial != null )
+            if ( _2xPolygon != null )
             {
-                m_3dDiyMaterial.Diffuse = new OpenTK.Graphics.Color4(
+                _2xPolygon.Diffuse = new OpenTK.Graphics.Color4(
                     (float)( (double)obcolor.R / 255.0 ),
                     (float)( (double)obcolor.G / 255.0 ),
                     (float)( (double)obcolor.B / 255.0 ),
-                    m_3dDiyMaterial.Diffuse.A );
+                    _2xPolygon.Diffuse.A );
             }
         }
 
@@ -523,7 +523,7 @@ namespace telvoVia
             if ( m_lDiyMatInfo == null )
                 return;
             DiyMaterialInfo info = new DiyMaterialInfo( m_lDiyMatInfo[findedItem.DiyMatInfoIndex] );
-            _2xDiyMaterial diymat = m_3dDiyMaterial as _2xDiyMaterial;
+            _2xDiyMaterial diymat = _2xPolygon as _2xDiyMaterial;
             if ( diymat == null  )
                 return;
             diymat.Diffuse_A = (float)( 1.0f - alphavalue * 0.01f );
@@ -543,7 +543,7 @@ namespace telvoVia
             if ( m_lDiyMatInfo == null )
                 return;
             DiyMaterialInfo info = new DiyMaterialInfo( m_lDiyMatInfo[findedItem.DiyMatInfoIndex] );
-            _2xDiyMaterial diymat = m_3dDiyMaterial as _2xDiyMaterial;
+            _2xDiyMaterial diymat = _2xPolygon as _2xDiyMaterial;
             if ( diymat == null )
                 return;
             // The gloss slider runs 0–100 and maps to a specular value of 0.0–1.0.

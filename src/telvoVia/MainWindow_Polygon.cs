@@ -59,8 +59,8 @@ namespace telvoVia
                         as ModelListItem_Polygon;
                     if ( selitem == null )
                     {
-                        m_3dDiyMaterial = null;
-                        this.DrawGLView( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
+                        _2xPolygon = null;
+                        this.RenderScene( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
                         return;
                     }
                 }
@@ -104,7 +104,7 @@ namespace telvoVia
             }
 
             // Loading 3D information
-            m_3dDiyMaterial = null;
+            _2xPolygon = null;
             if (selitem.Type == ModelListItemType.eTypePolygon)
             {
                 // Create a 3D model
@@ -113,7 +113,7 @@ namespace telvoVia
                         System.IO.Path.GetFileName(System.IO.Path.GetDirectoryName(selitem.ImagePath)),
                         System.IO.Path.GetFileNameWithoutExtension(selitem.ImagePath) + Properties.Resources.CrystalFace2XFileExt
                     );
-                int lmodelid = GALLRYOF2X.GenerateModel(strModelName);
+                int lmodelid = MeshManager.GenerateModel(strModelName);
                 if (lmodelid < 0)
                 {
                     System.Windows.MessageBox.Show(
@@ -124,16 +124,16 @@ namespace telvoVia
                     pNowPanel.Children.Remove( selitem );
                     return;
                 }
-                MeshInfoItem _MeshItem = GALLRYOF2X.GetItem( lmodelid );
+                MeshInfoItem _MeshItem = MeshManager.GetItem( lmodelid );
 
                 // Without snap vertices the model is built from its mesh division. Otherwise the
                 // snap and bounding-box vertices are used.
                 if( _MeshItem.SnapVertex == null)
-                    m_3dDiyMaterial = new PolygonModel( strModelName, lmodelid, _MeshItem.MeshDiv );
+                    _2xPolygon = new PolygonModel( strModelName, lmodelid, _MeshItem.MeshDiv );
                 else
-                    m_3dDiyMaterial = new PolygonModel( strModelName, lmodelid, _MeshItem.SnapVertex, _MeshItem.AABBVertex );
+                    _2xPolygon = new PolygonModel( strModelName, lmodelid, _MeshItem.SnapVertex, _MeshItem.AABBVertex );
 
-                PolygonModel obj = m_3dDiyMaterial as PolygonModel;
+                PolygonModel obj = _2xPolygon as PolygonModel;
                 obj.CommentText = selitem.ModelName;
                 obj.ModelName = strModelName;
                 obj.ListLine = _MeshItem.EdgeListID;
@@ -152,12 +152,12 @@ namespace telvoVia
             }
             else
             {
-                m_3dDiyMaterial = new BooleanObject( selitem.InportPartObject );
+                _2xPolygon = new BooleanObject( selitem.InportPartObject );
             }
 
             // The model is placed at the camera centre, raised by half its height plus 0.1 so it
             // sits just above the floor.
-            m_3dDiyMaterial.Location = new OpenTK.Vector3( (float)SceneCamera.vCenter.X, m_3dDiyMaterial.Size.Y / 2 + 0.1f, (float)SceneCamera.vCenter.Z );
+            _2xPolygon.Location = new OpenTK.Vector3( (float)SceneCamera.vCenter.X, _2xPolygon.Size.Y / 2 + 0.1f, (float)SceneCamera.vCenter.Z );
 
             // Define names on the tab
             if ( tabMain_Object.Header
@@ -166,7 +166,7 @@ namespace telvoVia
                 AddObjectsToScene();
                 return;
             }
-            this.DrawGLView( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
+            this.RenderScene( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
         }
 
         /// <summary>
@@ -212,14 +212,14 @@ namespace telvoVia
             BooleanObject obj = new BooleanObject();
             ext = ext.ToLower();
             // The timer is stopped while the file is parsed, then started again.
-            m_Timer.Enabled = false;
+            timer_map3D.Enabled = false;
             if( ext == Properties.Resources.CrystalFaceFileOfStlExt )
                 obj.CreateModel_Inport_STL( ofd.FileName );
             else if( ext == Properties.Resources.CrystalFaceFileOfObjExt )
                 obj.CreateModel_Inport_OBJ( ofd.FileName );
             else if( ext == Properties.Resources.CrystalFaceFileOfMqoExt )
                 obj.CreateModel_Inport_MQO( ofd.FileName );
-            m_Timer.Enabled = true;
+            timer_map3D.Enabled = true;
 
             // An unknown extension or a failed parse leaves the mesh empty, so both cases end here
             // with a warning.
@@ -290,7 +290,7 @@ namespace telvoVia
                 (float)( 1.0 - Standard3DEditPropBordTransparency.Value * 0.01 ) );
             obj.Specular = (float)( Standard3DEditPropBordSpeculer.Value * 0.01 );
 
-            m_3dDiyMaterial = obj;
+            _2xPolygon = obj;
 
             // Applies the chosen scale and orientation before the first draw.
             ApplyModelScale();
@@ -303,7 +303,7 @@ namespace telvoVia
             newcamera.Position();
             this.AniMation_Start( newcamera );
 
-            this.DrawGLView( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
+            this.RenderScene( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
 
             // Deselect all items
             this.SelectModelItemByIndex( m_StandardPolygonStackPanel, -1 );
@@ -366,13 +366,13 @@ namespace telvoVia
 
             // The stored object is a copy, and the preview is replaced by a fresh copy, so later
             // edits to the preview do not change the saved item.
-            BooleanObject obj = new BooleanObject( m_3dDiyMaterial );
+            BooleanObject obj = new BooleanObject( _2xPolygon );
             obj.CommentText = strName;
             obj.SpecificGravity = fMass;
             obj.UnitPrice = fPrice;
             obj.SetWeightPrice();
             obj.SetSurfaceArea_AABB( true, true );
-            m_3dDiyMaterial = new BooleanObject( m_3dDiyMaterial );
+            _2xPolygon = new BooleanObject( _2xPolygon );
 
             // Save to the user data folder.
             string stdmodel = maindlgPath_Polygon.Tag.ToString();
@@ -420,7 +420,7 @@ namespace telvoVia
 
             // Hides the loading panel, which OnImportModelClick showed.
             panLoading_Std.Visibility = Visibility.Collapsed;
-            m_bFileSave = true;
+            IsUnsaveData = true;
         }
 
         /// <summary>
@@ -444,7 +444,7 @@ namespace telvoVia
         /// </summary>
         private void ApplyModelScale()
         {
-            BooleanObject obj = m_3dDiyMaterial as BooleanObject;
+            BooleanObject obj = _2xPolygon as BooleanObject;
             if ( obj == null )
                 return;
 

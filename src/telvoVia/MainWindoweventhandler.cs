@@ -112,7 +112,7 @@ namespace telvoVia {
 
             SoundPlayer2.Play( SoundType.SoundTypeWind );
 
-            RenderScreen( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
+            RenderScene( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
         }
 
         //--------------------------------------
@@ -123,7 +123,7 @@ namespace telvoVia {
 
             l_cam.OrthoRotCCW();
 
-            ReflectCamWnd( l_cam );
+            ApplyCamera( l_cam );
         }
 
         //--------------------------------------
@@ -134,7 +134,7 @@ namespace telvoVia {
 
             l_cam.OrthoRotCW();
 
-            ReflectCamWnd( l_cam );
+            ApplyCamera( l_cam );
 
         }
 
@@ -242,7 +242,7 @@ namespace telvoVia {
             PushHistoryState( false );
 
             // シーンを更新
-            RenderScreen( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
+            RenderScene( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
 
         }
 
@@ -477,7 +477,7 @@ namespace telvoVia {
             }
 
             // シーンを更新
-            RenderScreen( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
+            RenderScene( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
         }
 
         private void ApplyLineAndScrewColor(Color l_Clr) {
@@ -532,7 +532,7 @@ namespace telvoVia {
                     PushHistoryState( false );
                 }
 
-                RenderScreen( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
+                RenderScene( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
             }
 
         }
@@ -547,9 +547,9 @@ namespace telvoVia {
                 layerListItem.LayerColor = brush;
 
                 // レイヤーカラー変更の通知
-                m_LayerListViewModel.LayerColorChange();
+                CutControlArray.LayerColorChange();
                 // 色を取り込んだ形状をシーンに反映
-                RenderScreen( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
+                RenderScene( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
 
                 OnSceneEdited();
             }
@@ -701,8 +701,8 @@ private void OnOpenNumericInputClick( object sender, RoutedEventArgs e ) {
     Point ptOpen = l_mnuButton.PointToScreen( new Point( 0 ,0) );
     // PointToScreen returns device pixels. Dividing by the DPI ratios converts them to WPF units
     // for Left/Top.
-    ptOpen.X = ptOpen.X / widthDPIRatio;
-    ptOpen.Y = ptOpen.Y / heightDPIRatio;
+    ptOpen.X = ptOpen.X / m_dpiScale.X;
+    ptOpen.Y = ptOpen.Y / m_dpiScale.Y;
 
    // ボタンの右下を計算
     ptOpen.X = ptOpen.X + l_mnuButton.Width ;
@@ -925,7 +925,7 @@ private void OnOpenNumericInputClick( object sender, RoutedEventArgs e ) {
 
             }
 
-            RenderScreen( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
+            RenderScene( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
         }
 
         //--------------------------------------
@@ -964,10 +964,10 @@ private void OnOpenNumericInputClick( object sender, RoutedEventArgs e ) {
                 RecentItems.Pop( SceneObjects, SelectedObjects );
 
                 OnLumberChanged( true );
-                RenderScreen( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
+                RenderScene( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
                 UpdateWindowTitle( CurrentFileName );
 
-                this.maniLocate.Location = InfoBar.Location;
+                this.Manipulator.Location = InfoBar.Location;
 
                 RefreshLayerTextColors();
 
@@ -987,10 +987,10 @@ private void OnOpenNumericInputClick( object sender, RoutedEventArgs e ) {
                 RecentItems.Redo( SceneObjects, SelectedObjects );
 
                 OnLumberChanged( true );
-                RenderScreen( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
+                RenderScene( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
                 UpdateWindowTitle( CurrentFileName );
 
-                this.maniLocate.Location = InfoBar.Location;
+                this.Manipulator.Location = InfoBar.Location;
 
                 // アンドゥ関連ボタンの表示整理
                 ribbon_undo.IsEnabled = true;
@@ -1051,7 +1051,7 @@ private void OnOpenNumericInputClick( object sender, RoutedEventArgs e ) {
             }
 
             // 配置モードでない場合は受け付けない
-            if( !m_2xView.IsFigureMode ) {
+            if( !icons.IsFigureMode ) {
                 e.Effects = DragDropEffects.None;
                 e.Handled = true;
                 return;
@@ -1081,7 +1081,7 @@ private void OnOpenNumericInputClick( object sender, RoutedEventArgs e ) {
         //------------------------------------------------------
         private void OnFileDrop( object sender, System.Windows.DragEventArgs e ) {
             // 配置モードでなければ、何もしない
-            if( !m_2xView.IsFigureMode ) {
+            if( !icons.IsFigureMode ) {
                 return;
             }
 
@@ -1104,9 +1104,9 @@ private void OnOpenNumericInputClick( object sender, RoutedEventArgs e ) {
 
                         // Only the file path is handed over through RemoteMessage and a flag.
                         // Loading happens elsewhere.
-                        m_2xView.RemoteMessage.Text = file_name;
+                        m_RemoteCtrl.RemoteMessage.Text = file_name;
 
-                        m_LumberFileDropped = true;
+                        m_boMergeMode = true;
 
                         // At most one file is used per drop, and cancelling the prompt stops the
                         // search, so later files are not offered.

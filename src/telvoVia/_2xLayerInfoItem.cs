@@ -17,7 +17,7 @@ namespace telvoVia
         List<LayerVisibleInfo> visibles;
         bool IsLayerLocked;
         bool IsLayerColorMode;
-        System.Windows.Media.Brush layerColor;
+        object layerColor;  // a Brush, held as object so the project file loads where WPF is absent (tests)
 
         public string LayerName
         {
@@ -51,7 +51,7 @@ namespace telvoVia
         [XmlIgnore]
         public Brush LayerColor
         {
-            get => layerColor; set => layerColor = value;
+            get => (Brush)layerColor; set => layerColor = value;
         }
         /// <summary>
         /// Saves only the colour string. Loading keeps the RGB values but forces alpha to opaque
@@ -120,7 +120,7 @@ namespace telvoVia
             item.IsLayerVisible = layer_Visible;
             item.IsLocked = IsLayerLocked;
             item.LayerColorMode = IsLayerColorMode;
-            item.LayerColor = layerColor;
+            item.LayerColor = (Brush)layerColor;
             item.LoadLayerVisible(visibles);
         }
     }

@@ -19,5 +19,11 @@ namespace OpenTK
         public void MakeCurrent()
         {
         }
+
+        /// <summary>Shows the frame drawn into the back buffer; a no-op here, as the control holds no
+        /// OpenGL context.</summary>
+        public void SwapBuffers()
+        {
+        }
     }
 }

@@ -39,7 +39,7 @@ namespace telvoVia.Tests
         }
 
         [Fact]
-        public void SceneRoundTripsEveryPart()
+        public void SceneRoundTripsThroughTheProjectFile()
         {
             BoardObject board = new BoardObject();
             Place(board, new Vector3(0.3f, 0.018f, 0.9f), new Vector3(0.1f, 0.2f, 0.3f), 0.5f);
@@ -74,10 +74,9 @@ namespace telvoVia.Tests
             file.listObject.AddRange(new ModelObject[] { board, lumber, cylinder, comment, mesh });
             file.listBooleanMeshInfo.Add(meshInfo);
 
-            // The layer list holds WPF brushes and the cut-list entries are built from WPF controls;
-            // Mono cannot load either type, so this serializer leaves those two lists out.
+            // The cut-list entries have constructors taking the WPF cut-list controls, which Mono
+            // cannot load, so this serializer leaves that list out (see the test below).
             XmlAttributeOverrides overrides = new XmlAttributeOverrides();
-            overrides.Add(typeof(FileStorage), "listLayer", new XmlAttributes { XmlIgnore = true });
             overrides.Add(typeof(FileStorage), "listCutListParts", new XmlAttributes { XmlIgnore = true });
             FileStorage loaded = RoundTrip(new XmlSerializer(typeof(FileStorage), overrides), file);
 

@@ -1,0 +1,311 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using System.Windows.Media.Animation;
+using Diy3D.ViewModels;
+using Manipulation;
+using OpenTK;
+using Timer = System.Windows.Forms.Timer;
+
+namespace telvoVia
+{
+    /// <summary>
+    /// The window's state: the objects the constructor (MainWindow.2.cs) creates and the values the
+    /// pieces keep between events. Each object has one name here; the pieces use that name.
+    /// </summary>
+    public partial class MainWindow
+    {
+        /// <summary>
+        /// What the render routine draws for: the GL window, an image read back from the buffer, or
+        /// a capture.
+        /// </summary>
+        internal enum RenderMode
+        {
+            RENDER_SCREEN,
+            RENDER_IMAGE,
+            RENDER_CAPTURE
+        }
+
+        /// <summary>
+        /// The view's operation mode, chosen by the mode combo box (GetSelectedDrawingMode).
+        /// </summary>
+        internal enum DrawingOperationMode
+        {
+            DrawMode,
+            WalkthroughMode,
+            RealPrintMode
+        }
+
+        #region Scene, cameras and overlays
+
+        private List<ModelObject> SceneObjects;
+        private List<ModelObject> SelectedObjects;
+        private SceneCamera SceneCamera;
+        private SceneCamera s_Camera2D;
+        // GL selection buffer read back when picking.
+        private uint[] pickupBuffer;
+        private ModelingManipulator InfoBar;
+        // The view-preset, control and setting icons, and the figure (placing) mode flag.
+        private NavigationOverlay icons;
+        // The maker link icon, also drawing the background texture.
+        private MakerLinkOverlay iconDOF;
+        private VertexLabels stvMouseOperation;
+        private SnapLineMarker dim2DLines;
+        private SnapPointMarker dim90AngleLines;
+        private TextModel m_civAlphabets;
+        private MeshCache MeshManager;
+        private ToolPalette RecentItems;
+        private BalloonRenderer BalloonOverlay;
+        private PrintMarginOverlay trim;
+        // The message overlay: auto-play countdown and hover information.
+        private MessageRenderer AutoPlayer;
+        private ObjectStumpMenu TextureRenderer;
+        private SoundManager SoundPlayer2;
+        // Holds the manipulator's location and turn while a numeric entry or an undo is applied.
+        private ModelObject Manipulator;
+        private ModelingState modelingState;
+        private MainViewModel labelList;
+        private OpenTK.Graphics.GraphicsMode mode;
+        private OpenTK.GLControl GlControl;
+        // Device context of the GL window, taken in InitializeRendering.
+        private IntPtr m_nhDC;
+        private bool m_blReady;
+        // GL names of the material textures (TextureCatalog.texFiles); TextureNo n uses entry n - 1.
+        private int[] glTexId = new int[5];
+        private int m_glTexId2;
+        private System.Drawing.Bitmap m_renderBuffer;
+        private System.Windows.Point m_dpiScale;
+        private System.Drawing.SizeF ViewSize;
+        private OpenTK.Graphics.Color4 col;
+        private System.Drawing.Font f_text;
+        private Storyboard storyboard;
+        private Storyboard threadBalloonHelp;
+        private object myDoubleBuffering;
+
+        #endregion
+
+        #region Settings, licence and document
+
+        private _2xSettings AppSettings;
+        private _2xStandardManager StandardManager;
+        private bool IsLicensed;
+        private bool allLimitMode;
+        private bool isUnregistered;
+        private string CurrentFileName;
+        private string CurrentFileState;
+        private string filename;
+        private string filename2;
+        // The temp backup of the scene (in %TEMP%, with the process id), also the merge snapshot.
+        private string m_strNowModelFilename;
+        private int m_SaveDelay;
+        private bool isDocumentChanged;
+        // Set when the standard library gets a new entry.
+        private bool IsUnsaveData;
+        private bool MenuFileRecentChange;
+        private bool m_bLoading;
+        private int idcount;
+
+        #endregion
+
+        #region Remote open
+
+        // Carries the path of a file to open; OnRemoteMessageReceived polls it.
+        private RemoteOpenWindow m_RemoteCtrl = new RemoteOpenWindow();
+        private bool m_boMergeMode;
+        private bool m_blRestoreMode;
+        private bool RemoteOpenPending;
+        private bool FileOpenRequested;
+        private bool OpenOptionRequested;
+        private OpenListWindow OpenListDialog;
+
+        #endregion
+
+        #region Timers
+
+        private Timer timer_map3D;
+        private Timer timer_wheel3D;
+        // Applies mz (zoom) and ma (turn) while a control icon is held.
+        private Timer timer_condition;
+        private Timer timer_tooltip;
+        private Timer IsAutoPlaying;
+        private Timer SpinTimer;
+        // Fades the texture popup in.
+        private Timer timer_move_layer;
+        // Animates the held button handles 13 and 14.
+        private Timer timer_hotspot;
+        private Timer timer_DigitalSignage;
+        private Timer _mmdTimer;
+        private Timer EditTimer;
+        private Stopwatch ElapsedTimer;
+        private Stopwatch spt;
+        private int autoPlayCount;
+        private int SpinStepCount;
+        private int SpinStepIndex;
+        private double SpinStartTheta;
+        private bool zoomIN;
+        private bool zoomOut;
+        private int hotzoom;
+        private int zoomTimeCount;
+
+        #endregion
+
+        #region Windows and panels
+
+        private CommentInputWindow comment_window;
+        private TutorialWindow TutorialWindowInstance;
+        private ObjectAggregateWindow m_AggregateWindow;
+        private telvoVia_ErrorLog.MainWindow m_ErrorReport;
+        private Window m_UcLeftFolder3D;
+        private Window m_UcLeftFill;
+        private Window m_ucLeftShapeLibrary;
+        private Window m_UcLeftFamilyLibrary;
+        private Window wp_DownloadLibrary;
+        private Window dlg_Wiring;
+        private Window dlg_Water;
+        private Window mpMainSoundWaveControl;
+        private HotKeyMonitoring[] m_HotkeyWindows;
+        private double SavedSidePanelWidth;
+        private double rbt_panel_3D_width;
+        private double standard_panel_width;
+        private double folder_register_height;
+        private bool second_open_panel;
+
+        #endregion
+
+        #region Colours
+
+        private _2xColorGallary m_ObjectColorGallary;
+        private _2xColorGallary m_LineColorGallary;
+        private _2xColorGallary m_ScrewColorGallary;
+        private _2xColorGallary m_PictureForeColorGallary;
+        private _2xColorGallary m_StandardWireMeshColorGallary;
+        private _2xColorGallary m_StandardDiyMatColorGallary;
+        private _2xColorGallary m_StandardPolygonColorGallary;
+        private _2xColorGallary m_StandardColorGallary;
+        // Layer colours handed out in turn (NextColorBrush): the accent colours of the theme
+        // palette (ColorViewModel.ThemeColors).
+        private Brush[] ColorBrushes =
+        {
+            new SolidColorBrush(Color.FromRgb(79, 129, 189)),
+            new SolidColorBrush(Color.FromRgb(192, 80, 77)),
+            new SolidColorBrush(Color.FromRgb(155, 187, 89)),
+            new SolidColorBrush(Color.FromRgb(128, 100, 162)),
+            new SolidColorBrush(Color.FromRgb(75, 172, 198)),
+            new SolidColorBrush(Color.FromRgb(247, 150, 70))
+        };
+        private int ColorBrushIndex;
+
+        #endregion
+
+        #region Standard library and preview
+
+        private ModelType _ModelType;
+        private bool _UpdateCounter;
+        // The standard chosen in the library, and the preview object built from it (or from a DIY
+        // material or a polygon model).
+        private _2xStandard _StandardModel;
+        private ModelObject _2xPolygon;
+        private List<DiyMaterialInfo> m_lDiyMatInfo;
+        private List<HistoryMatListItems> ListHistoryManagedByMatListPane;
+        private bool mmdDivision_Chg;
+
+        #endregion
+
+        #region Mouse and editing
+
+        private System.Drawing.Point pMouseMoveStart;
+        private System.Drawing.Point pIconMouseDownPos;
+        private System.Drawing.Point pMouseClick2D;
+        private System.Drawing.Rectangle pMouseMoveRect;
+        private System.Drawing.Point lastClickX;
+        private System.Drawing.Rectangle lastResizeRect;
+        private System.Drawing.Point lastResizePos;
+        private System.Drawing.Point lastResizeSpace;
+        private System.Drawing.Rectangle paletteRect;
+        private bool isPaletteMode;
+        // Set once the Shift replay of a drag has run; cleared when a drag starts.
+        private bool altKeyDowned;
+        private Vector3 keyDownWParam;
+        private Vector3 LimitMove;
+        private Vector3 local_Move;
+        private int operationIndex;
+        private float snapXYZE;
+        private float SnapXYR;
+        private float offsetYAxis;
+        private float offsetRotAxis;
+        private float LocationOffset;
+        private int LocationAxis;
+        private CuttingMode CutMode;
+        private double CutBaseAngle;
+        private bool Draw_flag;
+        private bool Target3DMove;
+        // Zoom and turn speeds read by ApplyPendingZoom.
+        private float mz;
+        private float ma;
+        private float oldFMHeight;
+        // Value-box wheel totals; 999999 marks "nothing in progress".
+        private float mWheelTotal;
+        private float mOperationTotal;
+        private float line_distance;
+        private float stip_move_distance;
+        private int HoverCount;
+        private ModelObject HoverObject;
+        private int abnormalityCode;
+        private RoutedEventArgs preRoutedEventArgs;
+        private bool _historyPending;
+
+        #endregion
+
+        #region List drag and drop
+
+        // Model list (side panel)
+        private ModelListItem _dragItem;
+        private System.Windows.Point _dragItemStartPoint;
+        private ModelListItem _dragItemPlaceholder;
+        private DragInsertionAdorner adorner;
+        private bool _bDragDropped;
+        // Layer list
+        private ListBoxItem DragSourceItem;
+        private System.Windows.Point DragStartPoint;
+        private DragInsertionAdorner _dragIndicatorItem;
+        private System.Windows.Shapes.Rectangle DropPlaceholder;
+        private double _prevVMousePos;
+
+        #endregion
+
+        #region Cut list
+
+        private CutListManager CutControlArray;
+        private List<Canvas> CutLineArray;
+        private PrintDialog PartsDialog;
+        private UIElement CutControlInContextMenu;
+        private UIElement CutControlInContextMenuParts;
+        private PartDragAdorner dragBalloonAdorner;
+        private System.Windows.Point StartPoint;
+        private System.Windows.Point canvasPointOffsetInRelease;
+        private bool IsBalloonMove;
+        private bool IsDragActived;
+        private int nowScale;
+
+        #endregion
+
+        #region Printing
+
+        private System.Drawing.Printing.PrintDocument PrintDoc;
+        private System.Drawing.RectangleF PrintableArea;
+        private System.Drawing.Rectangle paperSize;
+        private List<PrintListItem> PrintPages;
+        private System.Drawing.Bitmap PrintBitmap;
+        private System.Drawing.Bitmap printCompositeImage;
+        private System.Drawing.Bitmap previewBitmap;
+        private int[] print_select_Original;
+        private int print_select_Original_last;
+        private object print_select_Item1;
+        private object print_select_Item3;
+
+        #endregion
+    }
+}

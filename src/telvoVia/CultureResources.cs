@@ -168,5 +168,13 @@ namespace telvoVia
 
             return CultureInfo.GetCultureInfo("en-US");
         }
+
+        /// <summary>
+        /// Text of the resource key in the current resource culture.
+        /// </summary>
+        public static string GetResourceString(string key)
+        {
+            return Properties.Resources.ResourceManager.GetString(key, Properties.Resources.Culture);
+        }
     }
 }

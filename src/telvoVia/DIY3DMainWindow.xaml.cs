@@ -378,10 +378,10 @@ namespace telvoVia
             CurrentFileState = "";
             // On invalid input the balloon stays open, a message is shown in the status text, and
             // nothing is applied or added to history.
-            if (!GetText2CalcResult(GetInpRange(), BalloonOverlay.InputTextBox.Text, ref retVal))
+            if (!GetText2CalcResult(GetInputUnit(), BalloonOverlay.InputTextBox.Text, ref retVal))
             {
                 CurrentFileState = telvoVia.Properties.Resources.mainInvalidInputMsg;
-                MainWindow_RenderSizeChanged();
+                ShowInputError();
                 RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
                 return;
             }
@@ -521,7 +521,7 @@ namespace telvoVia
                             default: { return; }
                         }
                         txbTarg.Text = retVal.ToString(telvoVia.Properties.Resources.mainNumberFormat);
-                        RoundCalcExec(true, txbTarg);
+                        ApplyMillimetreValue(true, txbTarg);
                         break;
                     }
             }
@@ -872,7 +872,7 @@ namespace telvoVia
                     float diffHeight = pMouseMoveStart.Y - po2.Y;
                     if (InfoBar.Mode == ModelingMode.eModelingMove)
                     {
-                        GraphicsWindow_MouseMove(diffWidth, diffHeight, true);
+                        DraggingOperateModel(diffWidth, diffHeight, true);
                     }
                     if (InfoBar.Mode == ModelingMode.eModelingSize)
                     {

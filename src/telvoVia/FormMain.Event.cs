@@ -239,7 +239,7 @@ namespace telvoVia
                 TutorialWindowInstance = new TutorialWindow();
                 
 
-                if (mpMainSoundWaveControl != null)	mpMainSoundWaveControl.closeWindow();
+                if (mpMainSoundWaveControl != null)	mpMainSoundWaveControl.Close();
             }
             finally
             {
@@ -631,7 +631,7 @@ namespace telvoVia
 
             if (SelectedObjects.Count > 0)
             {
-                SetMovable(true);
+                RefreshSelectionPanel();
                 RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
                 PushHistoryState(false);
 

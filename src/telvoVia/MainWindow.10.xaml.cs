@@ -125,7 +125,7 @@ namespace telvoVia
             newPicture.ResetText();
 
             newPicture.Location = basedPosition;
-            newPicture.Layer = GetCurrentLayer();
+            newPicture.Layer = GetActiveListBoxItemIndex();
             newPicture.UniqueID = NextUniqueId();
             var axis = new Vector3(0.0f, -1.0f, 0.0f);
             // The panel is turned a quarter turn about -Y so it faces the default direction.
@@ -193,13 +193,13 @@ namespace telvoVia
             SelectedObjects.Clear();
             SelectedObjects.Add(newPicture);
 
-            OperationPanelSelectedRefresh(true);
+            RefreshSelectionPanel();
             InfoBar.Mode = ModelingMode.eModelingMove;
 
             tsbToolCursor.IsChecked = true;
             SoundPlayer2.Play(SoundType.SoundTypeDim);
 
-            LengthSelectedRefresh(false);
+            ResetInputPanel();
             // The history state is pushed after selection and panels are refreshed, so undo
             // returns to a state that already contains the panel.
             PushHistoryState(false);
@@ -721,7 +721,7 @@ namespace telvoVia
             tsbHideSelected.IsEnabled = false;
 
             PushHistoryState(false);
-            OperationPanelSelectedRefresh(true);
+            RefreshSelectionPanel();
 
             ShowBalloon(BalloonType.typeHide, cv, "");
 
@@ -844,7 +844,7 @@ namespace telvoVia
                             // 0.
                             v.SetLength(v.Size.Z - (diff / 4.0f), 2);
                         }
-                        WaitCursorPanelOpen(30);
+                        wait(30);
                         RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
                     }
 

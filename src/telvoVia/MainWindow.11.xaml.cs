@@ -389,7 +389,7 @@ namespace telvoVia
 				bool flag6 = flag;
 				if (flag6)
 				{
-					this.UpdateSelectionState(true);
+					this.RefreshSelectionPanel();
 					this.RenderScene(MainWindow.RenderMode.RENDER_SCREEN, this.SceneObjects, this.SceneCamera, false);
 					this.PushHistoryState(false);
 				}
@@ -715,10 +715,10 @@ namespace telvoVia
 		private void OnShowPanelClick (object sender, RoutedEventArgs e)
 		{
 			this.TutorialWindowInstance.Owner = this;
-			bool flag = this.TutorialWindowInstance.WindowState == WindowState.Minimized;
+			bool flag = this.TutorialWindowInstance.WindowState == System.Windows.WindowState.Minimized;
 			if (flag)
 			{
-				this.TutorialWindowInstance.WindowState = WindowState.Normal;
+				this.TutorialWindowInstance.WindowState = System.Windows.WindowState.Normal;
 			}
 			else
 			{
@@ -1030,7 +1030,7 @@ namespace telvoVia
 							of10.Selected = false;
 						}
 						this.SelectedObjects.Clear();
-						this.UpdateSelectionState(true);
+						this.RefreshSelectionPanel();
 						this.CurrentFileState = Properties.Resources.MainWindowscreenMsgProc2;
 					}
 					else
@@ -1051,7 +1051,7 @@ namespace telvoVia
 								of12.Selected = false;
 							}
 							this.SelectedObjects.Clear();
-							this.UpdateSelectionState(true);
+							this.RefreshSelectionPanel();
 							MessageBox.Show(Properties.Resources.MainWindowscreenMsgProc1, Properties.Resources.mainmsgTtlConf, MessageBoxButton.OK, MessageBoxImage.Exclamation);
 						}
 						else
@@ -1072,7 +1072,7 @@ namespace telvoVia
 							of11.Selected = true;
 							this.SelectedObjects.Clear();
 							this.SelectedObjects.Add(of11);
-							this.UpdateSelectionState(true);
+							this.RefreshSelectionPanel();
 							// The part is registered in the cut-parts list before the history
 							// push, so undo state includes it.
 							bool flag22 = AppUtility.IsCutListBoolean(of11);

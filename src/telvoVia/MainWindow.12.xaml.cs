@@ -42,7 +42,7 @@ namespace telvoVia
                 // A normal window adds its own Left/Top to get the list's screen position; a
                 // maximized window uses its monitor's bounds instead, since Left/Top are not used
                 // in that state.
-                if (WindowState != WindowState.Maximized)
+                if (WindowState != System.Windows.WindowState.Maximized)
                 {
                     posWindow.X += Left;
                     posWindow.Y += Top;
@@ -409,7 +409,7 @@ namespace telvoVia
 
         private void ForwardLayerCommand(object sender, RoutedEventArgs e)
         {
-            ExecuteLayerCommand(sender, e);
+            DuplicateLayer(sender, e);
         }
 
 
@@ -484,7 +484,7 @@ namespace telvoVia
                 cutPartsPanel.Children.Add(cutParts);
             }
 
-            StatusbarUpdate(true);
+            RefreshSelectionPanel();
 
 
             // New group IDs start one above the highest group ID in the scene, which now includes
@@ -626,7 +626,7 @@ namespace telvoVia
             newLayer.ViewClick += OnLayerViewClicked;
             newLayer.NameChanging += ValidateLayerName;
             newLayer.NameChanged += OnLayerNameChanged;
-            newLayer.LayerClick += Layer_DoubleClick;
+            newLayer.LayerClick += OnLayerItemEvent;
             newLayer.ColorSelectionChanged += OnLineColorGallerySelectionChanged;
             newLayer.ColorGallaryClick += OnLayerFolderColorClick;
             newLayer.DropDownOpened += OnLayerItemEvent;

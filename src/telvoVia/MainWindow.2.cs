@@ -844,7 +844,7 @@ public partial class MainWindow
                     SceneCamera UpdateCamera = new SceneCamera(li.Camera);
 
                     this.RestoreViewMode(ref UpdateCamera, false);
-                    this.MouseMoveAction(UpdateCamera);
+                    this.ApplyCamera(UpdateCamera);
 
                     RefreshLayerSelection();
 
@@ -910,15 +910,15 @@ public partial class MainWindow
         // button longer does not repeat it.
         if (InfoBar.ButtonAnimationIndex >= InfoBar.ButtonAnimationLastIndex)
         {
-            if (InfoBar.Mode == ModelingMode.eModelingNone)
+            if (InfoBar.Mode == ModelingMode.eModelingNon)
             {
                 if (InfoBar.Operation == 13)
                 {
-                    btnStairRamp_Click(new object(), new RoutedEventArgs());
+                    toolMenuspPutWithPanel_Click(new object(), new RoutedEventArgs());
                 }
                 else if (InfoBar.Operation == 14)
                 {
-                    btnRightAngleDoubleStairs_Click(new object(), new RoutedEventArgs());
+                    toolMenuspPutAllFloorMenuBar_Click(new object(), new RoutedEventArgs());
                 }
             }
             else if (InfoBar.Mode == ModelingMode.eModelingRotFree)

@@ -681,7 +681,7 @@ namespace telvoVia
 				return;
 			}
 
-			if (CheckStandardInput() == false)
+			if (BalloonCheck() == false)
 			{
 				return;
 			}
@@ -692,7 +692,7 @@ namespace telvoVia
 				// The preview is reset to identity orientation before the drop animation, except
 				// for round boards, which keep their own pose.
 				_2xPolygon.Quaternion = new OpenTK.Quaternion(0.0f, 0.0f, 0.0f, 1.0f);
-				RotateUpdate(30);
+				wait(30);
 				RenderScene(MainWindow.RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
 			}
 
@@ -717,7 +717,7 @@ namespace telvoVia
 				sel_obj_loc.Y -= step_depth;
 				_2xPolygon.Location = sel_obj_loc;
 
-				RotateUpdate(30);
+				wait(30);
 				RenderScene(MainWindow.RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
 			}
 			// バルーンを出す
@@ -816,7 +816,7 @@ namespace telvoVia
 			SceneObjects.Add(selobj);	// 配置画面オブジェクトコレクションに追加 
 			selobj.Selected = true;		// 配置したものを選択
 			SelectedObjects.Add(selobj);	// 配置したものを格納
-			CopyClipBoardModeReset(true);
+			RefreshSelectionPanel();
 			InfoBar.Mode = ModelingMode.eModelingMove; // 配置状態を視点移動に切り替える
 			this.tb3DMove.IsChecked = true;	// 「視点移動」アイコンオンにする
 
@@ -873,7 +873,7 @@ namespace telvoVia
 				}
 			}
 
-			CopyClipBoardModeReset(true);
+			RefreshSelectionPanel();
 			RenderScene(MainWindow.RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
 
 			// 物体設置タブに切り替え
@@ -910,7 +910,7 @@ namespace telvoVia
 			if (selection.Property.Text == inputStdName || dup != null)
 			{
 				// 指定のカテゴリが重複した時、且つその名前が指定の物と同じでない場合
-				inputStdName = GetAutoIncrementedStandardName(tvStandard, inputStdName);
+				inputStdName = GetNewItemIndex(tvStandard, inputStdName);
 			}
 
 			// Unlike the apply path, the texture path is stored as given and the file is not

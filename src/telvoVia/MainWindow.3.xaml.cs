@@ -176,7 +176,7 @@ namespace telvoVia
             else if (_2xPolygon.ModelType == ModelType.eModelTypeDiyMaterial)
             {
                 addObject = new _2xDiyMaterial(_2xPolygon);
-                addObject.Layer = getZeroLayer();
+                addObject.Layer = GetActiveListBoxItemIndex();
             }
             else if (_2xPolygon.ModelType == ModelType.eModelTypePolygon)
             {
@@ -717,7 +717,7 @@ namespace telvoVia
             polygon.SpecificGravity = meshInfo.MeshWeight;
             polygon.UnitPrice = meshInfo.MeshPrice;
             polygon.TextureID = 0;
-            polygon.Layer = getZeroLayer();
+            polygon.Layer = GetActiveListBoxItemIndex();
             return polygonObject;
         }
 

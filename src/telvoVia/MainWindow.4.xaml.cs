@@ -8,6 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using telvoVia.Properties;
+using Manipulation;
 
 namespace telvoVia
 {
@@ -258,7 +259,7 @@ namespace telvoVia
         /// </summary>
         private void OnHistoryItemDoubleClick2(object sender, MouseButtonEventArgs e)
         {
-            if (this.CanImportMaterialModel() == false)
+            if (this.BalloonCheck() == false)
             {
                 return;
             }
@@ -357,7 +358,7 @@ namespace telvoVia
                 }
 
                 _2xDiyMaterial objMatList_temp = new _2xDiyMaterial(diyMatObj);
-                objMatList_temp.CommentText = diyMatObj.Name.Replace(Resources.defCharFromSaveToObjectName, Resources.defHyp);
+                objMatList_temp.CommentText = diyMatObj.Name.Replace(Properties.Resources.defCharFromSaveToObjectName, Properties.Resources.defHyp);
                 objMatList_temp.Location = new Vector3((float)SceneCamera.vCenter.X, objMatList_temp.Size.Y / 2.0f + 0.1f, (float)SceneCamera.vCenter.Z);
                 objMatList_temp.TextureID = 0;  //No texture
                 objMatList_temp.Layer = Layer;
@@ -374,14 +375,14 @@ namespace telvoVia
                     // defStrMods appended, taken from the thumbnail image path.
                     string tlsdStandardPath = Path.GetDirectoryName(objTemp.ImagePath);
                     string tFileName = Path.GetFileNameWithoutExtension(objTemp.ImagePath);
-                    string tString = Path.Combine(Path.GetFileName(tlsdStandardPath), tFileName + Resources.defStrMods);
+                    string tString = Path.Combine(Path.GetFileName(tlsdStandardPath), tFileName + Properties.Resources.defStrMods);
                     int retResult = MeshManager.GenerateModel(tString);
 
                     // A negative result from GenerateModel means the mesh could not be loaded. The
                     // user is warned and nothing is placed.
                     if (retResult < 0)
                     {
-                        MessageBox.Show(String.Format(Resources.mainmsggallerybadmodel, objTemp.ModelName), Resources.mainmsgTtlConf, MessageBoxButton.OK, MessageBoxImage.Warning);
+                        MessageBox.Show(String.Format(Properties.Resources.mainmsggallerybadmodel, objTemp.ModelName), Properties.Resources.mainmsgTtlConf, MessageBoxButton.OK, MessageBoxImage.Warning);
                         return;
                     }
 
@@ -427,7 +428,7 @@ namespace telvoVia
             if (objMatList.ModelType != ModelType.eModelTypeRoundBoard)
             {
                 objMatList.Quaternion = new OpenTK.Quaternion(0, 0, 0, 1);
-                ManipulateMaterial(30);
+                wait(30);
             }
 
             ModelObject objModel;
@@ -541,7 +542,7 @@ namespace telvoVia
             SelectedObjects.Clear();
             SelectedObjects.Add(objModel);
 
-            RefreshPriceSheetView(true);
+            RefreshSelectionPanel();
 
             InfoBar.Mode = ModelingMode.eModelingMove;
             (toggleMove as System.Windows.Controls.Primitives.ToggleButton).IsChecked = true;
@@ -558,7 +559,7 @@ namespace telvoVia
                     CutPartsControl objPartsControl = new CutPartsControl();
                     objPartsControl.CutID = objModel.UniqueID;
                     objPartsControl.Object = objModel;
-                    objPartsControl.LayerColor = GetAccentColorFromInt(objModel.Layer);
+                    objPartsControl.LayerColor = GetLayerColor(objModel.Layer, true);
 
                     CutControlArray.Add(objPartsControl);
                     reportView.Children.Add(objPartsControl);
@@ -723,7 +724,7 @@ namespace telvoVia
             string[] Split_String = strKey.Split('\t');
             if (Split_String.Length == 4)
             {
-                if (Split_String[iColumn] == Resources.defStrAggregated) blnCol = true;
+                if (Split_String[iColumn] == Properties.Resources.defStrAggregated) blnCol = true;
             }
 
             return blnCol;
@@ -837,7 +838,7 @@ namespace telvoVia
             {
                 System.Windows.Controls.MenuItem presetItem = new System.Windows.Controls.MenuItem();
 
-                presetItem.Header = item.FormatedText.Replace(Resources.defCharHyphenGroup, Resources.defHyp).Replace(Resources.defCharFromSaveToObjectName, Resources.defHyp);
+                presetItem.Header = item.FormatedText.Replace(Properties.Resources.defCharHyphenGroup, Properties.Resources.defHyp).Replace(Properties.Resources.defCharFromSaveToObjectName, Properties.Resources.defHyp);
                 presetItem.Click += OnSizePresetClick;
                 SizePreset.Items.Add(presetItem);
             }
@@ -851,7 +852,7 @@ namespace telvoVia
             foreach (float tlsdRp in rp)
             {
                 System.Windows.Controls.MenuItem presetItem = new System.Windows.Controls.MenuItem();
-                presetItem.Header = Math.Round(tlsdRp, 1) + Resources.defMillimeter;
+                presetItem.Header = Math.Round(tlsdRp, 1) + Properties.Resources.defMillimeter;
                 presetItem.Click += OnSizePresetClick;
                 SizePreset.Items.Add(presetItem);
             }
@@ -1102,7 +1103,7 @@ namespace telvoVia
                 }
             }
 
-            StatusBarObjectPos.Text = string.Format(Resources.defPosition, canvasPointOffsetInRelease.X, canvasPointOffsetInRelease.Y);
+            StatusBarObjectPos.Text = string.Format(Properties.Resources.defPosition, canvasPointOffsetInRelease.X, canvasPointOffsetInRelease.Y);
 
             //re-draw
             this.RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
@@ -1182,7 +1183,7 @@ namespace telvoVia
             dragBalloonAdorner.LeftOffset = pointPositionAbsolute.X - StartPoint.X;
             dragBalloonAdorner.TopOffset = pointPositionAbsolute.Y - StartPoint.Y;
 
-            StatusBarObjectPos.Text = string.Format(Resources.defPosition, dragBalloonAdorner.LeftOffset, dragBalloonAdorner.TopOffset);
+            StatusBarObjectPos.Text = string.Format(Properties.Resources.defPosition, dragBalloonAdorner.LeftOffset, dragBalloonAdorner.TopOffset);
         }
         private void EndPartDrag()
         {
@@ -1267,7 +1268,7 @@ namespace telvoVia
                 }
                 else
                 {
-                    float.TryParse(tItem.Header.ToString().Replace(Resources.defMillimeter, ""), out Width);
+                    float.TryParse(tItem.Header.ToString().Replace(Properties.Resources.defMillimeter, ""), out Width);
                     // Header values are in millimetres and sizes are in metres, so "18.0mm"
                     // becomes 0.018.
                     Width *= 0.001f;
@@ -1330,7 +1331,7 @@ namespace telvoVia
                         objPartsControl.CutID = tItem.UniqueID;
                         objPartsControl.Object = tItem;
                         objPartsControl.PartsText = FindPartsText(ListElements, tItem);
-                        objPartsControl.LayerColor = GetAccentColorFromInt(tItem.Layer);
+                        objPartsControl.LayerColor = GetLayerColor(tItem.Layer, true);
 
                         CutControlArray.Add(objPartsControl);
                         CutControlArray.RefreshAggregateList(SceneObjects);

@@ -46,7 +46,7 @@ namespace telvoVia
             m_grdSpotColorPanel2.IsEnabled = bj;
             m_dpdSpotColor2.IsEnabled = bj;
 
-            UpdateSelectionControls(true);
+            RefreshSelectionPanel();
             m_TgbtnFigureMode.IsChecked = true;
 
             if (SceneCamera.ViewingMode == ViewingMode.eViewingEye)
@@ -469,7 +469,7 @@ namespace telvoVia
 
             lli.NameChanging += new EventHandler<EventLayerTextArgs>(ValidateLayerName);
             lli.NameChanged += new System.EventHandler<System.EventArgs>(OnLayerNameChanged);
-            lli.LayerClick += new EventHandler<MouseButtonEventArgs>(OnLayerItemClick);
+            lli.LayerClick += new EventHandler<MouseButtonEventArgs>(OnLayerItemEvent);
             lli.FontWeight = System.Windows.FontWeights.Bold;
 
             lli.ColorSelectionChanged += new EventHandler<SelectionChangedEventArgs>(OnLineColorGallerySelectionChanged);
@@ -480,6 +480,7 @@ namespace telvoVia
 
             LayerListBox.SelectedIndex = 0;
             LayerListBox.ScrollIntoView(LayerListBox.SelectedItem);
+            DefaultComboFill();
             // The selection handler is added after the first item is selected, so this setup does
             // not run the handler.
             LayerListBox.SelectionChanged += new System.Windows.Controls.SelectionChangedEventHandler(OnLayerSelectionChanged);
@@ -667,7 +668,7 @@ namespace telvoVia
                 }
                 SelectedObjects.Clear();
 
-                UpdateSelectionControls(true);
+                RefreshSelectionPanel();
                 RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             }
             else
@@ -698,7 +699,7 @@ namespace telvoVia
                 i.Selected = false;
             }
             SelectedObjects.Clear();
-            UpdateSelectionControls(true);
+            RefreshSelectionPanel();
 
             // The scene is drawn again right away, because the change of visibility changes which
             // objects are shown.
@@ -769,7 +770,7 @@ namespace telvoVia
                 i.Selected = false;
             }
             SelectedObjects.Clear();
-            UpdateSelectionControls(true);
+            RefreshSelectionPanel();
 
             LayerListItem lliChecked = sender as LayerListItem;
             LayerListItem lliSelected = LayerListBox.SelectedItem as LayerListItem;
@@ -812,7 +813,7 @@ namespace telvoVia
             }
 
             // Update ColorCode
-            UpdateColorCode();
+            DefaultComboFill();
 
             // clear AssistShape
             m_cmbAssistShape.SelectedIndex = -1;
@@ -879,7 +880,7 @@ namespace telvoVia
         {
             LayerListBox.SelectedItem = sender;
             LayerListBox.ScrollIntoView(LayerListBox.SelectedItem);
-            UpdateColorCode();
+            DefaultComboFill();
         }
 
 

@@ -247,7 +247,7 @@ namespace telvoVia
 
                 // A control icon (pan or zoom) arms dragging. FocusTextBox then measures movement
                 // from pIconMouseDownPos and warps the cursor back to that point.
-                if (this.icons.HotControl > ControlIconType.none)
+                if (this.icons.HotControl > ControlIconType.ctrlTypeNone)
                 {
                     this.icons.IsControlExecute = true;
                     this.pIconMouseDownPos = pMouseMoveStart;
@@ -365,7 +365,7 @@ namespace telvoVia
                                     {
                                         if (this.SelectedObjects[0].ModelType != ModelType.eModelTypeComment)
                                         {
-                                            InfoBar.Infomation = string.Format(Resources.cCm, GeometryMath.FloatToMm(0));
+                                            InfoBar.Infomation = string.Format(Properties.Resources.cCm, GeometryMath.FloatToMm(0));
                                         }
                                         else
                                         {
@@ -433,12 +433,12 @@ namespace telvoVia
                         // (Operation minus 6).
                         if (InfoBar.Operation < 7)
                         {
-                            InfoBar.Infomation = Resources.cZj;
+                            InfoBar.Infomation = Properties.Resources.cZj;
 
                             this.SnapXYR = 0.0f;
-                            labelFreeRotationXValue.Text = Resources.cZj;
-                            labelFreeRotationYValue.Text = Resources.cZj;
-                            labelFreeRotationZValue.Text = Resources.cZj;
+                            labelFreeRotationXValue.Text = Properties.Resources.cZj;
+                            labelFreeRotationYValue.Text = Properties.Resources.cZj;
+                            labelFreeRotationZValue.Text = Properties.Resources.cZj;
 
                             comboXRotation.IsEnabled = true;
                             comboYRotation.IsEnabled = true;
@@ -465,7 +465,7 @@ namespace telvoVia
                                 RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
                             }
 
-                            ShowBalloon(BalloonType.typeEmpty, new Vector3(), Resources.cLQb);
+                            ShowBalloon(BalloonType.typeEmpty, new Vector3(), Properties.Resources.cLQb);
                             foreach (ModelObject o in SelectedObjects)
                             {
                                 o.AutoCalculation = true;
@@ -503,20 +503,20 @@ namespace telvoVia
                             case 2:
                                 if (SelectedObjects[0].ModelType != ModelType.eModelTypeDimension)
                                 {
-                                    InfoBar.Infomation = string.Format(Resources.cCm, GeometryMath.FloatToMm(SelectedObjects[0].Size.X));
+                                    InfoBar.Infomation = string.Format(Properties.Resources.cCm, GeometryMath.FloatToMm(SelectedObjects[0].Size.X));
                                 }
                                 else
                                 {
-                                    InfoBar.Infomation = string.Format(Resources.cCm, GeometryMath.FloatToMm(SelectedObjects[0].Size.X / 2));
+                                    InfoBar.Infomation = string.Format(Properties.Resources.cCm, GeometryMath.FloatToMm(SelectedObjects[0].Size.X / 2));
                                 }
                                 break;
                             case 3:
                             case 4:
-                                InfoBar.Infomation = string.Format(Resources.cCm, GeometryMath.FloatToMm(SelectedObjects[0].Size.Z));
+                                InfoBar.Infomation = string.Format(Properties.Resources.cCm, GeometryMath.FloatToMm(SelectedObjects[0].Size.Z));
                                 break;
                             case 5:
                             case 6:
-                                InfoBar.Infomation = string.Format(Resources.cCm, GeometryMath.FloatToMm(SelectedObjects[0].Size.Y));
+                                InfoBar.Infomation = string.Format(Properties.Resources.cCm, GeometryMath.FloatToMm(SelectedObjects[0].Size.Y));
                                 break;
 
                             case 7:
@@ -527,7 +527,7 @@ namespace telvoVia
                                     _2xProtractor p = SelectedObjects[0] as _2xProtractor;
                                     if (p != null)
                                     {
-                                        InfoBar.Infomation = string.Format(Resources.cCndeg, p.Angle);
+                                        InfoBar.Infomation = string.Format(Properties.Resources.cCndeg, p.Angle);
                                     }
                                 }
                                 break;
@@ -588,7 +588,7 @@ namespace telvoVia
                         if (InfoBar.Operation >= 1 && InfoBar.Operation <= 4)
                         {
                             float fValue = SelectedObjects[0].GetRoundSize(InfoBar.Operation - 1);
-                            InfoBar.Infomation = string.Format(Resources.cCm, GeometryMath.FloatToMm(fValue));
+                            InfoBar.Infomation = string.Format(Properties.Resources.cCm, GeometryMath.FloatToMm(fValue));
                         }
                         else if (InfoBar.Operation <= 8) // 形状
                         {
@@ -721,7 +721,7 @@ namespace telvoVia
                         {
                             dim2DLines.Mode = DimSnapSearchMode.e_DimSearchEnd;
                             dim2DLines.Visible = false;
-                            CurrentFileState = Resources.mainWSmsgEndDimLine;
+                            CurrentFileState = Properties.Resources.mainWSmsgEndDimLine;
 
                             SoundPlayer2.Play(SoundType.SoundTypeDim);
                             bVisiblePlane = true;
@@ -879,7 +879,7 @@ namespace telvoVia
             // While a control icon is dragged, the delta is measured from the press point and the
             // cursor is warped back there. The icon then acts like a joystick with unlimited
             // travel. In eye view the zoom icon is left out, as it is timer-driven.
-            if (this.icons.HotControl > ControlIconType.none && e.Button == MouseButtons.Left)
+            if (this.icons.HotControl > ControlIconType.ctrlTypeNone && e.Button == MouseButtons.Left)
             {
                 // Zoomボタンは視点中心ズームなので
                 // マウス左クリックでもAcctiveIconボタンは反応しないようにする。
@@ -974,7 +974,7 @@ namespace telvoVia
 
                 // Panning tracks objects only on the accessory tab while the add-object header is
                 // shown.
-                bool bTrack = this.tabAccsessary.IsSelected && this.tabCenter.Header == Resources.mainmenuTISetAddObj;
+                bool bTrack = this.tabAccsessary.IsSelected && this.tabCenter.Header == Properties.Resources.mainmenuTISetAddObj;
                 this.SceneCamera.Pan(x, y, bTrack);
 
                 pMouseMoveStart.X = e.X;
@@ -999,7 +999,7 @@ namespace telvoVia
                     this.pMouseMoveRect.Location = new System.Drawing.Point(Math.Min(pMouseClick2D.X, point.X), Math.Min(pMouseClick2D.Y, point.Y));
                     this.pMouseMoveRect.Size = new System.Drawing.Size(Math.Abs(pMouseClick2D.X - point.X), Math.Abs(pMouseClick2D.Y - point.Y));
 
-                    CurrentFileState = Resources.glCtrlMouseMoveCapture;
+                    CurrentFileState = Properties.Resources.glCtrlMouseMoveCapture;
 
                     render = true;
                 }
@@ -1105,7 +1105,7 @@ namespace telvoVia
                         else if (InfoBar.Mode == ModelingMode.eModelingProtractor)
                         {
                             render = MouseMoveDim90Angle(point);
-                            CurrentFileState = Resources.mainWSmsgProtratSel;
+                            CurrentFileState = Properties.Resources.mainWSmsgProtratSel;
                         }
                         else if (this.TextureRenderer.SelectItemType >= 0 && this.TextureRenderer.IsVisibled)
                         {

@@ -171,7 +171,7 @@ namespace telvoVia
                                     SceneCamera.vPosition = pos;
                                     // Each frame waits 30 before it is rendered, so the climb is
                                     // visible.
-                                    SetTimer(30);
+                                    wait(30);
                                     RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
                                 }
                                 pos.Y = hPos + height;
@@ -287,7 +287,7 @@ namespace telvoVia
                 // the preview.
                 if (LoadFile(hi.FileName, ref allObjects, ref UpdateCamera, false, true, false) == false)
                 {
-                    Open(hi.FileName, allObjects);
+                    ApplyLoadedFile(hi.FileName, allObjects);
                     imgImage.Source = null;
                     return;
                 }
@@ -295,7 +295,7 @@ namespace telvoVia
                 int w, h;
                 // Below 3 the preview renders at 800x600; otherwise it renders at 2400x1800 (three
                 // times the size).
-                if (GetImageHeadCount() < 3)
+                if (GetOpenGLMajorVersion() < 3)
                 {
                     w = 800;
                     h = 600;
@@ -401,15 +401,15 @@ namespace telvoVia
                 { 
                     ColorBrushIndex = -1;
                     // The figure temp file is reset before the new drawing replaces the scene.
-                    File.Delete(FIGURE_FILE);// clear temporal file
+                    File.Delete(m_strNowModelFilename);// clear temporal file
                     if (LoadFile(hi.FileName, ref SceneObjects, ref SceneCamera, false, false, false))
                     {   //   main window open with update
-                        Open(hi.FileName, SceneObjects);
+                        ApplyLoadedFile(hi.FileName, SceneObjects);
                         CurrentFileName = hi.FileName;
                     }
                     else { CurrentFileName = "";}
                     
-                    if (SceneCamera.ViewingMode == ViewingMode.eThreeD)
+                    if (SceneCamera.ViewingMode == ViewingMode.eViewingEye)
                     {
                         icons.IsFigureMode = true;
                     }
@@ -428,7 +428,7 @@ namespace telvoVia
                     List<ModelObject> befList = new List<ModelObject>();
                     // Reloads the figure temp file to capture which objects already existed before
                     // the merge.
-                    if (LoadFile(FIGURE_FILE, ref SceneObjects, ref SceneCamera, false, false, false))
+                    if (LoadFile(m_strNowModelFilename, ref SceneObjects, ref SceneCamera, false, false, false))
                     {   //   figure window do not open with update
                         befList = new List<ModelObject>(SceneObjects);
                     }
@@ -450,7 +450,7 @@ namespace telvoVia
                             item.Selected = false;
                             SelectedObjects.Remove(item);
                         }
-                        Open(hi.FileName, SelectedObjects);
+                        ApplyLoadedFile(hi.FileName, SelectedObjects);
                         SetViewButtonsState(false);
                         InfoBar.Mode = ModelingMode.eModelingMove;
                         PushHistoryState(false);
@@ -543,7 +543,7 @@ namespace telvoVia
                 WriteDocument(CurrentFileName);
                 // Every save also refreshes the figure temp file, so a later figure-mode merge
                 // starts from the saved state.
-                WriteDocument(FIGURE_FILE);
+                WriteDocument(m_strNowModelFilename);
                 AppSettings.AddHistory(CurrentFileName);
                 RecentItems.Edited = false;
                 isDocumentChanged = false;
@@ -585,7 +585,7 @@ namespace telvoVia
             {
                 CurrentFileName = fileName;
                 WriteDocument(CurrentFileName);
-                WriteDocument(FIGURE_FILE);
+                WriteDocument(m_strNowModelFilename);
                 AppSettings.AddHistory(CurrentFileName);
                 RecentItems.Edited = false;
                 isDocumentChanged = false;
@@ -732,7 +732,7 @@ namespace telvoVia
         {
             ToggleButtonOne.IsChecked = false;
             ToggleButtonTwo.IsChecked = false;
-            if (!PrepareCommentPlacement()) return;
+            if (!BalloonCheck()) return;
             
             Vector3 pos = new Vector3();
             if (SelectedObjects.Count > 0)
@@ -840,7 +840,7 @@ namespace telvoVia
             // The arrow always points at the anchor, wherever the label is placed.
             c.ArrowPoint = pos;
             c.LineEndType = ArrowType.eEndQube;
-            c.Layer = getActiveLayerID();
+            c.Layer = GetActiveListBoxItemIndex();
             c.UniqueID = NextUniqueId();
 
             // Line settings are taken from the toolbar only when both style and width have a
@@ -870,7 +870,7 @@ namespace telvoVia
             
             // The undo step is recorded after the note is added and selected, so undoing removes
             // it.
-            TreatUndo(true);
+            RefreshSelectionPanel();
 
             InfoBar.Mode = ModelingMode.eModelingMove;
             btnComment.IsChecked = true;
@@ -935,7 +935,7 @@ namespace telvoVia
                 if (item.IsLayerVisible == false)
                 {
                     SelectedObjects.Clear();
-                    TreatUndo(true);
+                    RefreshSelectionPanel();
                 }
             }
             finally

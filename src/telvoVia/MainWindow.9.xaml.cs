@@ -525,7 +525,7 @@ namespace telvoVia
                     {
                         comment.ArrowPoint = comment.ArrowPoint + offset;
                     }
-                    RefreshCommentPanel();
+                    RefreshSelectionPanel();
                 }
             }
             else

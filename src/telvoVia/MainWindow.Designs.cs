@@ -69,7 +69,7 @@ namespace telvoVia
                 return;
             }
             // All copies go to the currently selected layer, whatever layer their source was on.
-            int selayer = GetSelectLayer();
+            int selayer = GetActiveListBoxItemIndex();
             foreach (ModelObject member in listSeparate)
             {
                 member.Layer = selayer;
@@ -234,7 +234,7 @@ namespace telvoVia
                 SelectedObjects.Add(member);
             }
             
-            SetViewListObject(true);
+            RefreshSelectionPanel();
             InfoBar.Mode = ModelingMode.eModelingMove;
             DesignMove.IsChecked = true;
 
@@ -289,7 +289,7 @@ namespace telvoVia
                         member.LocationMove(proc);
                         i++;
                     }
-                    Wait(30);
+                    wait(30);
                     RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, true);
                 }
                 ShowBalloon(BalloonType.typeBump, GetSelectionCenter(false), "");
@@ -307,10 +307,10 @@ namespace telvoVia
                 RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             }
 
-            PaintBackground();
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
 
             SoundPlayer2.Play(SoundType.SoundTypeWind);
-            PanelProperty();
+            RefreshSelectionPanel();
             SoundPlayer2.Play(SoundType.SoundTypeWind);
 
             // The row is centred on the Z of the first copy, which after layout is the first
@@ -593,7 +593,7 @@ namespace telvoVia
 
             newCam.viewMode = mode;
 
-            EyePosXZのY軸(newCam);
+            newCam.Position();
 
             SceneCamera.viewMode = mode;
             RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
@@ -682,7 +682,7 @@ namespace telvoVia
 
                     if (LoadFile(openFileDialog.FileName, ref SceneObjects, ref SceneCamera, false, false, false))
                     {
-                        export_Method_UndoRedo(openFileDialog.FileName, SceneObjects);
+                        ApplyLoadedFile(openFileDialog.FileName, SceneObjects);
                         CurrentFileName = openFileDialog.FileName;
                     }
                     else
@@ -720,7 +720,7 @@ namespace telvoVia
                             SelectedObjects.Remove(obj);
                         }
 
-                        export_Method_UndoRedo(openFileDialog.FileName, SelectedObjects);
+                        ApplyLoadedFile(openFileDialog.FileName, SelectedObjects);
                         SetViewButtonsState(false);
                         InfoBar.Mode = ModelingMode.eModelingMove;
                         PushHistoryState(false);
@@ -740,7 +740,7 @@ namespace telvoVia
         {
             // A missing file returns false. Unless merging, the scene, camera and layers are reset
             // to defaults first.
-            if (FileExists(path) == false)
+            if (File.Exists(path) == false)
             {
                 if (!add)
                 {
@@ -833,7 +833,7 @@ namespace telvoVia
                 li.ViewClick += new EventHandler<EventArgs>(OnLayerViewClicked);
                 li.NameChanging += new EventHandler<EventLayerTextArgs>(ValidateLayerName);
                 li.NameChanged += new EventHandler<EventArgs>(OnLayerNameChanged);
-                li.LayerClick += new EventHandler<MouseButtonEventArgs>(LayerClick);
+                li.LayerClick += new EventHandler<MouseButtonEventArgs>(OnLayerItemEvent);
                 li.LayerID += addLayer;
                 li.ColorSelectionChanged += new EventHandler<SelectionChangedEventArgs>(OnLineColorGallerySelectionChanged);
                 li.ColorGallaryClick += new EventHandler<RoutedEventArgs>(OnLayerFolderColorClick);
@@ -950,7 +950,7 @@ namespace telvoVia
             ChangeRealMoveSheet.IsEnabled = realframe;
             ChangeRealFixCamera.IsEnabled = realframe;
 
-            InitializeLayerColorMode();
+            CutControlArray.LayerColorMode(add ? SceneCamera.LayerColorMode : file.camera.LayerColorMode);
 
             List<CutListParts> listCalParts = file.listCutListParts;
 

@@ -18,27 +18,6 @@ namespace telvoVia
     /// </summary>
     public partial class MainWindow
     {
-        /// <summary>
-        /// What the render routine draws for: the GL window, an image read back from the buffer, or
-        /// a capture.
-        /// </summary>
-        internal enum RenderMode
-        {
-            RENDER_SCREEN,
-            RENDER_IMAGE,
-            RENDER_CAPTURE
-        }
-
-        /// <summary>
-        /// The view's operation mode, chosen by the mode combo box (GetSelectedDrawingMode).
-        /// </summary>
-        internal enum DrawingOperationMode
-        {
-            DrawMode,
-            WalkthroughMode,
-            RealPrintMode
-        }
-
         #region Scene, cameras and overlays
 
         private List<ModelObject> SceneObjects;
@@ -50,7 +29,7 @@ namespace telvoVia
         private ModelingManipulator InfoBar;
         // The view-preset, control and setting icons, and the figure (placing) mode flag.
         private NavigationOverlay icons;
-        // The maker link icon, also drawing the background texture.
+        // The maker link icon; its text texture follows the background mode.
         private MakerLinkOverlay iconDOF;
         private VertexLabels stvMouseOperation;
         private SnapLineMarker dim2DLines;
@@ -210,6 +189,9 @@ namespace telvoVia
         private ModelObject _2xPolygon;
         private List<DiyMaterialInfo> m_lDiyMatInfo;
         private List<HistoryMatListItems> ListHistoryManagedByMatListPane;
+        // The layer a material placed from the history list goes to: the active layer, as for the
+        // other placing paths.
+        private int Layer => GetActiveListBoxItemIndex();
         private bool mmdDivision_Chg;
 
         #endregion

@@ -273,21 +273,24 @@ namespace telvoVia
         /// <summary>
         /// The window-space overlays over the drawn scene: the snap and vertex labels (projected
         /// with the scene's matrices, which each overlay replaces, so they are set again before
-        /// each), the selection rectangles, the navigation icons, the maker logo, the stump menu,
+        /// each), the dragged area, the navigation icons, the maker logo, the stump menu,
         /// the balloon and the messages.
         /// </summary>
         private void DrawOverlays(int width, int height, SceneCamera camera)
         {
             SetupViewport(RenderMode.RENDER_SCREEN, width, height, camera);
-            dim90AngleLines.Draw(width, height);
+            dim2DLines.Draw(width, height);
             SetupViewport(RenderMode.RENDER_SCREEN, width, height, camera);
-            forcestandard.Draw(width, height);
+            dim90AngleLines.Draw(width, height);
             SetupViewport(RenderMode.RENDER_SCREEN, width, height, camera);
             stvMouseOperation.Draw(width, height);
 
-            // The area-select rectangle counts from the bottom edge, the capture area from the top.
-            DrawSelectionRectangle(pMouseMoveRect, width, height);
-            DrawSelectionRectangle(new System.Drawing.Rectangle(paletteRect.X, height - paletteRect.Bottom, paletteRect.Width, paletteRect.Height), width, height);
+            // The area being dragged out (area select, capture area); it is kept after the release
+            // until the next press, so it shows only while the left button is down.
+            if (System.Windows.Forms.Control.MouseButtons == System.Windows.Forms.MouseButtons.Left)
+            {
+                DrawSelectionRectangle(pMouseMoveRect, width, height);
+            }
 
             icons.ViewWidth = width;
             icons.ViewHeight = height;

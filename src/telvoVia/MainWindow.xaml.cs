@@ -95,7 +95,7 @@ namespace telvoVia
                     if (item.Title == standard.Text)
                     {
                         StandardTreeViewItem item2x4 = new StandardTreeViewItem(standard, StandardCategoryType.eTypeSize);
-                        item2x4.MouseDoubleClick += ShapeType_MouseDoubleClick;
+                        item2x4.MouseDoubleClick += StandardMouseDoubleClick;
                         item.Items.Add(item2x4);
                         isFind = true;
                         break;
@@ -111,7 +111,7 @@ namespace telvoVia
                     tv.Items.Add(itemType);
 
                     StandardTreeViewItem item2x4 = new StandardTreeViewItem(standard, StandardCategoryType.eTypeSize);
-                    item2x4.MouseDoubleClick += ShapeType_MouseDoubleClick;
+                    item2x4.MouseDoubleClick += StandardMouseDoubleClick;
                     itemType.Items.Add(item2x4);
                     itemType.IsExpanded = true;
                 }
@@ -173,7 +173,7 @@ namespace telvoVia
             // Custom items are indexed after the table entries, so their DiyMatInfoIndex points
             // past the standard ones in the same list.
             AddDiyMaterialsToGroups(standard_diy_list, ref m_lDiyMatInfo);
-            UpdateModelListGroup(ModelType.eModelTypeDiyMaterial, null, null);
+            UpdateItemVisibility(_AreaDiyMaterial);
         }
 
         private void AddDiyMaterialsToGroups(
@@ -272,7 +272,7 @@ namespace telvoVia
 
             {
                 mli.MouseDown += mli_MouseDown;
-                mli.MouseDoubleClick += ShapeType_MouseDoubleClick;
+                mli.MouseDoubleClick += StandardMouseDoubleClick;
             }
             
 
@@ -350,8 +350,8 @@ namespace telvoVia
             mli.ImagePath = info.ImagePath;
             mli.CheckableArea.IsChecked = info.ItemVisibled;
             mli.ToolTip = mli.ModelName;
-            mli.MouseDown += OnLayerItemMouseDown;
-            mli.MouseDoubleClick += ShapeType_MouseDoubleClick;
+            mli.MouseDown += OnPolygonItemClicked;
+            mli.MouseDoubleClick += StandardMouseDoubleClick;
 
             //DragDrop関連追加
             mli.MouseLeftButtonDown += BeginItemDrag;
@@ -561,8 +561,8 @@ namespace telvoVia
             {
                 txtProductName.Text = item.Property.Text;
                 comboBoxMaterial.SelectedIndex = item.Property.TextureNo;
-                _UpdateImage(item.Property.ImagePath, imgMaterialTexture, item.Property.StandardType);
-                ApplyStandardDiyColor(item.Property.Diffuse);
+                LoadStandardTexture(item.Property.ImagePath, imgMaterialTexture, item.Property.StandardType);
+                ApplyStandardDiyColor(System.Windows.Media.Color.FromRgb((byte)(item.Property.Diffuse.R * 255), (byte)(item.Property.Diffuse.G * 255), (byte)(item.Property.Diffuse.B * 255)));
 
                 if (item.Type == StandardCategoryType.eTypeMaterial)
                 {
@@ -947,7 +947,7 @@ namespace telvoVia
             }
 
             StandardTreeViewItem item2x4 = new StandardTreeViewItem(itemP, StandardCategoryType.eTypeSize);
-            item2x4.MouseDoubleClick += ShapeType_MouseDoubleClick;
+            item2x4.MouseDoubleClick += StandardMouseDoubleClick;
 
             // A size added while a size node is selected goes under the header whose Title matches
             // that size's Text. If nothing matches, the new item is created but never attached.
@@ -992,7 +992,7 @@ namespace telvoVia
             foreach (StandardTreeViewItem item in selectedItem.Items)
             {
                 StandardTreeViewItem item2x4Clone = new StandardTreeViewItem(item);
-                item2x4Clone.MouseDoubleClick += ShapeType_MouseDoubleClick;
+                item2x4Clone.MouseDoubleClick += StandardMouseDoubleClick;
                 itemClone.Items.Add(item2x4Clone);
             }
 

@@ -148,7 +148,7 @@ namespace telvoVia
                 obj.UnitPrice = _MeshItem.MeshPrice;
 
                 obj.TextureID = 0;
-                obj.Layer = GetNewLayerID();
+                obj.Layer = GetActiveListBoxItemIndex();
             }
             else
             {
@@ -301,7 +301,7 @@ namespace telvoVia
             myvector.Y = 0.1f;
             newcamera.vCenter = myvector;
             newcamera.Position();
-            this.AniMation_Start( newcamera );
+            this.ApplyCamera( newcamera );
 
             this.RenderScene( RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false );
 
@@ -407,7 +407,7 @@ namespace telvoVia
             if ( newwp == null )
             {
                 newwp = new WrapPanel();
-                Expander newex = this.AddNewExpander( newgenrename, ref newwp );
+                Expander newex = this.CreateMaterialGroupExpander( newgenrename, ref newwp );
                 EditableTitleGrid newtg = (EditableTitleGrid)newex.Header;
                 this.AddEditHistory( ModelType.eModelTypePolygon, newtg, null );
                 m_StandardPolygonStackPanel.Children.Add( newex );

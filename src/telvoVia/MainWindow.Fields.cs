@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -92,7 +93,8 @@ namespace telvoVia
         #region Remote open
 
         // Carries the path of a file to open; OnRemoteMessageReceived polls it.
-        private RemoteOpenWindow m_RemoteCtrl = new RemoteOpenWindow();
+        // The hidden window that App fills with the file named on the command line, when there is one.
+        private RemoteOpenWindow m_RemoteCtrl = System.Windows.Application.Current.Windows.OfType<RemoteOpenWindow>().FirstOrDefault() ?? new RemoteOpenWindow();
         private bool m_boMergeMode;
         private bool m_blRestoreMode;
         private bool RemoteOpenPending;

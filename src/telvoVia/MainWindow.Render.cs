@@ -372,6 +372,9 @@ namespace telvoVia
             GL.Light(LightName.Light1, LightParameter.Specular, specular);
 
             trim.LoadTexture();
+
+            // The view's image buffer, released when the window closes (SaveWindowSettings).
+            m_renderBuffer = new System.Drawing.Bitmap(Math.Max(1, GlControl.Width), Math.Max(1, GlControl.Height));
         }
 
         /// <summary>

@@ -748,7 +748,7 @@ namespace telvoVia
 					bool realPrintFrameMode = pli.Camera.RealPrintFrameMode;
 					if (realPrintFrameMode)
 					{
-						pli.Camera.SetRealSize(this.PrintableArea, this.OrientationComboBox.SelectedIndex, this.PrintScaleComboBox.SelectedIndex);
+						pli.Camera.SetRealSize(this.PrintableArea, this.OrientationComboBox.SelectedIndex, this.PageLayoutComboBox.SelectedIndex);
 					}
 				}
 				this.ShowPrintPreview(this.PrintListBox.SelectedIndex);
@@ -1083,7 +1083,7 @@ namespace telvoVia
 								cutPartsControl.Object = of11;
 								cutPartsControl.LayerColor = this.GetLayerColor(of11.Layer, true);
 								this.CutControlArray.Add(cutPartsControl);
-								this.CutPartsPanel.Children.Add(cutPartsControl);
+								this.reportView.Children.Add(cutPartsControl);
 							}
 							this.CutControlArray.RefreshAggregateList(this.SceneObjects);
 							this.InfoBar.Mode = ModelingMode.eModelingMove;

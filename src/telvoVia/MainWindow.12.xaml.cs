@@ -261,7 +261,7 @@ namespace telvoVia
             //only for realprint mode
             if (cameraLayer.RealPrintFrameMode)
             {
-                cameraLayer.SetRealSize(paperSize, buttonRealPrintPaperSize1.SelectedIndex, buttonRealPrintPaperSize2.SelectedIndex);
+                cameraLayer.SetRealSize(paperSize, OrientationComboBox.SelectedIndex, PageLayoutComboBox.SelectedIndex);
             }
 
             SoundPlayer2.Play(SoundType.SoundTypeCamera);
@@ -481,7 +481,7 @@ namespace telvoVia
 
                 CutControlArray.Add(cutParts);
                 CutControlArray.RefreshAggregateList(SceneObjects);
-                cutPartsPanel.Children.Add(cutParts);
+                reportView.Children.Add(cutParts);
             }
 
             RefreshSelectionPanel();
@@ -796,7 +796,7 @@ namespace telvoVia
             // order.
             PrintPages.Clear();
 
-            foreach (var item in printTaskList.Items)
+            foreach (var item in PrintListBox.Items)
             {
                 if (item is PrintListItem pItem)
                 {
@@ -880,14 +880,14 @@ namespace telvoVia
                         X = 0,
                         Y = 0
                     };
-                    if (buttonRealPrintPaperSize1.SelectedIndex == 0)
+                    if (OrientationComboBox.SelectedIndex == 0)
                     {
                         page.Orientation = PdfSharp.PageOrientation.Landscape;
                     }
                     // Index 0 of the first paper combo means landscape, so the paper's width and
                     // height are swapped before scaling.
-                    rectResolution.Width = buttonRealPrintPaperSize1.SelectedIndex == 0 ? paperSize.Height : paperSize.Width;
-                    rectResolution.Height = buttonRealPrintPaperSize1.SelectedIndex == 0 ? paperSize.Width : paperSize.Height;
+                    rectResolution.Width = OrientationComboBox.SelectedIndex == 0 ? paperSize.Height : paperSize.Width;
+                    rectResolution.Height = OrientationComboBox.SelectedIndex == 0 ? paperSize.Width : paperSize.Height;
                     rectResolution.Width = (int)(rectResolution.Width * fontResolution.X / 100);
                     // Page pixel size scales paper size from hundredths of an inch to 96 DPI; e.g.
                     // a paper width of 827 gives (int)(827 * 96 / 100) = 793 pixels.
@@ -896,7 +896,7 @@ namespace telvoVia
                     // The composite image is rendered from the head of the pending list before
                     // those items are removed from it, so removal must come after this call.
                     RealPrintDrawingOperate(PrintPages, 0);
-                    if (buttonRealPrintPaperSize2.SelectedIndex == 0)
+                    if (PageLayoutComboBox.SelectedIndex == 0)
                     {
                         // Index 0 of the second paper combo prints one item per page, so only the
                         // first pending item is consumed.

@@ -828,7 +828,7 @@ namespace telvoVia
 				cpc.Object = selobj;
 				cpc.LayerColor = GetLayerColor(selobj.Layer, true);
 				CutControlArray.Add(cpc);
-				spCutList.Children.Add(cpc);
+				reportView.Children.Add(cpc);
 			}
 
 			// The history snapshot is taken after the object and its cut-list entry exist, so undo

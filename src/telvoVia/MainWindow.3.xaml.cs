@@ -33,7 +33,7 @@ namespace telvoVia
             int value = (int)sliderTransparent.Value;
 
             WrapPanel panel = new WrapPanel();
-            ModelListItem_Polygon tempModel = (ModelListItem_Polygon)FindCheckedModelItem(MatPolygonListView, ref panel, ModelListItemType.eTypePolygon);
+            ModelListItem_Polygon tempModel = (ModelListItem_Polygon)FindCheckedModelItem(m_StandardPolygonStackPanel, ref panel, ModelListItemType.eTypePolygon);
            // Slider 0–100 maps to alpha 1.0–0.0. Example: 30 gives 0.7.
            _2xPolygon.Diffuse = new OpenTK.Graphics.Color4( _2xPolygon.Diffuse.R, _2xPolygon.Diffuse.G, _2xPolygon.Diffuse.B, 1.0f - value*0.01f);
         }
@@ -42,7 +42,7 @@ namespace telvoVia
             {
             int value = (int)sliderSpecular.Value;
             WrapPanel panel = new WrapPanel();
-            ModelListItem_Polygon tempModel = (ModelListItem_Polygon)FindCheckedModelItem(MatPolygonListView, ref panel, ModelListItemType.eTypePolygon);
+            ModelListItem_Polygon tempModel = (ModelListItem_Polygon)FindCheckedModelItem(m_StandardPolygonStackPanel, ref panel, ModelListItemType.eTypePolygon);
           
 
             // Slider 0–100 maps to specular 0.0–1.0.
@@ -327,7 +327,7 @@ namespace telvoVia
 
             // Drop targets are enabled only while a drag is running and are switched off again
             // after DoDragDrop returns.
-            foreach (Expander expanderItem in MatPolygonListView.Children)
+            foreach (Expander expanderItem in m_StandardPolygonStackPanel.Children)
             {
                 ((EditableTitleGrid)expanderItem.Header).AllowDrop = true;
                 WrapPanel wrapPanelItem = (WrapPanel)expanderItem.Content;
@@ -361,7 +361,7 @@ namespace telvoVia
             adorner = null;
             _dragItem = null;
 
-            foreach (Expander expanderItem in MatPolygonListView.Children)
+            foreach (Expander expanderItem in m_StandardPolygonStackPanel.Children)
             {
                 ((EditableTitleGrid)expanderItem.Header).AllowDrop = false;
                 WrapPanel wrapPanelItem = (WrapPanel)expanderItem.Content;
@@ -408,7 +408,7 @@ namespace telvoVia
             adorner.LeftOffset = wpfDisplayPoint.X - (controlPoint.X);
             adorner.TopOffset = wpfDisplayPoint.Y - controlPoint.Y;
 
-            ScrollViewer scrollViewer = MatPolygonListView.Parent as ScrollViewer;
+            ScrollViewer scrollViewer = m_StandardPolygonStackPanel.Parent as ScrollViewer;
             double offsetY = 10;
             double scrollOffset = 20;
 
@@ -435,7 +435,7 @@ namespace telvoVia
             // First pass: detach the dragged item from whichever panel holds it, so that it can be
             // re-inserted at the placeholder.
             bool isDuplicate = false;
-            foreach (Expander expanderItem in MatPolygonListView.Children)
+            foreach (Expander expanderItem in m_StandardPolygonStackPanel.Children)
             {
                 WrapPanel wrapPanelItem = (WrapPanel)expanderItem.Content;
                 foreach (UIElement item in wrapPanelItem.Children)
@@ -453,7 +453,7 @@ namespace telvoVia
             // Second pass: find the placeholder. If it is in no panel, the drop does nothing and
             // the dragged item stays detached.
             isDuplicate = false;
-            foreach (Expander expanderItem in MatPolygonListView.Children)
+            foreach (Expander expanderItem in m_StandardPolygonStackPanel.Children)
             {
                 WrapPanel wrapPanelItem = (WrapPanel)expanderItem.Content;
 
@@ -519,7 +519,7 @@ namespace telvoVia
 
             //remove existing placeholder
             bool flag = false;
-            foreach (Expander expanderItem in MatPolygonListView.Children)
+            foreach (Expander expanderItem in m_StandardPolygonStackPanel.Children)
             {
                 WrapPanel wrapPanelItem = (WrapPanel)expanderItem.Content;
                 foreach (UIElement modelListItem in wrapPanelItem.Children)
@@ -545,7 +545,7 @@ namespace telvoVia
                 e.Effects = DragDropEffects.Move;
 
             flag = false;
-            foreach (Expander expanderItem in MatPolygonListView.Children)
+            foreach (Expander expanderItem in m_StandardPolygonStackPanel.Children)
             {
                 WrapPanel wrapPanelItem = (WrapPanel)expanderItem.Content;
                 // Hovering over a group header opens that group and appends the placeholder at its
@@ -595,7 +595,7 @@ namespace telvoVia
                 return;
 
             bool isRemoved = false;
-            foreach (Expander expanderItem in MatPolygonListView.Children)
+            foreach (Expander expanderItem in m_StandardPolygonStackPanel.Children)
             {
                 WrapPanel wrapPanelItem = (WrapPanel)expanderItem.Content;
                 foreach (UIElement modelListItem in wrapPanelItem.Children)
@@ -758,7 +758,7 @@ namespace telvoVia
             else if (_2xPolygon.ModelType == ModelType.eModelTypeDiyMaterial)
             {
                 WrapPanel panel = null;
-                ModelListItem item = FindCheckedModelItem(MatDiyListView, ref panel, ModelListItemType.eTypeDiyMat);
+                ModelListItem item = FindCheckedModelItem(_AreaDiyMaterial, ref panel, ModelListItemType.eTypeDiyMat);
                 if (item == null) return;
 
                 ModelListItem_DiyMat diyItem = item as ModelListItem_DiyMat;
@@ -771,7 +771,7 @@ namespace telvoVia
             else if (_2xPolygon.ModelType == ModelType.eModelTypePolygon || _2xPolygon.ModelType == ModelType.eModelTypeBoolean)
             {
                 WrapPanel panel = null;
-                ModelListItem item = FindCheckedModelItem(MatPolygonListView, ref panel, ModelListItemType.eTypePolygon);
+                ModelListItem item = FindCheckedModelItem(m_StandardPolygonStackPanel, ref panel, ModelListItemType.eTypePolygon);
                 if (item == null) return;
 
                 ModelListItem_Polygon polygonItem = (ModelListItem_Polygon)item;
@@ -782,7 +782,7 @@ namespace telvoVia
                 // entry records its group.
                 if (string.IsNullOrEmpty(polygonItem.Property.GenreName))
                 {
-                    foreach (Expander expanderItem in MatPolygonListView.Children)
+                    foreach (Expander expanderItem in m_StandardPolygonStackPanel.Children)
                     {
                         if (((WrapPanel)expanderItem.Content).Children.Contains(polygonItem))
                         {

@@ -47,11 +47,11 @@ namespace telvoVia
         {
 			internal static void AddPolygonHistoryItem(object window, string objectId, bool flag)
 			{
-				if (((MainWindow)window).PolygonGroupPanel == null)
+				if (((MainWindow)window).m_StandardPolygonStackPanel == null)
 				{
 					return;
 				}
-				IEnumerator enumerator = ((MainWindow)window).PolygonGroupPanel.Children.GetEnumerator();
+				IEnumerator enumerator = ((MainWindow)window).m_StandardPolygonStackPanel.Children.GetEnumerator();
 				try
 				{
 					while (enumerator.MoveNext())
@@ -118,11 +118,11 @@ namespace telvoVia
 
 			internal static void AddDiyMatHistoryItem(object window, string objectId, bool flag)
 			{
-				if (((MainWindow)window).DiyMaterialGroupPanel == null)
+				if (((MainWindow)window)._AreaDiyMaterial == null)
 				{
 					return;
 				}
-				IEnumerator enumerator = ((MainWindow)window).DiyMaterialGroupPanel.Children.GetEnumerator();
+				IEnumerator enumerator = ((MainWindow)window)._AreaDiyMaterial.Children.GetEnumerator();
 				try
 				{
 					while (enumerator.MoveNext())

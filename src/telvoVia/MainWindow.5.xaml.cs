@@ -552,7 +552,7 @@ namespace telvoVia
                     }
                     m_cmbPrinters.SelectedIndex = no;
                     // The orientation index 0 means landscape; any other index means portrait.
-                    PrintDoc.DefaultPageSettings.Landscape = (m_cmbOrientation.SelectedIndex != 0) ? false : true;
+                    PrintDoc.DefaultPageSettings.Landscape = (OrientationComboBox.SelectedIndex != 0) ? false : true;
                 }
             }
             catch
@@ -905,7 +905,7 @@ namespace telvoVia
 
                 if (new3Dwc.RealPrintFrameMode == true)
                 {
-                    new3Dwc.SetRealSize(paperSize, m_cmbOrientation.SelectedIndex, m_cmbPaperUnit.SelectedIndex);
+                    new3Dwc.SetRealSize(paperSize, OrientationComboBox.SelectedIndex, PageLayoutComboBox.SelectedIndex);
                 }
 
                 SoundPlayer2.Play(SoundType.SoundTypeCamera);

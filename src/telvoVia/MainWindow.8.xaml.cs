@@ -602,7 +602,7 @@ namespace telvoVia
         {
             System.Windows.Forms.SaveFileDialog dlg = new System.Windows.Forms.SaveFileDialog();
             dlg.Title = Properties.Resources.maindlgTtlSaveImageAs;
-            dlg.FileName = ((PrintListItem)listBoxPrintList.SelectedItem).Title;
+            dlg.FileName = ((PrintListItem)PrintListBox.SelectedItem).Title;
             dlg.Filter = Properties.Resources.maindlgFilterbmp;
             string fileName;
             // Format entries are added only for encoders present on this machine, so the filter

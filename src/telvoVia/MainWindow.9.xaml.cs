@@ -24,7 +24,7 @@ namespace telvoVia
         {
             // The printer name is read from the first child of the selected printer row, which is
             // a TextBlock.
-            Point dpi = GetPrinterDPI(((TextBlock)((Grid)PrinterListBox.SelectedItem).Children[0]).Text);
+            Point dpi = GetPrinterDPI(((TextBlock)((Grid)m_cmbPrinters.SelectedItem).Children[0]).Text);
             System.Drawing.RectangleF destRect = new System.Drawing.RectangleF();
             destRect.X = 0f;
             destRect.Y = 0f;
@@ -86,7 +86,7 @@ namespace telvoVia
             if (PrintListBox.SelectedIndex >= 0)
             {
                 // The selection may not be a Grid row, and in that case nothing is changed.
-                Grid printerItem = PrinterListBox.SelectedItem as Grid;
+                Grid printerItem = m_cmbPrinters.SelectedItem as Grid;
                 if (printerItem == null)
                 {
                     return;

@@ -446,7 +446,7 @@ namespace telvoVia
             {
                 printCompositeImage.Dispose();
             }
-            printCompositeImage = DrawPrintSheet(pages, start, buttonRealPrintPaperSize1.SelectedIndex, buttonRealPrintPaperSize2.SelectedIndex, paperSize);
+            printCompositeImage = DrawPrintSheet(pages, start, OrientationComboBox.SelectedIndex, PageLayoutComboBox.SelectedIndex, paperSize);
         }
 
         /// <summary>

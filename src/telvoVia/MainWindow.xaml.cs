@@ -765,7 +765,7 @@ namespace telvoVia
             }
 
             UpdateItemVisibility(_AreaDiyMaterial);
-            UpdateItemVisibility(_AreaPolygon);
+            UpdateItemVisibility(m_StandardPolygonStackPanel);
             ChangeButtonTextAndImage();
 
             if (_ModelType <= ModelType.eModelTypeRoundBoard)

@@ -30,7 +30,7 @@ namespace telvoVia
 
             // Acquisition of check items
             ModelListItem_DiyMat findedItem 
-                = this.FindCheckedModelItem( m_ListBoardList, ref pActivePanel, ModelListItemType.eTypeDiyMat ) as ModelListItem_DiyMat;
+                = this.FindCheckedModelItem( _AreaDiyMaterial, ref pActivePanel, ModelListItemType.eTypeDiyMat ) as ModelListItem_DiyMat;
             // Nothing is added unless a template item is checked in the board list, because the
             // new material is copied from that item.
             if (findedItem == null) 
@@ -206,7 +206,7 @@ namespace telvoVia
             // For checking display
             WrapPanel pActivePanel = new WrapPanel();
             ModelListItem_DiyMat findedItem 
-                = this.FindCheckedModelItem( m_ListBoardList, ref pActivePanel, ModelListItemType.eTypeDiyMat ) as ModelListItem_DiyMat;
+                = this.FindCheckedModelItem( _AreaDiyMaterial, ref pActivePanel, ModelListItemType.eTypeDiyMat ) as ModelListItem_DiyMat;
             if( findedItem == null )
                 return;
             // This is a copy, so live edits change only the preview and never the stored list
@@ -517,7 +517,7 @@ namespace telvoVia
             // For checking display
             WrapPanel pActivePanel = new WrapPanel();
             ModelListItem_DiyMat findedItem 
-                = this.FindCheckedModelItem( m_ListBoardList, ref pActivePanel, ModelListItemType.eTypeDiyMat ) as ModelListItem_DiyMat;
+                = this.FindCheckedModelItem( _AreaDiyMaterial, ref pActivePanel, ModelListItemType.eTypeDiyMat ) as ModelListItem_DiyMat;
             // This guards only the list. Nothing is checked for a missing checked item before its
             // index is used.
             if ( m_lDiyMatInfo == null )
@@ -539,7 +539,7 @@ namespace telvoVia
             // For checking display
             WrapPanel pActivePanel = new WrapPanel();
             ModelListItem_DiyMat findedItem 
-                = this.FindCheckedModelItem( m_ListBoardList, ref pActivePanel, ModelListItemType.eTypeDiyMat ) as ModelListItem_DiyMat;
+                = this.FindCheckedModelItem( _AreaDiyMaterial, ref pActivePanel, ModelListItemType.eTypeDiyMat ) as ModelListItem_DiyMat;
             if ( m_lDiyMatInfo == null )
                 return;
             DiyMaterialInfo info = new DiyMaterialInfo( m_lDiyMatInfo[findedItem.DiyMatInfoIndex] );

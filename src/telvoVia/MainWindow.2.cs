@@ -440,7 +440,7 @@ public partial class MainWindow
             }
 
             // 使用可能なフォント名一覧を準備しておきます
-            PrinttextfontName.Items.Clear();
+            cmbTextFontFamily.Items.Clear();
             System.Drawing.Text.InstalledFontCollection f = new System.Drawing.Text.InstalledFontCollection();
             foreach (System.Drawing.FontFamily fontFamily in f.Families)
             {
@@ -448,13 +448,13 @@ public partial class MainWindow
                 var item = new ComboBoxItem();
                 // ComboBoxItemのContentにFontFamily.Nameを渡す
                 item.Content = fontFamily.Name;
-                PrinttextfontName.Items.Add(item);
+                cmbTextFontFamily.Items.Add(item);
             }
 
-            if (PrinttextfontName.Items.Count > 0)
+            if (cmbTextFontFamily.Items.Count > 0)
             {
                 // Fonts are listed but none is chosen at start.
-                PrinttextfontName.SelectedIndex = -1;
+                cmbTextFontFamily.SelectedIndex = -1;
             }
 
             grd_object_text.Visibility = Visibility.Hidden;

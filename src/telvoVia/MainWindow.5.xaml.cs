@@ -35,8 +35,8 @@ namespace telvoVia
             // they keep their state.
             if ( just)
             {
-                m_btnUndo.IsEnabled = false;
-                m_btnRedo.IsEnabled = false;
+                ribbon_undo.IsEnabled = false;
+                ribbon_redo.IsEnabled = false;
             }
 
             // The spot colour controls work only in the top or bottom view.
@@ -401,8 +401,8 @@ namespace telvoVia
 
             RefreshLayerTextColors();
 
-            m_btnUndo.IsEnabled = true;
-            m_btnRedo.IsEnabled = false;
+            ribbon_undo.IsEnabled = true;
+            ribbon_redo.IsEnabled = false;
 
             // Every eleventh history push writes an auto backup: the counter counts 0 to 10 and
             // the backup is written when it reaches 10. The counter is shared with OnSceneEdited,

@@ -196,6 +196,30 @@ namespace telvoVia
 
         #endregion
 
+        #region Recent Files
+
+        /// <summary>
+        /// Opening the recent-files popup lists the files of the settings' history, newest first.
+        /// </summary>
+        private void OnRecentFilesOpened(object sender, EventArgs e)
+        {
+            listboxRecentImages.Items.Clear();
+            foreach (string file in AppSettings.History)
+            {
+                listboxRecentImages.Items.Add(new HistoryListItem() { FileName = file });
+            }
+        }
+
+        /// <summary>
+        /// Choosing a file in the list shows its preview.
+        /// </summary>
+        private void OnRecentFileSelected(object sender, SelectionChangedEventArgs e)
+        {
+            LoadHistoryPreview();
+        }
+
+        #endregion
+
         #region Copy, Group
 
         /// <summary>

@@ -96,5 +96,62 @@ namespace telvoVia.Tests
             double a = degrees * Math.PI / 180.0;
             return new System.Drawing.Point(x + (int)Math.Round(distance * Math.Sin(a)), y - (int)Math.Round(distance * Math.Cos(a)));
         }
+
+        [Fact]
+        public void LibraryMeshSizeIsItsExtentInHundredths()
+        {
+            var cache = new MeshCache();
+            var vertices = new System.Collections.Generic.List<Vector3>
+            {
+                new Vector3(-50, 0, 10), new Vector3(150, 20, 10), new Vector3(0, -30, 60)
+            };
+
+            Assert.Equal(new Vector3(2f, 0.5f, 0.5f), cache.MeasureAABB(vertices));
+            Assert.Equal(Vector3.Zero, cache.MeasureAABB(new System.Collections.Generic.List<Vector3>()));
+        }
+
+        [Fact]
+        public void MeshNormalsBlendGentleBendsAndKeepSharpCreases()
+        {
+            var cache = new MeshCache();
+            // Two triangles share the edge 0-1 along X; the second is lifted by 20 degrees.
+            float lift = (float)Math.Tan(20 * Math.PI / 180);
+            var bent = new System.Collections.Generic.List<Vector3>
+            {
+                new Vector3(0, 0, 0), new Vector3(1, 0, 0), new Vector3(0, 0, 1), new Vector3(0, lift, -1)
+            };
+            var bentFaces = new System.Collections.Generic.List<FaceInfo>
+            {
+                new FaceInfo(3, new[] { 0, 1, 2 }, false, 0, new int[3]),
+                new FaceInfo(3, new[] { 1, 0, 3 }, false, 0, new int[3])
+            };
+            cache.GenNormals(bent, bentFaces);
+
+            Vector3 shared = bentFaces[0].VertexNormalize[0];
+            Assert.Equal(1f, shared.Length, 4);
+            Assert.Equal(shared, bentFaces[1].VertexNormalize[1]);
+            Assert.True(Vector3.Dot(shared, bentFaces[0].FaceNormalize) > Math.Cos(11 * Math.PI / 180));
+            Assert.True(Vector3.Dot(shared, bentFaces[1].FaceNormalize) > Math.Cos(11 * Math.PI / 180));
+            // The corner no other face touches keeps the face's own normal.
+            Assert.Equal(bentFaces[0].FaceNormalize, bentFaces[0].VertexNormalize[2]);
+            Assert.Equal(new[] { 0, 0, 0 }, bentFaces[0].lines);
+
+            // A right angle is sharper than 35 degrees: no blending, and the shared edge is drawn.
+            var square = new System.Collections.Generic.List<Vector3>
+            {
+                new Vector3(0, 0, 0), new Vector3(1, 0, 0), new Vector3(0, 0, 1), new Vector3(0, 1, 0)
+            };
+            var squareFaces = new System.Collections.Generic.List<FaceInfo>
+            {
+                new FaceInfo(3, new[] { 0, 1, 2 }, false, 0, new int[3]),
+                new FaceInfo(3, new[] { 1, 0, 3 }, false, 0, new int[3])
+            };
+            cache.GenNormals(square, squareFaces);
+
+            Assert.Equal(squareFaces[0].FaceNormalize, squareFaces[0].VertexNormalize[0]);
+            Assert.Equal(squareFaces[1].FaceNormalize, squareFaces[1].VertexNormalize[1]);
+            Assert.Equal(1, squareFaces[0].lines[0]);
+            Assert.Equal(1, squareFaces[1].lines[0]);
+        }
     }
 }

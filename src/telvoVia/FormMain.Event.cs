@@ -517,14 +517,14 @@ namespace telvoVia
             tabGroupEdit.IsEnabled = false;
             layerViewComboBox.IsEnabled = false;
 
-            // Playback rate value: 10 is normal, 5 when slow is checked, 2 when high is checked.
-            // High wins if both are checked.
+            // Playback rate value: 10 is normal, 5 when the 5 s toggle is checked, 2 when the 2 s
+            // toggle is checked. The 2 s toggle wins if both are checked, as in the tick.
             int rate = 10;
-            if ((bool)toggleButtonPlaySlow.IsChecked)
+            if ((bool)tglbtn_5sec.IsChecked)
             {
                 rate = 5;
             }
-            if ((bool)toggleButtonPlayHigh.IsChecked)
+            if ((bool)tglbtn_2sec.IsChecked)
             {
                 rate = 2;
             }

@@ -212,8 +212,8 @@ namespace telvoVia
 		}
 
 		/// <summary>
-		/// Selects the combo entry that matches the checked view button. If several are checked,
-		/// the last one wins. Entries hidden for the current mode are never selected.
+		/// Selects the combo entry that matches the checked view button (one radio group, so one is
+		/// checked at a time). Entries hidden for the current mode are never selected.
 		/// </summary>
 		private void SyncViewModeSelection (object sender, RoutedEventArgs e)
 		{
@@ -551,7 +551,7 @@ namespace telvoVia
 					Vector3d vPosition = newCamera.vPosition;
 					// The slider gives eye height in centimetres. For example, 160 becomes a
 					// camera height of 1.6.
-					vPosition.Y = (double)this.EyeHeightSlider.Value / 100.0;
+					vPosition.Y = (double)this.slrFigureMode.Value / 100.0;
 					newCamera.vPosition = vPosition;
 					this.ApplyCamera(newCamera);
 				}

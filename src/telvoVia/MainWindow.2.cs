@@ -859,6 +859,9 @@ public partial class MainWindow
                     CurrentFileState = "";
                     AutoPlayer.ClearAutoPlay();
                     autoPlayCount = 0;
+                    layerListPanel.IsEnabled = true;
+                    tabGroupEdit.IsEnabled = true;
+                    layerViewComboBox.IsEnabled = true;
                 }
             }
             else
@@ -867,6 +870,9 @@ public partial class MainWindow
                 CurrentFileState = "";
                 AutoPlayer.ClearAutoPlay();
                 autoPlayCount = 0;
+                layerListPanel.IsEnabled = true;
+                tabGroupEdit.IsEnabled = true;
+                layerViewComboBox.IsEnabled = true;
             }
 
             RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);

@@ -43,7 +43,7 @@ namespace telvoVia
             BalloonOverlay.InputModeLock = false;
             BalloonOverlay.InputMode = false;
 
-            // A press during auto-play stops it and restores the controls it disabled. The list
+            // A press during auto-play stops it and restores the controls it disabled. The plan-view
             // buttons only work in the top or bottom view.
             if (this.IsAutoPlaying.Enabled)
             {
@@ -51,18 +51,19 @@ namespace telvoVia
                 this.AutoPlayer.ClearAutoPlay();
                 this.IsAutoPlaying.Enabled = false;
 
-                this.surfaceList.IsEnabled = true;
-                this.toolView.IsEnabled = true;
+                this.layerListPanel.IsEnabled = true;
+                this.tabGroupEdit.IsEnabled = true;
+                this.layerViewComboBox.IsEnabled = true;
                 bool viewValid = (SceneCamera.viewMode == ViewMode.eViewTop || SceneCamera.viewMode == ViewMode.eViewBottom);
 
-                this.buttonList1.IsEnabled = viewValid;
-                this.buttonList2.IsEnabled = viewValid;
+                this.PlanViewButtonA.IsEnabled = viewValid;
+                this.PlanViewButtonB.IsEnabled = viewValid;
 
-                this.buttonList3.IsEnabled = viewValid;
-                this.buttonList4.IsEnabled = viewValid;
+                this.PlanViewButtonC.IsEnabled = viewValid;
+                this.PlanViewButtonD.IsEnabled = viewValid;
 
-                // The layer lists are enabled only if at least one layer holds a camera. With no
-                // layers, or none with a camera, they stay disabled.
+                // The camera yaw, pitch, roll and reset buttons are enabled only if at least one
+                // layer holds a camera. With no layers, or none with a camera, they stay disabled.
                 bool bValid = false;
                 foreach (var item in this.LayerListBox.Items)
                 {
@@ -76,11 +77,11 @@ namespace telvoVia
                         }
                     }
                 }
-                this.listViewLayer1.IsEnabled = bValid;
-                this.listViewLayer2.IsEnabled = bValid;
+                this.calSetYaw.IsEnabled = bValid;
+                this.calSetPitch.IsEnabled = bValid;
 
-                this.listViewLayer3.IsEnabled = bValid;
-                this.listViewLayer4.IsEnabled = bValid;
+                this.calSetRoll.IsEnabled = bValid;
+                this.resetCalSetYPR.IsEnabled = bValid;
             }
 
             // Start a new drag. FocusTextBox measures its deltas from pMouseMoveStart, so this
@@ -950,7 +951,7 @@ namespace telvoVia
             {
                 ClearBalloon();
 
-                // Orbit a quarter degree-unit per pixel; an 8-pixel drag turns by 2. The list
+                // Orbit a quarter degree-unit per pixel; an 8-pixel drag turns by 2. The plan-view
                 // buttons are disabled, because the view is no longer top or bottom.
                 this.SceneCamera.Rotation(x / 4, y / 4);
 
@@ -958,11 +959,11 @@ namespace telvoVia
                 pMouseMoveStart.Y = e.Y;
 
                
-                this.buttonList1.IsEnabled = false;
-                this.buttonList2.IsEnabled = false;
+                this.PlanViewButtonA.IsEnabled = false;
+                this.PlanViewButtonB.IsEnabled = false;
 
-                this.buttonList3.IsEnabled = false;
-                this.buttonList4.IsEnabled = false;
+                this.PlanViewButtonC.IsEnabled = false;
+                this.PlanViewButtonD.IsEnabled = false;
 
                 render = true;
             }

@@ -427,7 +427,8 @@ namespace telvoVia
                 {
                     List<ModelObject> befList = new List<ModelObject>();
                     // Reloads the figure temp file to capture which objects already existed before
-                    // the merge.
+                    // the merge; the current scene is written to it first.
+                    SaveAutoBackup(m_strNowModelFilename);
                     if (LoadFile(m_strNowModelFilename, ref SceneObjects, ref SceneCamera, false, false, false))
                     {   //   figure window do not open with update
                         befList = new List<ModelObject>(SceneObjects);

@@ -700,9 +700,10 @@ namespace telvoVia
                 {
                     List<ModelObject> addListObject = new List<ModelObject>();
 
-                    // Merge path: the scene is first reloaded from the temp backup to take a
-                    // snapshot of the existing objects, then the chosen file is appended. Whatever
-                    // is not in the snapshot is newly added and becomes the selection.
+                    // Merge path: the scene is first written to and reloaded from the temp backup to
+                    // take a snapshot of the existing objects, then the chosen file is appended.
+                    // Whatever is not in the snapshot is newly added and becomes the selection.
+                    SaveAutoBackup(m_strNowModelFilename);
                     if (LoadFile(m_strNowModelFilename, ref SceneObjects, ref SceneCamera, false, false, false))
                     {
                         addListObject = new List<ModelObject>(SceneObjects);
@@ -953,6 +954,7 @@ namespace telvoVia
             CutControlArray.LayerColorMode(add ? SceneCamera.LayerColorMode : file.camera.LayerColorMode);
 
             List<CutListParts> listCalParts = file.listCutListParts;
+            renamedCutParts.Clear();
 
             // Objects are rebuilt after loading. Polygons whose mesh fails to generate, booleans
             // without matching mesh data, and pictures without image data are skipped and never
@@ -1172,7 +1174,13 @@ namespace telvoVia
 
 
         /// <summary>
-        /// Renames only the first matching part across all cut lists, then returns.
+        /// Parts of the loaded cut lists already given a new id by this load.
+        /// </summary>
+        private readonly HashSet<CutParts> renamedCutParts = new HashSet<CutParts>();
+
+        /// <summary>
+        /// Renames only the first matching part across all cut lists that this load has not
+        /// renamed yet, then returns, so each old id is mapped to its new one once.
         /// </summary>
         void ReplaceCutId(List<CutListParts> listItem, int oldID, int newID)
         {
@@ -1183,7 +1191,7 @@ namespace telvoVia
                     CutListPartsBase obj = (CutListPartsBase)item2;
                     foreach (CutParts part in obj.m_PartsList)
                     {
-                        if(part.CutID == oldID)
+                        if(part.CutID == oldID && renamedCutParts.Add(part))
                         {
                             part.CutID = newID;
                             return;

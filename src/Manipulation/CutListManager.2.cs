@@ -80,6 +80,23 @@ namespace Manipulation
         }
 
         /// <summary>
+        /// The bases' places are known only once the panel is laid out (after a project is loaded,
+        /// or parts were added while the cut list was hidden), so their parts are put over them
+        /// again after each layout pass.
+        /// </summary>
+        void PanelLayoutUpdated(object sender, System.EventArgs e)
+        {
+            foreach (UIElement element in elementList)
+            {
+                CutBaseControl cut_base = element as CutBaseControl;
+                if (cut_base != null)
+                {
+                    cut_base.LayoutRemake();
+                }
+            }
+        }
+
+        /// <summary>
         /// Links a loaded part to the model whose UniqueID is its saved CutID; false when the model
         /// is gone.
         /// </summary>

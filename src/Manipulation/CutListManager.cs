@@ -120,6 +120,8 @@ namespace Manipulation
             aggregateList = aggregate_list;
 
             layerList = listLayer;
+
+            controlPanel.LayoutUpdated += PanelLayoutUpdated;
         }
 
         /// <summary>

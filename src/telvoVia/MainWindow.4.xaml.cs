@@ -1200,7 +1200,7 @@ namespace telvoVia
                 // The adorner is removed before the move is stored, so the preview never overlaps
                 // the part at its new place.
                 AdornerLayer.GetAdornerLayer(dragBalloonAdorner.AdornedElement).Remove(dragBalloonAdorner);
-                Point relPoint = Mouse.GetPosition(ReportPreviewDockPane);
+                Point relPoint = Mouse.GetPosition(reportViewScroll);
 
                 //store new data
                 CutPartsControl partsCntrl = CutControlInContextMenuParts as CutPartsControl;

@@ -558,13 +558,27 @@ namespace telvoVia
 
         /// <summary>
         /// The cut list as pages: the list and its parts canvas (one grid) are drawn on white at
-        /// screen resolution and cut at every page break element. A list that is not laid out
-        /// gives no page.
+        /// screen resolution and cut at every page break element. An empty list gives no page.
         /// </summary>
         private List<BitmapSource> BuildCutListPages()
         {
             List<BitmapSource> pages = new List<BitmapSource>();
             FrameworkElement sheet = (FrameworkElement)reportViewScroll.Parent;
+            // The list's tab is hidden while the print tab is shown, so the list is laid out here
+            // at its own size and the parts are put over the laid-out bases.
+            sheet.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
+            sheet.Arrange(new Rect(sheet.DesiredSize));
+            List<UIElement> elements = new List<UIElement>();
+            CutControlArray.GetCutBaseList(elements);
+            foreach (UIElement element in elements)
+            {
+                CutBaseControl cutBase = element as CutBaseControl;
+                if (cutBase != null)
+                {
+                    cutBase.LayoutRemake();
+                }
+            }
+            sheet.UpdateLayout();
             int width = (int)Math.Ceiling(sheet.ActualWidth);
             int height = (int)Math.Ceiling(sheet.ActualHeight);
             if (width == 0 || height == 0)
@@ -582,8 +596,6 @@ namespace telvoVia
             RenderTargetBitmap image = new RenderTargetBitmap(width, height, 96, 96, PixelFormats.Pbgra32);
             image.Render(visual);
 
-            List<UIElement> elements = new List<UIElement>();
-            CutControlArray.GetCutBaseList(elements);
             int top = 0;
             foreach (UIElement element in elements)
             {

@@ -892,10 +892,10 @@ namespace telvoVia
                     // Page pixel size scales paper size from hundredths of an inch to 96 DPI; e.g.
                     // a paper width of 827 gives (int)(827 * 96 / 100) = 793 pixels.
                     rectResolution.Height = (int)(rectResolution.Height * fontResolution.Y / 100);
-                    System.Drawing.Rectangle sRectangle = new(0, 0, printCompositeImage.Width, printCompositeImage.Height);
                     // The composite image is rendered from the head of the pending list before
                     // those items are removed from it, so removal must come after this call.
                     RealPrintDrawingOperate(PrintPages, 0);
+                    System.Drawing.Rectangle sRectangle = new(0, 0, printCompositeImage.Width, printCompositeImage.Height);
                     if (PageLayoutComboBox.SelectedIndex == 0)
                     {
                         // Index 0 of the second paper combo prints one item per page, so only the
@@ -916,15 +916,14 @@ namespace telvoVia
                         }
                     }
 
-                    // The pixel pointer is read after UnlockBits, so the image data is read from
-                    // memory that is no longer locked.
+                    // The pixels are copied out while the image is locked.
                     var bmpData = printCompositeImage.LockBits(sRectangle, System.Drawing.Imaging.ImageLockMode.ReadOnly, printCompositeImage.PixelFormat);
-                    printCompositeImage.UnlockBits(bmpData);
 
                     // Byte count assumes 4 bytes per pixel to match Bgra32; e.g. a 1000 x 800
                     // image needs 3,200,000 bytes.
                     var requestImage = printCompositeImage.Width * printCompositeImage.Height * 4; // 1 pixel = 4 bytes (BGRA)
                     var source = BitmapSource.Create(printCompositeImage.Width, printCompositeImage.Height, printCompositeImage.HorizontalResolution, printCompositeImage.VerticalResolution, PixelFormats.Bgra32, null, bmpData.Scan0, requestImage, bmpData.Stride);
+                    printCompositeImage.UnlockBits(bmpData);
                     var ximage = CreatePdfImage(source);
                     // The image is drawn with a 20-point margin on every side, so it is stretched
                     // to the page size minus 40 in each dimension.

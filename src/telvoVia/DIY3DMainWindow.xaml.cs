@@ -673,7 +673,7 @@ namespace telvoVia
 
             // When this toggle is checked, the scene is redrawn first so the capture reads the
             // final frame. The mode then goes back to move.
-            if (IsMoveY_Btn.IsChecked == true)
+            if (buttonShapeCapture.IsChecked == true)
             {
                 RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
                 CaptureScreenArea(temporaryPaletteRect);

@@ -264,7 +264,7 @@ namespace telvoVia
 
                 // Area select records the anchor corner in flipped coordinates. FocusTextBox
                 // builds the rectangle from it.
-                if (this.tbtnAreaSelect.IsChecked == true)
+                if (this.buttonShapeCapture.IsChecked == true)
                 {
                     pMouseClick2D = point;
                     this.InfoBar.Mode = ModelingMode.eModelingAreaSelect;
@@ -991,7 +991,7 @@ namespace telvoVia
                     o.AutoCalculation = false;
                 }
 
-                if (this.tbtnAreaSelect.IsChecked == true)
+                if (this.buttonShapeCapture.IsChecked == true)
                 {
                     // The rectangle is normalised to whatever corner the drag went to. With an
                     // anchor at (10, 50) and the point at (30, 20), it starts at (10, 20) and
@@ -1088,7 +1088,7 @@ namespace telvoVia
             else
             {
                 // Hover. A fresh render comes first, because the hit tests read the current frame.
-                if (this.tbtnAreaSelect.IsChecked == false)
+                if (this.buttonShapeCapture.IsChecked == false)
                 {
                     SetupViewport(RenderMode.RENDER_SCREEN, this.GlControl.Width, this.GlControl.Height, this.SceneCamera);
 

@@ -802,11 +802,19 @@ namespace telvoVia
         }
 
         /// <summary>
-        /// Rebuilds the vertices and faces of the part's outline from its size, cuts and roundings.
+        /// Rebuilds the vertices and faces of the part's outline from its size, cuts and roundings;
+        /// a cylinder or round board (also as a plain copy) gets its round shape.
         /// </summary>
         public void SetOutlineFaceInfo()
         {
-            makeShape();
+            if (mType == ModelType.eModelTypeCylinder || mType == ModelType.eModelTypeRoundBoard)
+            {
+                MakeCylinderShape();
+            }
+            else
+            {
+                makeShape();
+            }
         }
 
         /// <summary>

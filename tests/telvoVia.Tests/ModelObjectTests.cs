@@ -54,6 +54,18 @@ namespace telvoVia.Tests
         }
 
         [Fact]
+        public void PlainCopyOfARoundPartRebuildsItsRoundOutline()
+        {
+            var bar = new _2xCylinder { Size = new Vector3(0.03f, 0.03f, 0.9f) };
+            var copy = new ModelObject(bar);
+
+            // The AR export copies each part into a plain ModelObject and rebuilds its outline.
+            copy.SetOutlineFaceInfo();
+            Assert.Equal(bar.VertexCount, copy.VertexCount);
+            Assert.Equal(bar.FaceCount, copy.FaceCount);
+        }
+
+        [Fact]
         public void DiyMaterialTakesWeightAndPriceOfItsCatalogueEntryByLength()
         {
             var info = new DiyMaterialInfo("angle", "steel", "img", DiyMaterialType.diyMatTypeSteelMaterial1, new Vector3(0.02f, 0.02f, 1f), 0.003f,

@@ -558,13 +558,34 @@ namespace telvoVia
 
         /// <summary>
         /// The cut list as pages: the list and its parts canvas (one grid) are drawn on white at
-        /// screen resolution and cut at every page break element. A list that is not laid out
-        /// gives no page.
+        /// screen resolution and cut at every page break element. An empty list gives no page.
         /// </summary>
         private List<BitmapSource> BuildCutListPages()
         {
             List<BitmapSource> pages = new List<BitmapSource>();
             FrameworkElement sheet = (FrameworkElement)reportViewScroll.Parent;
+            // The list's tab is hidden while the print tab is shown, and a hidden tab is not laid
+            // out, so the tab's content is lent to a host of its own while the list is laid out at
+            // its own size and the parts are put over the laid-out bases, then given back.
+            UIElement tabContent = (UIElement)tReportModelListTab.Content;
+            tReportModelListTab.Content = null;
+            Decorator host = new Decorator();
+            host.Child = tabContent;
+            sheet.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
+            sheet.Arrange(new Rect(sheet.DesiredSize));
+            List<UIElement> elements = new List<UIElement>();
+            CutControlArray.GetCutBaseList(elements);
+            foreach (UIElement element in elements)
+            {
+                CutBaseControl cutBase = element as CutBaseControl;
+                if (cutBase != null)
+                {
+                    cutBase.LayoutRemake();
+                }
+            }
+            host.UpdateLayout();
+            host.Child = null;
+            tReportModelListTab.Content = tabContent;
             int width = (int)Math.Ceiling(sheet.ActualWidth);
             int height = (int)Math.Ceiling(sheet.ActualHeight);
             if (width == 0 || height == 0)
@@ -582,8 +603,6 @@ namespace telvoVia
             RenderTargetBitmap image = new RenderTargetBitmap(width, height, 96, 96, PixelFormats.Pbgra32);
             image.Render(visual);
 
-            List<UIElement> elements = new List<UIElement>();
-            CutControlArray.GetCutBaseList(elements);
             int top = 0;
             foreach (UIElement element in elements)
             {

@@ -89,6 +89,15 @@ namespace telvoVia
         }
 
         /// <summary>
+        /// The cut list's layer-colour toggle and its parts take the view's layer colour mode.
+        /// </summary>
+        void InitializeLayerColorMode()
+        {
+            ColorModeOnLayer.IsChecked = SceneCamera.LayerColorMode;
+            CutControlArray.LayerColorMode(SceneCamera.LayerColorMode);
+        }
+
+        /// <summary>
         /// Cycles through the brush palette and wraps to the first brush after the last one.
         /// </summary>
         System.Windows.Media.Brush NextColorBrush()

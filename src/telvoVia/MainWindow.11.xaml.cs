@@ -400,7 +400,7 @@ namespace telvoVia
 		{
 			bool isChecked = this.ShadowCheckBox.IsChecked.Value;
 			this.AppSettings.SceneShadowEnabled = isChecked;
-			this.ShadowToggleButton.IsChecked = new bool?(isChecked);
+			this.ShadowCheckBox.IsChecked = new bool?(isChecked);
 			this.RenderScene(MainWindow.RenderMode.RENDER_SCREEN, this.SceneObjects, this.SceneCamera, false);
 		}
 
@@ -408,7 +408,7 @@ namespace telvoVia
 		{
 			bool isChecked = this.FloorCheckBox.IsChecked.Value;
 			this.AppSettings.SceneFloorEnabled = isChecked;
-			this.FloorToggleButton.IsChecked = new bool?(isChecked);
+			this.FloorCheckBox.IsChecked = new bool?(isChecked);
 			this.RenderScene(MainWindow.RenderMode.RENDER_SCREEN, this.SceneObjects, this.SceneCamera, false);
 		}
 
@@ -416,7 +416,7 @@ namespace telvoVia
 		{
 			bool isChecked = this.OutlineCheckBox.IsChecked.Value;
 			this.AppSettings.SceneOutlineEnabled = isChecked;
-			this.OutlineToggleButton.IsChecked = new bool?(isChecked);
+			this.OutlineCheckBox.IsChecked = new bool?(isChecked);
 			this.RenderScene(MainWindow.RenderMode.RENDER_SCREEN, this.SceneObjects, this.SceneCamera, false);
 		}
 

@@ -267,6 +267,7 @@ namespace telvoVia
             SoundPlayer2.Play(SoundType.SoundTypeCamera);
 
             layer.Camera = cameraLayer;
+            layer.LayerColorMode = cameraLayer.LayerColorMode;
             layer.SetVisibleLayer(LayerListBox);
             SetCameraButtonState(false);
             calSetYaw.IsEnabled = true;
@@ -1160,7 +1161,7 @@ namespace telvoVia
                         }
                         break;
                     case 4:
-                        if (itemCommandButton.IsEnabled)
+                        if (copyToolStripMenu.IsEnabled)
                         {
                             EditCopyExecute(new object(), new RoutedEventArgs());
                         }

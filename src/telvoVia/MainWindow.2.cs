@@ -287,16 +287,16 @@ public partial class MainWindow
             FirstComboBox.SelectedIndex = 0;
             SecondComboBox.SelectedIndex = 0;
 
-            tglBtn_bg_shadow.IsChecked = AppSettings.SceneShadowEnabled;
-            tglbtn_floorVisible.IsChecked = AppSettings.SceneFloorEnabled;
-            tglBtn_bg_outline.IsChecked = AppSettings.SceneOutlineEnabled;
+            ShadowCheckBox.IsChecked = AppSettings.SceneShadowEnabled;
+            FloorCheckBox.IsChecked = AppSettings.SceneFloorEnabled;
+            OutlineCheckBox.IsChecked = AppSettings.SceneOutlineEnabled;
 
             //設定
-            togglebtn_se.IsChecked = AppSettings.EffectSound;
+            SoundCheckBox.IsChecked = AppSettings.EffectSound;
             tglbtn_auto_snap.IsChecked = AppSettings.AutoSnap;
-            tglbtn_camargt.IsChecked = AppSettings.LightFollow;
-            togglebtn_band.IsChecked = AppSettings.Balloon;
-            togglebtn_drum.IsChecked = AppSettings.StumpMenu;
+            m_btnLightFollow.IsChecked = AppSettings.LightFollow;
+            BalloonCheckBox.IsChecked = AppSettings.Balloon;
+            TextureCheckBox.IsChecked = AppSettings.StumpMenu;
 
             WindowState = WindowState.Normal;
 
@@ -308,22 +308,22 @@ public partial class MainWindow
             MainGrid.ColumnDefinitions[0].Width = new GridLength(rbt_panel_3D_width);
             standard_panel_width = AppSettings.StandardPanelWidth;
             MainGrid.ColumnDefinitions[2].Width = new GridLength(standard_panel_width);
-            RTC_materialbox.IsExpanded = AppSettings.ExpanderNumExpanded;
-            RTC_dimbox.IsExpanded = AppSettings.ExpanderDimExpanded;
-            RTC_screwbox.IsExpanded = AppSettings.ExpanderScrewExpanded;
-            RTC_picturebox.IsExpanded = AppSettings.ExpanderPictureExpanded;
+            m_exdDigit.IsExpanded = AppSettings.ExpanderNumExpanded;
+            m_exdDimension.IsExpanded = AppSettings.ExpanderDimExpanded;
+            m_exdScrew.IsExpanded = AppSettings.ExpanderScrewExpanded;
+            m_exdPhoto.IsExpanded = AppSettings.ExpanderPictureExpanded;
 
             folder_register_height = AppSettings.ExpanderFolderHeight;
             // A saved height of zero or less leaves the row at its markup height.
             if (folder_register_height > 0)
             {
-                RTC_grid_3Dfolder.RowDefinitions[4].Height = new GridLength(folder_register_height);
+                m_grdFolderGrid.RowDefinitions[4].Height = new GridLength(folder_register_height);
             }
-            RTC_3Dfolder.IsExpanded = AppSettings.ExpanderFolderExpanded;
+            m_exdFolder.IsExpanded = AppSettings.ExpanderFolderExpanded;
 
-            tglBtn_re_bg_shadow.IsChecked = AppSettings.SceneShadowEnabled;
-            tglBtn_re_floor.IsChecked = AppSettings.SceneFloorEnabled;
-            tglBtn_re_bg_outline.IsChecked = AppSettings.SceneOutlineEnabled;
+            ShadowCheckBox.IsChecked = AppSettings.SceneShadowEnabled;
+            FloorCheckBox.IsChecked = AppSettings.SceneFloorEnabled;
+            OutlineCheckBox.IsChecked = AppSettings.SceneOutlineEnabled;
             FloorMainSlider.Value = AppSettings.FloorMainGridBrightness;
             FloorSubSlider.Value = AppSettings.FloorSubGridBrightness;
 
@@ -331,25 +331,25 @@ public partial class MainWindow
             {
                 case ModelDrawMode.eDrawEdgeOnly:
                     {
-                        tglBtn_re_mode_edg.IsChecked = true;
+                        DrawModeLine.IsChecked = true;
                         break;
                     }
 
                 case ModelDrawMode.eDrawFaceOnly:
                     {
-                        tglBtn_re_mode_surface.IsChecked = true;
+                        DrawModeFace.IsChecked = true;
                         break;
                     }
 
                 case ModelDrawMode.eDrawFaceAndEdge:
                     {
-                        tglBtn_re_mode_code.IsChecked = true;
+                        DrawModeFaceLine.IsChecked = true;
                         break;
                     }
 
                 case ModelDrawMode.eDrawFaceAndEdgeAll:
                     {
-                        tglBtn_re_mode_codeSurface.IsChecked = true;
+                        DrawModeFaceLineAll.IsChecked = true;
                         break;
                     }
 
@@ -363,19 +363,19 @@ public partial class MainWindow
             {
                 case BackgroundMode.e_Background1:
                     {
-                        tglBtn_re_mode_basic.IsChecked = true;
+                        backscene1.IsChecked = true;
                         break;
                     }
 
                 case BackgroundMode.e_Background2:
                     {
-                        tglBtn_re_mode_black.IsChecked = true;
+                        backscene2.IsChecked = true;
                         break;
                     }
 
                 case BackgroundMode.e_Background3:
                     {
-                        tglBtn_re_mode_white.IsChecked = true;
+                        backscene3.IsChecked = true;
                         break;
                     }
 
@@ -430,11 +430,11 @@ public partial class MainWindow
             }
 
             // An unmatched division value leaves the selection as set in the markup.
-            foreach (ComboBoxItem li in this.m_FloorGridDiv.Items)
+            foreach (ComboBoxItem li in this.cbFloorGridDiv.Items)
             {
                 if (float.Parse(li.Tag.ToString()) == AppSettings.FloorGridDiv)
                 {
-                    this.m_FloorGridDiv.SelectedItem = li;
+                    this.cbFloorGridDiv.SelectedItem = li;
                     break;
                 }
             }
@@ -546,14 +546,14 @@ public partial class MainWindow
             {
                 RTCfile.IsEnabled = false;
                 RTCfile1.IsEnabled = false;
-                RTCaddlayer.IsEnabled = false;
-                tgl_RTCdelete.IsEnabled = false;
-                RTCdelete.IsEnabled = false;
-                tgl_RTCduplicate.IsEnabled = false;
+                LayerAdd.IsEnabled = false;
+                deleteButton.IsEnabled = false;
+                deleteButton.IsEnabled = false;
                 RTCduplicate.IsEnabled = false;
-                tgl_RTCcopy.IsEnabled = false;
-                RTCcopy.IsEnabled = false;
-                RTCobjname.IsEnabled = false;
+                RTCduplicate.IsEnabled = false;
+                copyToolStripMenu.IsEnabled = false;
+                copyToolStripMenu.IsEnabled = false;
+                LayerAdd.IsEnabled = false;
                 tglBtnCutting3D.IsEnabled = false;
                 m_img_selectBackImage.IsEnabled = false;
                 ToggleButtonOne.IsEnabled = false;

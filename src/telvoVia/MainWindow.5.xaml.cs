@@ -1109,14 +1109,14 @@ namespace telvoVia
                     this.m_grdFolderGrid.RowDefinitions[4].Height.Value;
             }
 
-            AppSettings.SceneShadowEnabled = m_btnDrawShadow.IsChecked.Value;
-            AppSettings.SceneFloorEnabled = m_btnDrawFloor.IsChecked.Value;
-            AppSettings.SceneOutlineEnabled = m_btnDrawOutline.IsChecked.Value;
-            AppSettings.EffectSound = m_btnSound.IsChecked.Value;
-            AppSettings.AutoSnap = m_btnSnapFunc.IsChecked.Value;
+            AppSettings.SceneShadowEnabled = ShadowCheckBox.IsChecked.Value;
+            AppSettings.SceneFloorEnabled = FloorCheckBox.IsChecked.Value;
+            AppSettings.SceneOutlineEnabled = OutlineCheckBox.IsChecked.Value;
+            AppSettings.EffectSound = SoundCheckBox.IsChecked.Value;
+            AppSettings.AutoSnap = tglbtn_auto_snap.IsChecked.Value;
             AppSettings.LightFollow = m_btnLightFollow.IsChecked.Value;
-            AppSettings.Balloon = m_btnBalloon.IsChecked.Value;
-            AppSettings.StumpMenu = m_btnStump.IsChecked.Value;
+            AppSettings.Balloon = BalloonCheckBox.IsChecked.Value;
+            AppSettings.StumpMenu = TextureCheckBox.IsChecked.Value;
             // Projection
             int nIndex = SecondComboBox.SelectedIndex;
             // Only the indexes 0 to 2 are mapped to a perspective. Any other index, including -1

@@ -843,7 +843,7 @@ namespace telvoVia
                 {
                     if (li.Camera.RealPrintFrameMode)
                     {
-                        li.Camera.SetRealSize(paperSize, option_unit_fixed.SelectedIndex, option_render_mode.SelectedIndex);
+                        li.Camera.SetRealSize(paperSize, OrientationComboBox.SelectedIndex, PageLayoutComboBox.SelectedIndex);
                     }
                 }
                 if (li.LayerColor == null)
@@ -950,7 +950,7 @@ namespace telvoVia
             ChangeRealMoveSheet.IsEnabled = realframe;
             ChangeRealFixCamera.IsEnabled = realframe;
 
-            CutControlArray.LayerColorMode(add ? SceneCamera.LayerColorMode : file.camera.LayerColorMode);
+            InitializeLayerColorMode();
 
             List<CutListParts> listCalParts = file.listCutListParts;
 
@@ -1096,13 +1096,13 @@ namespace telvoVia
                 switch (file.ObjectTextSize)
                 {
                     case TextSize.e_TextSizeLarge:
-                        largetextold.IsChecked = true;
+                        tglBtn_view_textsize_l.IsChecked = true;
                         break;
                     case TextSize.e_TextSizeMedium:
-                        midtextold.IsChecked = true;
+                        tglBtn_view_textsize_m.IsChecked = true;
                         break;
                     case TextSize.e_TextSizeSmall:
-                        smalltextold.IsChecked = true;
+                        tglBtn_view_textsize_s.IsChecked = true;
                         break;
                 }
                 switch (file.Perspective)
@@ -1165,7 +1165,7 @@ namespace telvoVia
                     SceneCamera.LayerColorMode = false;
                 }
             }
-
+            InitializeLayerColorMode();
 
             return true;
         }

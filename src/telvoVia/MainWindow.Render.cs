@@ -414,6 +414,31 @@ namespace telvoVia
             RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }
 
+        /// <summary>
+        /// A draw-mode radio that becomes checked gives its mode to the view's camera, which the
+        /// project file saves, and the view is drawn again.
+        /// </summary>
+        private void OnDrawModeChecked(object sender, System.Windows.RoutedEventArgs e)
+        {
+            if (sender == DrawModeLine)
+            {
+                SceneCamera.SceneDrawMode = ModelDrawMode.eDrawEdgeOnly;
+            }
+            else if (sender == DrawModeFace)
+            {
+                SceneCamera.SceneDrawMode = ModelDrawMode.eDrawFaceOnly;
+            }
+            else if (sender == DrawModeFaceLine)
+            {
+                SceneCamera.SceneDrawMode = ModelDrawMode.eDrawFaceAndEdge;
+            }
+            else if (sender == DrawModeFaceLineAll)
+            {
+                SceneCamera.SceneDrawMode = ModelDrawMode.eDrawFaceAndEdgeAll;
+            }
+            RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
+        }
+
         #region GL control events and timers
 
         private void GlWindow_Paint(object sender, System.Windows.Forms.PaintEventArgs e)

@@ -631,7 +631,7 @@ namespace telvoVia
 
             if (SelectedObjects.Count > 0)
             {
-                RefreshSelectionPanel();
+                SetMovable(true);
                 RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
                 PushHistoryState(false);
 

@@ -1253,7 +1253,7 @@ namespace telvoVia
 
                 
                 // 座標系を表示
-                RefreshSelectionPanel();
+                ClipCoordinateAxes(true);
 
                 RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
                 ShowBalloon(BalloonType.typeDelete, sfc_loc, "");

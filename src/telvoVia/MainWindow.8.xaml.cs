@@ -870,7 +870,7 @@ namespace telvoVia
             
             // The undo step is recorded after the note is added and selected, so undoing removes
             // it.
-            RefreshSelectionPanel();
+            TreatUndo(true);
 
             InfoBar.Mode = ModelingMode.eModelingMove;
             btnComment.IsChecked = true;
@@ -935,8 +935,9 @@ namespace telvoVia
                 if (item.IsLayerVisible == false)
                 {
                     SelectedObjects.Clear();
-                    RefreshSelectionPanel();
+                    TreatUndo(true);
                 }
+                PushHistoryState(false);
             }
             finally
             {

@@ -234,7 +234,7 @@ namespace telvoVia
                 SelectedObjects.Add(member);
             }
             
-            RefreshSelectionPanel();
+            SetViewListObject(true);
             InfoBar.Mode = ModelingMode.eModelingMove;
             DesignMove.IsChecked = true;
 

@@ -155,9 +155,11 @@ namespace telvoVia
                 trim.Draw(camera, OrientationComboBox.SelectedIndex, PageLayoutComboBox.SelectedIndex, PrintableArea, GetOpenGLMajorVersion(), width, height);
             }
 
-            // The manipulator sits at the selection centre and stays in front of the objects. It
-            // is hidden without a selection, which also turns its hit test off.
+            // The manipulator sits at the selection centre and stays in front of the objects, with
+            // the selection's size, rotation, type and box in its present mode. It is hidden
+            // without a selection, which also turns its hit test off.
             InfoBar.Visible = SelectedObjects.Count > 0;
+            SetViewListObject(false);
             if (InfoBar.Visible)
             {
                 bool shift = (System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Shift) == System.Windows.Forms.Keys.Shift;

@@ -415,8 +415,9 @@ namespace Manipulation
 					if (GeometryMath.Project(ref v2, ref array, ref array2, ref array3, out var screen2))
 					{
 						// Drag direction for a hovered arrow is the arrow tip's screen position
-						// minus the handle origin's. Y is flipped so that up on screen is
-						// positive, because the viewport origin is at the bottom.
+						// minus the handle origin's. Y is flipped so that down on screen is
+						// positive, as in window coordinates, because the viewport origin is at
+						// the bottom.
 						if (HotIndexValue <= 3)
 						{
 							screenVector.X = (int)screen2.X - screenPoints[0].X;

@@ -579,18 +579,18 @@ namespace telvoVia
             INPUT_ROTY.Text = telvoVia.Properties.Resources.mainValZero;
             INPUT_ROTZ.Text = telvoVia.Properties.Resources.mainValZero;
 
-            // The palette rectangle is converted to bottom-up GL window coordinates. This must
-            // happen before paletteRect is reset below, because the capture later uses the
-            // converted copy.
-            System.Drawing.Rectangle temporaryPaletteRect = paletteRect;
-            temporaryPaletteRect.Y = GlControl.Height - paletteRect.Top - paletteRect.Height;
+            // The dragged rectangle is converted from bottom-up GL window coordinates to the
+            // top-down ones of the screen copy. This must happen before pMouseMoveRect is reset
+            // below, because the capture later uses the converted copy.
+            System.Drawing.Rectangle temporaryPaletteRect = pMouseMoveRect;
+            temporaryPaletteRect.Y = GlControl.Height - pMouseMoveRect.Top - pMouseMoveRect.Height;
             // Only a snap message is cleared from the status text; other messages stay.
             if (CurrentFileState.IndexOf(telvoVia.Properties.Resources.mainWSmsgSnap) >= 0)
             {
                 CurrentFileState = "";
             }
 
-            paletteRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            pMouseMoveRect = new System.Drawing.Rectangle(0, 0, 0, 0);
 
             Cursor = null;
             System.Windows.Input.Mouse.OverrideCursor = null;

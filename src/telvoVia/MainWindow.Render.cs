@@ -287,8 +287,8 @@ namespace telvoVia
             SetupViewport(RenderMode.RENDER_SCREEN, width, height, camera);
             stvMouseOperation.Draw(width, height);
 
-            // The area being dragged out (area select, capture area); it is kept after the release
-            // until the next press, so it shows only while the left button is down.
+            // The area being dragged out (area select, capture area); the release clears it, and it
+            // shows only while the left button is down.
             if (System.Windows.Forms.Control.MouseButtons == System.Windows.Forms.MouseButtons.Left)
             {
                 DrawSelectionRectangle(pMouseMoveRect, width, height);

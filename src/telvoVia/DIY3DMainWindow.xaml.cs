@@ -684,11 +684,11 @@ namespace telvoVia
             icons.IsControlExecute = false;
 
             RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
-            // A palette operation records its own history entry once, when the drag ends.
-            if (isPaletteMode)
+            // A drag that changed the parts records its history entry once, when the drag ends.
+            if (Draw_flag)
             {
                 PushHistoryState(false);
-                isPaletteMode = false;
+                Draw_flag = false;
             }
         }
         #endregion

@@ -208,7 +208,6 @@ namespace telvoVia
         private System.Drawing.Rectangle lastResizeRect;
         private System.Drawing.Point lastResizePos;
         private System.Drawing.Point lastResizeSpace;
-        private bool isPaletteMode;
         // Set once the Shift replay of a drag has run; cleared when a drag starts.
         private bool altKeyDowned;
         private Vector3 keyDownWParam;

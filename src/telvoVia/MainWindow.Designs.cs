@@ -360,11 +360,11 @@ namespace telvoVia
             RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
             SoundPlayer2.Play(SoundType.SoundTypeWind);
 
-            // Records one undo state after the whole arrange. The ribbon stays disabled after
-            // this, and nothing in this method enables it again.
+            // Records one undo state after the whole arrange and leaves the ribbon, with the
+            // shortcuts gated on it, enabled.
             RecentItems.Clear();
             PushHistoryState(true);
-            outerMainRibbon.IsEnabled = false;
+            outerMainRibbon.IsEnabled = true;
         }
 
         /// <summary>

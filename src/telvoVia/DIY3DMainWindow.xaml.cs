@@ -668,7 +668,7 @@ namespace telvoVia
             if (InfoBar.Mode == ModelingMode.eModelingAreaSelect)
             {
                 InfoBar.Mode = ModelingMode.eModelingMove;
-                SELECTION_Y.IsChecked = new bool?(true);
+                ToggleButtonModelMove.IsChecked = new bool?(true);
             }
 
             // When this toggle is checked, the scene is redrawn first so the capture reads the
@@ -954,7 +954,7 @@ namespace telvoVia
                     // モード切替系
                     if (e.KeyCode == System.Windows.Forms.Keys.V)
                     {
-                        SELECTION_Y.IsChecked = new bool?(true);
+                        ToggleButtonModelMove.IsChecked = new bool?(true);
 
                         offsetYAxis = 999999.0f;
                         FocusTextBox(new object(), new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, -1, -1, 0, 0));

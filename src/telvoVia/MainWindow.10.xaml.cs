@@ -196,7 +196,7 @@ namespace telvoVia
             RefreshSelectionPanel();
             InfoBar.Mode = ModelingMode.eModelingMove;
 
-            tsbToolCursor.IsChecked = true;
+            ToggleButtonModelMove.IsChecked = true;
             SoundPlayer2.Play(SoundType.SoundTypeDim);
 
             ResetInputPanel();

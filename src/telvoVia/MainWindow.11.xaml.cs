@@ -1087,7 +1087,7 @@ namespace telvoVia
 							}
 							this.CutControlArray.RefreshAggregateList(this.SceneObjects);
 							this.InfoBar.Mode = ModelingMode.eModelingMove;
-							this.MoveModeButton.IsChecked = new bool?(true);
+							this.ToggleButtonModelMove.IsChecked = new bool?(true);
 							this.PushHistoryState(false);
 						}
 					}

@@ -1142,21 +1142,21 @@ namespace telvoVia
                     // Mode buttons and actions run only when their control is enabled, so disabled
                     // commands stay off from here too.
                     case 2:
-                        if (ModeToggleButton2.IsEnabled)
+                        if (MODADJ_SIZE.IsEnabled)
                         {
-                            ModeToggleButton2.IsChecked = true;
+                            MODADJ_SIZE.IsChecked = true;
                         }
                         break;
                     case 7:
-                        if (ModeToggleButton7.IsEnabled)
+                        if (MODADJ_CUT.IsEnabled)
                         {
-                            ModeToggleButton7.IsChecked = true;
+                            MODADJ_CUT.IsChecked = true;
                         }
                         break;
                     case 3:
-                        if (ModeToggleButton3.IsEnabled)
+                        if (MODADJ_ROUND.IsEnabled)
                         {
-                            ModeToggleButton3.IsChecked = true;
+                            MODADJ_ROUND.IsChecked = true;
                         }
                         break;
                     case 4:

@@ -818,7 +818,7 @@ namespace telvoVia
 			SelectedObjects.Add(selobj);	// 配置したものを格納
 			RefreshSelectionPanel();
 			InfoBar.Mode = ModelingMode.eModelingMove; // 配置状態を視点移動に切り替える
-			this.tb3DMove.IsChecked = true;	// 「視点移動」アイコンオンにする
+			this.ToggleButtonModelMove.IsChecked = true;	// 「視点移動」アイコンオンにする
 
 			// 切断リストの登録
 			if (selobj.ModelType != ModelType.eModelTypeDiyMaterial && selobj.ModelType != ModelType.eModelTypePolygon && AppUtility.IsCutListBoolean(selobj))

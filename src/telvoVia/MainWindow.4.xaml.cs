@@ -545,7 +545,7 @@ namespace telvoVia
             RefreshSelectionPanel();
 
             InfoBar.Mode = ModelingMode.eModelingMove;
-            (toggleMove as System.Windows.Controls.Primitives.ToggleButton).IsChecked = true;
+            (ToggleButtonModelMove as System.Windows.Controls.Primitives.ToggleButton).IsChecked = true;
             RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera);
             tReportModelListTab.IsSelected = true;
 

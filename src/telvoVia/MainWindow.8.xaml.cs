@@ -873,7 +873,7 @@ namespace telvoVia
             TreatUndo(true);
 
             InfoBar.Mode = ModelingMode.eModelingMove;
-            btnComment.IsChecked = true;
+            ToggleButtonModelMove.IsChecked = true;
             SoundPlayer2.Play(SoundType.SoundTypeDim);
 
             ButtonDimension_Click(false);

@@ -236,7 +236,7 @@ namespace telvoVia
             
             SetViewListObject(true);
             InfoBar.Mode = ModelingMode.eModelingMove;
-            DesignMove.IsChecked = true;
+            ToggleButtonModelMove.IsChecked = true;
 
             foreach (ModelObject member in SelectedObjects)
             {

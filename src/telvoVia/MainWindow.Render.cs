@@ -160,6 +160,7 @@ namespace telvoVia
             // without a selection, which also turns its hit test off.
             InfoBar.Visible = SelectedObjects.Count > 0;
             SetViewListObject(false);
+            UncheckLeftModeButton();
             if (InfoBar.Visible)
             {
                 bool shift = (System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Shift) == System.Windows.Forms.Keys.Shift;

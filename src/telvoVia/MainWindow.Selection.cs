@@ -75,6 +75,24 @@ namespace telvoVia
         }
 
         /// <summary>
+        /// A mode button stays checked only while its mode is on, so that checking it again (a
+        /// click, its key or the radial menu) enters the mode after another path (dimensions, area
+        /// select, loading) changed it.
+        /// </summary>
+        private void UncheckLeftModeButton()
+        {
+            System.Windows.Controls.Primitives.ToggleButton[] buttons = { ToggleButtonModelMove, MODADJ_ROTAT, ModeToggleButton8, MODADJ_SIZE, MODADJ_CUT, MODADJ_ROUND };
+            ModelingMode[] modes = { ModelingMode.eModelingMove, ModelingMode.eModelingRotFix, ModelingMode.eModelingRotFree, ModelingMode.eModelingSize, ModelingMode.eModelingCut, ModelingMode.eModelingRound };
+            for (int i = 0; i < buttons.Length; i++)
+            {
+                if (buttons[i].IsChecked == true && InfoBar.Mode != modes[i])
+                {
+                    buttons[i].IsChecked = false;
+                }
+            }
+        }
+
+        /// <summary>
         /// The selection can be moved with the handles: they and the panel follow it, and with
         /// movable its box is shown.
         /// </summary>

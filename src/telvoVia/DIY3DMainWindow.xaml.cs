@@ -176,6 +176,8 @@ namespace telvoVia
             if (BalloonOverlay.InputModeLock)
                 return;
 
+            // A mode that takes a typed value shows the empty balloon, which opens the input
+            // popup whose Enter reaches OnInputTextConfirmed.
             switch (InfoBar.Mode)
             {
                 case ModelingMode.eModelingMove:
@@ -217,6 +219,7 @@ namespace telvoVia
                         InfoBar.Infomation = telvoVia.Properties.Resources.mainTMHTIM;
                         BalloonOverlay.DrawRate = 100;
                         BalloonOverlay.InputTextBox.Text = f2mmStrFullmm(0.0f);
+                        BalloonOverlay.DrawType = BalloonType.typeEmpty;
                         BalloonOverlay.InputMode = true;
                         break;
                     }
@@ -235,6 +238,7 @@ namespace telvoVia
                         InfoBar.Infomation = telvoVia.Properties.Resources.mainTMHTIM;
                         BalloonOverlay.DrawRate = 100;
                         BalloonOverlay.InputTextBox.Text = telvoVia.Properties.Resources.mainValZero;
+                        BalloonOverlay.DrawType = BalloonType.typeEmpty;
                         BalloonOverlay.InputMode = true;
                         break;
                     }
@@ -305,6 +309,7 @@ namespace telvoVia
                             BalloonOverlay.InputTextBox.Text = string.Format(telvoVia.Properties.Resources.mainValTheta, tmpSize);
                         }
                         BalloonOverlay.DrawRate = 100;
+                        BalloonOverlay.DrawType = BalloonType.typeEmpty;
                         BalloonOverlay.InputMode = true;
                         break;
                     }
@@ -324,6 +329,7 @@ namespace telvoVia
                         InfoBar.Infomation = telvoVia.Properties.Resources.mainTMHTDM;
                         BalloonOverlay.InputTextBox.Text = string.Format(telvoVia.Properties.Resources.mainValTheta, tmpPos);
                         BalloonOverlay.DrawRate = 100;
+                        BalloonOverlay.DrawType = BalloonType.typeEmpty;
                         BalloonOverlay.InputMode = true;
                         break;
                     }
@@ -342,6 +348,7 @@ namespace telvoVia
                         InfoBar.Infomation = telvoVia.Properties.Resources.mainTMHTDM;
                         BalloonOverlay.InputTextBox.Text = f2mmStrFullmm(tmpRound);
                         BalloonOverlay.DrawRate = 100;
+                        BalloonOverlay.DrawType = BalloonType.typeEmpty;
                         BalloonOverlay.InputMode = true;
                         break;
                     }

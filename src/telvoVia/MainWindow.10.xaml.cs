@@ -931,9 +931,9 @@ namespace telvoVia
                 tb.Focus();
                 TextBox[] tbs = new TextBox[]
                 {
-                    tbObjectSARight,
-                    tbObjectSARight_Min,
-                    tbObjectSARight_Max,
+                    INPUT_MOVEX,
+                    INPUT_MOVEY,
+                    INPUT_MOVEZ,
                     tbObjectSALeft,
                     tbObjectSALeft_Min,
                     tbObjectSALeft_Max,
@@ -1023,9 +1023,9 @@ namespace telvoVia
                 };
                 TextBox[] tbs = new TextBox[]
                 {
-                    tbObjectSARight,
-                    tbObjectSARight_Min,
-                    tbObjectSARight_Max,
+                    INPUT_MOVEX,
+                    INPUT_MOVEY,
+                    INPUT_MOVEZ,
                     tbObjectSALeft,
                     tbObjectSALeft_Min,
                     tbObjectSALeft_Max,
@@ -1098,9 +1098,9 @@ namespace telvoVia
                 // later SAT and SAA boxes matches no entry and leaves the operation unchanged.
                 TextBox[] tbs = new TextBox[]
                 {
-                    tbObjectSARight,
-                    tbObjectSARight_Min,
-                    tbObjectSARight_Max,
+                    INPUT_MOVEX,
+                    INPUT_MOVEY,
+                    INPUT_MOVEZ,
                     tbObjectSALeft,
                     tbObjectSALeft_Min,
                     tbObjectSALeft_Max,
@@ -1360,18 +1360,18 @@ namespace telvoVia
                     float fSAH = 0;
                     float fSAT = 0;
 
-                    // Translation always reads the three SARight fields, whichever box was
+                    // Translation always reads the three move boxes, whichever one was
                     // scrolled. If any of them fails to parse, the box text is already updated but
                     // nothing is applied.
-                    if (!GeometryMath.GetText2Float(tbObjectSARight.Text, ref fSAR))
+                    if (!GeometryMath.GetText2Float(INPUT_MOVEX.Text, ref fSAR))
                     {
                         return;
                     }
-                    if (!GeometryMath.GetText2Float(tbObjectSARight_Min.Text, ref fSAH))
+                    if (!GeometryMath.GetText2Float(INPUT_MOVEY.Text, ref fSAH))
                     {
                         return;
                     }
-                    if (!GeometryMath.GetText2Float(tbObjectSARight_Max.Text, ref fSAT))
+                    if (!GeometryMath.GetText2Float(INPUT_MOVEZ.Text, ref fSAT))
                     {
                         return;
                     }

@@ -263,10 +263,10 @@ namespace Manipulation
 
 			// リンク表示
 			System.Drawing.Rectangle icon_rect = _IconRect[m_iconno];
-			// The hit test measures top from the bottom edge of the view, while DrawTexture places
-			// the logo from the top (top = icon_rect.Y), so the hover area and the drawn logo sit
-			// at opposite vertical ends. Example: view 600 high, logo 40 high at Y 10 is drawn at
-			// 10..50 but tested at 550..590.
+			// The mouse point comes counted from the bottom of the view (as the view's mouse
+			// handlers pass it), so top is measured from the bottom edge, while DrawTexture places
+			// the logo from the top (top = icon_rect.Y): the two meet. Example: view 600 high, logo
+			// 40 high at Y 10 is drawn at 10..50 from the top and tested at 550..590 from the bottom.
 			int left = m_ViewWidth - icon_rect.Width - icon_rect.X;
 			int top = m_ViewHeight - icon_rect.Height - icon_rect.Y;
 			int width = icon_rect.Width;

@@ -176,6 +176,8 @@ namespace telvoVia
             if (BalloonOverlay.InputModeLock)
                 return;
 
+            // A mode that takes a typed value shows the empty balloon, which opens the input
+            // popup whose Enter reaches OnInputTextConfirmed.
             switch (InfoBar.Mode)
             {
                 case ModelingMode.eModelingMove:
@@ -217,6 +219,7 @@ namespace telvoVia
                         InfoBar.Infomation = telvoVia.Properties.Resources.mainTMHTIM;
                         BalloonOverlay.DrawRate = 100;
                         BalloonOverlay.InputTextBox.Text = f2mmStrFullmm(0.0f);
+                        BalloonOverlay.DrawType = BalloonType.typeEmpty;
                         BalloonOverlay.InputMode = true;
                         break;
                     }
@@ -235,6 +238,7 @@ namespace telvoVia
                         InfoBar.Infomation = telvoVia.Properties.Resources.mainTMHTIM;
                         BalloonOverlay.DrawRate = 100;
                         BalloonOverlay.InputTextBox.Text = telvoVia.Properties.Resources.mainValZero;
+                        BalloonOverlay.DrawType = BalloonType.typeEmpty;
                         BalloonOverlay.InputMode = true;
                         break;
                     }
@@ -305,6 +309,7 @@ namespace telvoVia
                             BalloonOverlay.InputTextBox.Text = string.Format(telvoVia.Properties.Resources.mainValTheta, tmpSize);
                         }
                         BalloonOverlay.DrawRate = 100;
+                        BalloonOverlay.DrawType = BalloonType.typeEmpty;
                         BalloonOverlay.InputMode = true;
                         break;
                     }
@@ -324,6 +329,7 @@ namespace telvoVia
                         InfoBar.Infomation = telvoVia.Properties.Resources.mainTMHTDM;
                         BalloonOverlay.InputTextBox.Text = string.Format(telvoVia.Properties.Resources.mainValTheta, tmpPos);
                         BalloonOverlay.DrawRate = 100;
+                        BalloonOverlay.DrawType = BalloonType.typeEmpty;
                         BalloonOverlay.InputMode = true;
                         break;
                     }
@@ -342,6 +348,7 @@ namespace telvoVia
                         InfoBar.Infomation = telvoVia.Properties.Resources.mainTMHTDM;
                         BalloonOverlay.InputTextBox.Text = f2mmStrFullmm(tmpRound);
                         BalloonOverlay.DrawRate = 100;
+                        BalloonOverlay.DrawType = BalloonType.typeEmpty;
                         BalloonOverlay.InputMode = true;
                         break;
                     }
@@ -579,18 +586,18 @@ namespace telvoVia
             INPUT_ROTY.Text = telvoVia.Properties.Resources.mainValZero;
             INPUT_ROTZ.Text = telvoVia.Properties.Resources.mainValZero;
 
-            // The palette rectangle is converted to bottom-up GL window coordinates. This must
-            // happen before paletteRect is reset below, because the capture later uses the
-            // converted copy.
-            System.Drawing.Rectangle temporaryPaletteRect = paletteRect;
-            temporaryPaletteRect.Y = GlControl.Height - paletteRect.Top - paletteRect.Height;
+            // The dragged rectangle is converted from bottom-up GL window coordinates to the
+            // top-down ones of the screen copy. This must happen before pMouseMoveRect is reset
+            // below, because the capture later uses the converted copy.
+            System.Drawing.Rectangle temporaryPaletteRect = pMouseMoveRect;
+            temporaryPaletteRect.Y = GlControl.Height - pMouseMoveRect.Top - pMouseMoveRect.Height;
             // Only a snap message is cleared from the status text; other messages stay.
             if (CurrentFileState.IndexOf(telvoVia.Properties.Resources.mainWSmsgSnap) >= 0)
             {
                 CurrentFileState = "";
             }
 
-            paletteRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            pMouseMoveRect = new System.Drawing.Rectangle(0, 0, 0, 0);
 
             Cursor = null;
             System.Windows.Input.Mouse.OverrideCursor = null;
@@ -668,7 +675,7 @@ namespace telvoVia
             if (InfoBar.Mode == ModelingMode.eModelingAreaSelect)
             {
                 InfoBar.Mode = ModelingMode.eModelingMove;
-                SELECTION_Y.IsChecked = new bool?(true);
+                ToggleButtonModelMove.IsChecked = new bool?(true);
             }
 
             // When this toggle is checked, the scene is redrawn first so the capture reads the
@@ -684,11 +691,11 @@ namespace telvoVia
             icons.IsControlExecute = false;
 
             RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
-            // A palette operation records its own history entry once, when the drag ends.
-            if (isPaletteMode)
+            // A drag that changed the parts records its history entry once, when the drag ends.
+            if (Draw_flag)
             {
                 PushHistoryState(false);
-                isPaletteMode = false;
+                Draw_flag = false;
             }
         }
         #endregion
@@ -954,7 +961,7 @@ namespace telvoVia
                     // モード切替系
                     if (e.KeyCode == System.Windows.Forms.Keys.V)
                     {
-                        SELECTION_Y.IsChecked = new bool?(true);
+                        ToggleButtonModelMove.IsChecked = new bool?(true);
 
                         offsetYAxis = 999999.0f;
                         FocusTextBox(new object(), new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, -1, -1, 0, 0));

@@ -871,10 +871,10 @@ namespace telvoVia
             
             // The undo step is recorded after the note is added and selected, so undoing removes
             // it.
-            RefreshSelectionPanel();
+            TreatUndo(true);
 
             InfoBar.Mode = ModelingMode.eModelingMove;
-            btnComment.IsChecked = true;
+            ToggleButtonModelMove.IsChecked = true;
             SoundPlayer2.Play(SoundType.SoundTypeDim);
 
             ButtonDimension_Click(false);
@@ -936,8 +936,9 @@ namespace telvoVia
                 if (item.IsLayerVisible == false)
                 {
                     SelectedObjects.Clear();
-                    RefreshSelectionPanel();
+                    TreatUndo(true);
                 }
+                PushHistoryState(false);
             }
             finally
             {

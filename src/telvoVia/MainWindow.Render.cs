@@ -155,9 +155,12 @@ namespace telvoVia
                 trim.Draw(camera, OrientationComboBox.SelectedIndex, PageLayoutComboBox.SelectedIndex, PrintableArea, GetOpenGLMajorVersion(), width, height);
             }
 
-            // The manipulator sits at the selection centre and stays in front of the objects. It
-            // is hidden without a selection, which also turns its hit test off.
+            // The manipulator sits at the selection centre and stays in front of the objects, with
+            // the selection's size, rotation, type and box in its present mode. It is hidden
+            // without a selection, which also turns its hit test off.
             InfoBar.Visible = SelectedObjects.Count > 0;
+            SetViewListObject(false);
+            UncheckLeftModeButton();
             if (InfoBar.Visible)
             {
                 bool shift = (System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Shift) == System.Windows.Forms.Keys.Shift;
@@ -285,8 +288,8 @@ namespace telvoVia
             SetupViewport(RenderMode.RENDER_SCREEN, width, height, camera);
             stvMouseOperation.Draw(width, height);
 
-            // The area being dragged out (area select, capture area); it is kept after the release
-            // until the next press, so it shows only while the left button is down.
+            // The area being dragged out (area select, capture area); the release clears it, and it
+            // shows only while the left button is down.
             if (System.Windows.Forms.Control.MouseButtons == System.Windows.Forms.MouseButtons.Left)
             {
                 DrawSelectionRectangle(pMouseMoveRect, width, height);

@@ -111,8 +111,8 @@ namespace telvoVia
             FormHeight = 800;
             WindowState = 0;
             SidePanelWidth = 330;
-            LayoutPanelWidth = 1000;
-            StandardPanelWidth = 360;
+            LayoutPanelWidth = 500;
+            StandardPanelWidth = 250;
             ExpanderNumExpanded = true;
             ExpanderDimExpanded = true;
             ExpanderScrewExpanded = true;

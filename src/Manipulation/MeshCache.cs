@@ -29,15 +29,15 @@ namespace Manipulation
         private const string MeshTag_AABB_Vertex = "[AABBVertex]";
         private const string MeshTagEnd = "[End]";
 
-        // The extension of library mesh files and the separator after the program folder; the
-        // gallery builds the model names from the same two resources.
+        // The extension of library mesh files, and what follows the program folder: the library
+        // folder (Resources) that the gallery lists, whose genre folders begin the model names.
         private static string MeshFileExtName
         {
             get { return telvoVia.Properties.Resources.CrystalFace2XFileExt; }
         }
         private static string fileSeparate
         {
-            get { return telvoVia.Properties.Resources.CrystalFacePathSep; }
+            get { return telvoVia.Properties.Resources.CrystalFacePathSep + "Resources" + telvoVia.Properties.Resources.CrystalFacePathSep; }
         }
 
         public MeshCache()
@@ -85,8 +85,8 @@ namespace Manipulation
                 if (item.MeshName == ModelName)
                     return item.MeshListID;
             }
-            // Model files are looked up relative to the executable's folder, not the working
-            // directory.
+            // Model files are looked up in the library folder beside the executable, not in the
+            // working directory.
             string fileName = Path.GetDirectoryName(Application.ExecutablePath) + fileSeparate + ModelName;
             if (File.Exists(fileName))
             {

@@ -433,7 +433,7 @@ namespace telvoVia
 
         /// <summary>
         /// Rebuilds the mesh from the imported vertices: scaled by fModify, then turned so that the
-        /// file's up axis points up (axis 1: Y up as read, 2: Z up, 3: X up), centred, with fresh
+        /// file's up axis points up (axis 1: Y up as read, 2: Z up, 0: X up), centred, with fresh
         /// normals and the box as Size; the display lists are made again. A part that was not
         /// imported starts from its present mesh.
         /// </summary>
@@ -455,7 +455,7 @@ namespace telvoVia
                 // counter-clockwise order.
                 if (axis == 2)
                     v = new Vector3(v.X, v.Z, -v.Y);
-                else if (axis == 3)
+                else if (axis == 0)
                     v = new Vector3(-v.Y, v.X, v.Z);
                 vertex[i] = v;
             }

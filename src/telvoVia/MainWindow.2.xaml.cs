@@ -876,6 +876,11 @@ namespace telvoVia
 			RefreshSelectionPanel();
 			RenderScene(MainWindow.RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
 
+			// The replace ends here: the headers name the adding again.
+			btnObjectAdd.Header = Properties.Resources.mainmenuTISetAddObj;
+			tbiModelStdAdd.Header = Properties.Resources.mainmenuTISetAddObj;
+			tabMain_Object.Header = Properties.Resources.mainmenuTIMat;
+
 			// 物体設置タブに切り替え
 			this.tbiModelStdAdd.Visibility = Visibility.Collapsed;
 			this.tciModelLibrary.IsSelected = true;

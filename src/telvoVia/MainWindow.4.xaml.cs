@@ -628,6 +628,13 @@ namespace telvoVia
         public void InitializeHistoryPolygonListFromPanel(string strKey, bool blnPinned)
         {
             HistoryMatListItem_Polygon item = new HistoryMatListItem_Polygon(strKey, blnPinned);
+            // The key of an imported model names only its library item, which holds the mesh: the
+            // entry is made from that item, as when the model was used.
+            if (item.Type == ModelListItemType.eTypePolygonInport)
+            {
+                Helpers.AddPolygonHistoryItem(this, strKey, blnPinned);
+                return;
+            }
             item.MouseDoubleClick += OnHistoryItemDoubleClick2;
             item.contextMenuItemClicked += OnHistoryItemMenuClicked;
             ListHistoryManagedByMatListPane.Add(item);
@@ -661,19 +668,19 @@ namespace telvoVia
                     switch (enumVal)
                     {
                         case StandardType.eStandardTypeLumber:
-                            standardTree = lumberTree;
+                            standardTree = tvLumber;
                             break;
                         case StandardType.eStandardTypePineBoard:
-                            standardTree = boardTree;
+                            standardTree = tvPineBoard;
                             break;
                         case StandardType.eStandardTypePlywood:
-                            standardTree = plywoodTree;
+                            standardTree = tvPlywood;
                             break;
                         case StandardType.eStandardTypeCylinder:
-                            standardTree = cylinderTree;
+                            standardTree = tvCylinder;
                             break;
                         case StandardType.eStandardTypeRoundBoard:
-                            standardTree = roundBoardTree;
+                            standardTree = tvRoundBoard;
                             break;
                         default:
                             return;

@@ -14,6 +14,7 @@ namespace telvoVia
         #region 初期化
         private void InitializeMainView()
         {
+            InitializeMaterialInputs();
             BuildSizePresetMenu(StandardManager);
             // This assumes StandardType values are exactly 0..N-1 with no gaps, because the loop
             // casts the index straight to the enum.
@@ -476,7 +477,7 @@ namespace telvoVia
             {
                 // While the tree is being rebuilt nothing is selected, so the auto-select below is
                 // skipped to avoid setting selection during the rebuild.
-                if (tab_MainTabObject.Header == Properties.Resources.mainTabObjectHeaderObjRep)
+                if (tabMain_Object.Header == Properties.Resources.mainTabObjectHeaderObjRep)
                 {
                     // ツリービューの更新中処理であれば何もしない
                     return;

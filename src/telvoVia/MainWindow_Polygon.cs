@@ -35,6 +35,7 @@ namespace telvoVia
             // Check on to off display
             expanderGallery.Visibility = Visibility.Collapsed;
             expanderStandardGallery.Visibility = Visibility.Visible;
+            areaPolygonInportPrw.Visibility = Visibility.Visible;
 
             panLoading_Std.Visibility = Visibility.Collapsed;
             // A hidden item, for example one filtered out, is treated as if nothing were passed,

@@ -161,6 +161,23 @@ namespace telvoVia.Tests
         }
 
         [Fact]
+        public void ImportAxisRadioTagsTurnTheModel()
+        {
+            // The pyramid above, 2 wide and 3 high; the import panel's X radio carries 0 and Z 2.
+            string file = TempFile(".obj");
+            File.WriteAllText(file, "v -1 0 -1\nv 1 0 -1\nv 1 0 1\nv -1 0 1\nv 0 3 0\nf 1 2 3 4\nf 1 5 2\nf 2 5 3\nf 3 5 4\nf 4 5 1\n");
+            BooleanObject model = new BooleanObject();
+            model.CreateModel_Inport_OBJ(file);
+            File.Delete(file);
+
+            var setScaledMesh = typeof(BooleanObject).GetMethod("SetScaledMesh", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            setScaledMesh.Invoke(model, new object[] { 1.0f, 0 });
+            AssertNear(new Vector3(3, 2, 2), model.Size);
+            setScaledMesh.Invoke(model, new object[] { 1.0f, 2 });
+            AssertNear(new Vector3(2, 2, 3), model.Size);
+        }
+
+        [Fact]
         public void MqoImportReadsEveryObjectAndTheMaterial()
         {
             // Two tetrahedra, each object counting its faces from its own first vertex; MQO lists

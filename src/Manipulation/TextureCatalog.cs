@@ -1,7 +1,7 @@
 namespace Manipulation {
     /// <summary>
-    /// Texture lookups shared by the editor; texNames has six entries but texFiles only five, so
-    /// the last name has no file.
+    /// Texture lookups shared by the editor; texNames has six entries but texFiles only five: the
+    /// first name (none) has no file, and name n (TextureNo n) uses file n - 1.
     /// </summary>
     internal static class TextureCatalog {
         public static readonly string[] texNames = new string[]

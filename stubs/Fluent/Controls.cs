@@ -45,6 +45,36 @@ namespace Fluent
 
         public static readonly DependencyProperty LargeIconProperty = RibbonProperties.LargeIconFor(typeof(ToggleButton));
 
+        public static readonly DependencyProperty GroupNameProperty = DependencyProperty.Register(nameof(GroupName), typeof(string), typeof(ToggleButton));
+
+        /// <summary>
+        /// Toggle buttons of one parent that share a group name are checked one at a time:
+        /// checking one unchecks the others, and clicking the checked one keeps it checked.
+        /// </summary>
+        public string GroupName
+        {
+            get => (string)GetValue(GroupNameProperty);
+            set => SetValue(GroupNameProperty, value);
+        }
+
+        protected override void OnToggle()
+        {
+            if (string.IsNullOrEmpty(GroupName) || IsChecked != true)
+                base.OnToggle();
+        }
+
+        protected override void OnChecked(RoutedEventArgs e)
+        {
+            base.OnChecked(e);
+            if (string.IsNullOrEmpty(GroupName) || Parent == null)
+                return;
+            foreach (object child in LogicalTreeHelper.GetChildren(Parent))
+            {
+                if (child != this && child is ToggleButton other && other.GroupName == GroupName)
+                    other.IsChecked = false;
+            }
+        }
+
         /// <summary>The control's label.</summary>
         public object Header
         {

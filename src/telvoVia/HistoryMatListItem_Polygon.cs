@@ -4,16 +4,16 @@ namespace telvoVia
 {
     /// <summary>
     /// A recently used library model. Its key is the picture's folder and file name, the same
-    /// two parts the mesh path is built from; an imported model keeps its part in
-    /// ImportPartObject.
+    /// two parts the mesh path is built from; an imported model, which has no mesh file and may
+    /// have no picture, is known by its name and keeps its part in ImportPartObject.
     /// </summary>
     public class HistoryMatListItem_Polygon : HistoryMatListItems
     {
         public HistoryMatListItem_Polygon(ModelListItem_Polygon item, bool pinned)
             : base(pinned)
         {
-            SetKey(ModelType.eModelTypePolygon, item.Type,
-                Path.Combine(Path.GetFileName(Path.GetDirectoryName(item.ImagePath)), Path.GetFileNameWithoutExtension(item.ImagePath)));
+            SetKey(ModelType.eModelTypePolygon, item.Type, item.Type == ModelListItemType.eTypePolygonInport ? item.ModelName
+                : Path.Combine(Path.GetFileName(Path.GetDirectoryName(item.ImagePath)), Path.GetFileNameWithoutExtension(item.ImagePath)));
             ModelName = item.ModelName;
             ImagePath = item.ImagePath;
         }

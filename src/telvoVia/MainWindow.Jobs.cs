@@ -564,13 +564,8 @@ namespace telvoVia
         {
             List<BitmapSource> pages = new List<BitmapSource>();
             FrameworkElement sheet = (FrameworkElement)reportViewScroll.Parent;
-            // The list's tab is hidden while the print tab is shown, and a hidden tab is not laid
-            // out, so the tab's content is lent to a host of its own while the list is laid out at
-            // its own size and the parts are put over the laid-out bases, then given back.
-            UIElement tabContent = (UIElement)tReportModelListTab.Content;
-            tReportModelListTab.Content = null;
-            Decorator host = new Decorator();
-            host.Child = tabContent;
+            // The list's tab is hidden while the print tab is shown, so the list is laid out here
+            // at its own size and the parts are put over the laid-out bases.
             sheet.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
             sheet.Arrange(new Rect(sheet.DesiredSize));
             List<UIElement> elements = new List<UIElement>();
@@ -583,9 +578,7 @@ namespace telvoVia
                     cutBase.LayoutRemake();
                 }
             }
-            host.UpdateLayout();
-            host.Child = null;
-            tReportModelListTab.Content = tabContent;
+            sheet.UpdateLayout();
             int width = (int)Math.Ceiling(sheet.ActualWidth);
             int height = (int)Math.Ceiling(sheet.ActualHeight);
             if (width == 0 || height == 0)

@@ -50,6 +50,7 @@ namespace telvoVia
                 CurrentFileState = "";
                 this.AutoPlayer.ClearAutoPlay();
                 this.IsAutoPlaying.Enabled = false;
+                this.autoPlayCount = 0;
 
                 this.layerListPanel.IsEnabled = true;
                 this.tabGroupEdit.IsEnabled = true;

@@ -435,8 +435,8 @@ namespace telvoVia
             }
 
             Vector3d tmpVec;
-            if (ViewingMode == telvoVia.ViewingMode.eViewingEye) tmpVec = position;
-            else tmpVec = lookAt;
+            if (ViewingMode == telvoVia.ViewingMode.eViewingEye) tmpVec = lookAt;
+            else tmpVec = position;
 
             switch (_viewMode)
             {

@@ -80,6 +80,24 @@ namespace telvoVia.Tests
         }
 
         [Fact]
+        public void WalkthroughPanSlidesTheEyeAtItsHeight()
+        {
+            var camera = new SceneCamera();
+            camera.dist = 15;
+            camera.Pitch = 8;
+            camera.ViewingMode = ViewingMode.eViewingCamera;
+            camera.vPosition = new Vector3d(2, 1.65, 3);
+            camera.Position();
+
+            // A sideways drag of 30 pixels at dist 15 moves the eye by 30 * 15 / 3000 * 0.8 = 0.12.
+            camera.Pan(30, 0, false);
+            camera.Position();
+
+            Assert.Equal(1.65, camera.vPosition.Y, 4);
+            Assert.Equal(0.12, (camera.vPosition - new Vector3d(2, 1.65, 3)).Length, 4);
+        }
+
+        [Fact]
         public void TopViewTurnsByQuarterTurnsAndWraps()
         {
             var camera = new SceneCamera();

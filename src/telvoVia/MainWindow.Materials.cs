@@ -29,6 +29,8 @@ namespace telvoVia
             ((MenuItem)tvLumber.ContextMenu.Items[1]).Tag = (string)EmbeddedStrings.dfj();
             ((MenuItem)tvLumber.ContextMenu.Items[2]).Tag = (string)EmbeddedStrings.dge();
 
+            // InitializeMainView runs again after a language change.
+            cbStdTexToAdd.Items.Clear();
             foreach (string name in TextureCatalog.texNames)
             {
                 cbStdTexToAdd.Items.Add(name);

@@ -1087,7 +1087,7 @@ namespace telvoVia
             {
                 rbt_panel_3D_width = MainGrid.ColumnDefinitions[0].Width.Value;
             }
-            if (m_bdrStandardPanel.IsSelected)
+            if (tabMain_Object.IsSelected)
             {
                 standard_panel_width = MainGrid.ColumnDefinitions[2].Width.Value;
             }

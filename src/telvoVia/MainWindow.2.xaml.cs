@@ -58,7 +58,7 @@ namespace telvoVia
 
 			// The Tag holds the chosen texture path. It is replaced below by the path of the copy
 			// once the file has been copied.
-			string imagePath = ImgSetStdTex.Tag.ToString();
+			string imagePath = imgMaterialTexture.Tag.ToString();
 			if (selection.Type == StandardCategoryType.eTypeMaterial)
 			{
 				Dictionary<int, HistoryMatListItems> tempHistMatlist;
@@ -246,11 +246,11 @@ namespace telvoVia
 
 		private bool GetSettingValueFromStdInfomationTreeInput(ref string name, ref StandardTreeViewItem category, ref StandardTreeViewItem target)
 		{
-			string tempName = txbNameToAdd.Text.Trim();
+			string tempName = txtProductName.Text.Trim();
 			if (tempName == "")
 			{
 				System.Windows.MessageBox.Show(String.Format(Properties.Resources.MainWindowStandardmsgEmptyInput, lbNameToAdd.Content.ToString()), Properties.Resources.mainmsgTtlConf, MessageBoxButton.OK, MessageBoxImage.Warning);
-				txbNameToAdd.Focus();
+				txtProductName.Focus();
 				return false;
 			}
 
@@ -310,19 +310,19 @@ namespace telvoVia
 			TextBox focus_obj = null;
 
 			// 幅(Y)のチェック
-			if (float.TryParse(txbSizeYToAdd.Text, out size_y) == false || size_y <= 0.0f)
+			if (float.TryParse(txtMaterialWidth.Text, out size_y) == false || size_y <= 0.0f)
 			{
 				message = String.Format(Properties.Resources.MainWindowStandardmsgIncorectInt, lbSizeYToAdd.Content.ToString());
-				focus_obj = txbSizeYToAdd;
+				focus_obj = txtMaterialWidth;
 				f = false;
 			}
 			else if (grdSizeXToAdd.Visibility == Visibility.Visible)
 			{
 				// 厚み(X)のチェック(可視の場合)
-				if (float.TryParse(txbSizeXToAdd.Text, out size_x) == false || size_x <= 0.0f)
+				if (float.TryParse(txtMaterialThickness.Text, out size_x) == false || size_x <= 0.0f)
 				{
-					message = String.Format(Properties.Resources.MainWindowStandardmsgIncorectInt, lbSizeXToAdd.Content.ToString());
-					focus_obj = txbSizeXToAdd;
+					message = String.Format(Properties.Resources.MainWindowStandardmsgIncorectInt, lblThickness.Content.ToString());
+					focus_obj = txtMaterialThickness;
 					f = false;
 				}
 			}
@@ -330,16 +330,16 @@ namespace telvoVia
 			// 長さ(Z)のチェック
 			if (f == true)
 			{
-				if (float.TryParse(txbSizeZToAdd.Text, out size_z) == false || size_z <= 0.0f)
+				if (float.TryParse(txtMaterialLength.Text, out size_z) == false || size_z <= 0.0f)
 				{
-					message = String.Format(Properties.Resources.MainWindowStandardmsgIncorectInt, lbSizeZToAdd.Content.ToString());
-					focus_obj = txbSizeZToAdd;
+					message = String.Format(Properties.Resources.MainWindowStandardmsgIncorectInt, lblLength.Content.ToString());
+					focus_obj = txtMaterialLength;
 					f = false;
 				}
-				else if (float.TryParse(txbUnitPriceToAdd.Text, out uprice) == false || uprice < 0.0f)
+				else if (float.TryParse(txtMaterialUniteprice.Text, out uprice) == false || uprice < 0.0f)
 				{
 					message = String.Format(Properties.Resources.MainWindowStandardmsgIncorectInt2, lbUnitPriceToAdd.Content.ToString());
-					focus_obj = txbUnitPriceToAdd;
+					focus_obj = txtMaterialUniteprice;
 					f = false;
 				}
 				else if (float.TryParse(txbSpecificGravityToAdd.Text, out specific_gravity) == false || specific_gravity < 0.0f)
@@ -920,7 +920,7 @@ namespace telvoVia
 
 			// Unlike the apply path, the texture path is stored as given and the file is not
 			// copied into the data folder.
-			_2xStandard std = new _2xStandard() { Text = inputStdName, TextureNo = texture_no, ImagePath = ImgSetStdTex.Tag.ToString() };
+			_2xStandard std = new _2xStandard() { Text = inputStdName, TextureNo = texture_no, ImagePath = imgMaterialTexture.Tag.ToString() };
 
 
 			SolidColorBrush scb = (SolidColorBrush)((System.Windows.Shapes.Rectangle)((WrapPanel)((ComboBoxItem)cbStdColToAdd.SelectedItem).Content).Children[0]).Fill;

@@ -507,7 +507,7 @@ namespace telvoVia
 
                     // 入力欄クリア
                     txtProductName.Text = "";
-                    comboBoxMaterial.SelectedIndex = 0;
+                    cbStdTexToAdd.SelectedIndex = 0;
                     comboBoxMaterialTexture.SelectedIndex = 0;
                     imgMaterialTexture.Source = null;
                     txtMaterialWidth.Text = "";
@@ -561,7 +561,7 @@ namespace telvoVia
             if (ButtonModelMode.IsChecked == true)
             {
                 txtProductName.Text = item.Property.Text;
-                comboBoxMaterial.SelectedIndex = item.Property.TextureNo;
+                cbStdTexToAdd.SelectedIndex = item.Property.TextureNo;
                 LoadStandardTexture(item.Property.ImagePath, imgMaterialTexture, item.Property.StandardType);
                 ApplyStandardDiyColor(System.Windows.Media.Color.FromRgb((byte)(item.Property.Diffuse.R * 255), (byte)(item.Property.Diffuse.G * 255), (byte)(item.Property.Diffuse.B * 255)));
 

@@ -919,8 +919,9 @@ namespace telvoVia
 			}
 
 			// Unlike the apply path, the texture path is stored as given and the file is not
-			// copied into the data folder.
-			_2xStandard std = new _2xStandard() { Text = inputStdName, TextureNo = texture_no, ImagePath = imgMaterialTexture.Tag.ToString() };
+			// copied into the data folder. The material is of the tree's type (as in AddNewStandardItem,
+			// StandardType set before Text), so its sizes place as that part.
+			_2xStandard std = new _2xStandard() { Type = _ModelType, StandardType = (StandardType)_ModelType, Text = inputStdName, TextureNo = texture_no, ImagePath = imgMaterialTexture.Tag.ToString() };
 
 
 			SolidColorBrush scb = (SolidColorBrush)((System.Windows.Shapes.Rectangle)((WrapPanel)((ComboBoxItem)cbStdColToAdd.SelectedItem).Content).Children[0]).Fill;

@@ -39,6 +39,18 @@ namespace telvoVia
         }
 
         /// <summary>
+        /// A catalogue entry's colour: its first swatch in the colour list that Apply and Create
+        /// read, selected, and the preview's colour.
+        /// </summary>
+        private void ApplyStandardDiyColor(OpenTK.Graphics.Color4 color)
+        {
+            System.Windows.Media.Color obcolor = System.Windows.Media.Color.FromRgb((byte)(color.R * 255), (byte)(color.G * 255), (byte)(color.B * 255));
+            ((System.Windows.Shapes.Rectangle)((WrapPanel)((ComboBoxItem)cbStdColToAdd.Items[0]).Content).Children[0]).Fill = new System.Windows.Media.SolidColorBrush(obcolor);
+            cbStdColToAdd.SelectedIndex = 0;
+            ApplyStandardDiyColor(obcolor);
+        }
+
+        /// <summary>
         /// Replace: while the add button, the add tab and the material tab carry the replace
         /// headers, each material chosen takes the place of the selected parts (ApplyStandardObject,
         /// SelectDiyMaterialItem and SelectPolygonItem test these headers). A second click, or a

@@ -563,7 +563,7 @@ namespace telvoVia
                 txtProductName.Text = item.Property.Text;
                 cbStdTexToAdd.SelectedIndex = item.Property.TextureNo;
                 LoadStandardTexture(item.Property.ImagePath, imgMaterialTexture, item.Property.StandardType);
-                ApplyStandardDiyColor(System.Windows.Media.Color.FromRgb((byte)(item.Property.Diffuse.R * 255), (byte)(item.Property.Diffuse.G * 255), (byte)(item.Property.Diffuse.B * 255)));
+                ApplyStandardDiyColor(item.Property.Diffuse);
 
                 if (item.Type == StandardCategoryType.eTypeMaterial)
                 {

@@ -844,18 +844,18 @@ namespace telvoVia
             c.Layer = GetActiveListBoxItemIndex();
             c.UniqueID = NextUniqueId();
 
-            // Line settings are taken from the toolbar only when both style and width have a
-            // selection; otherwise the note keeps its defaults.
-            if (cmbLineStyle.SelectedIndex >= 0 && cmbLineWidth.SelectedIndex >= 0)
+            // Line settings are taken from the property panel only when both style and width show
+            // a value; otherwise the note keeps its defaults.
+            if (PropertyPaneLinePattern1cbom.SelectedIndex >= 0 && PropertyPaneLineWidthcbom.SelectedIndex >= 0)
             {
                 c.LineColor = new Color4(
                     ((SolidColorBrush)buttonLineColor.Fill).Color.R / 255F,
                     ((SolidColorBrush)buttonLineColor.Fill).Color.G / 255F,
                     ((SolidColorBrush)buttonLineColor.Fill).Color.B / 255F,
                     1);
-                c.LinePattern = cmbLineStyle.SelectedIndex;
+                c.LinePattern = PropertyPaneLinePattern1cbom.SelectedIndex;
                 // Width index n gives (n+1)*0.5: index 0 gives 0.5 and index 3 gives 2.0.
-                c.LineWidth = (cmbLineWidth.SelectedIndex + 1) * 0.5F;
+                c.LineWidth = (PropertyPaneLineWidthcbom.SelectedIndex + 1) * 0.5F;
             }
 
             foreach (var obj in SceneObjects)
@@ -878,7 +878,7 @@ namespace telvoVia
             SoundPlayer2.Play(SoundType.SoundTypeDim);
 
             ButtonDimension_Click(false);
-            cmbCommentText.Focus();
+            PropertyPaneComment.Focus();
             combPropertyPanel.Visibility = Visibility.Hidden;
             tabPropertyTab.IsSelected = true;
             this.PushHistoryState(false);
@@ -889,16 +889,16 @@ namespace telvoVia
             {
                 // All selected objects move to the layer chosen in the combo, looked up by the
                 // same index in LayerListBox.
-                LayerListItem item = (LayerListItem)LayerListBox.Items[cmbImageParondLayer.SelectedIndex];
+                LayerListItem item = (LayerListItem)LayerListBox.Items[PropertyPaneLayer.SelectedIndex];
                 foreach (var selected in SelectedObjects)
                 {
                     CommentModel comment = selected as CommentModel;
                     _2xDimension dimeObj = selected as _2xDimension;
 
                     // Empty or disabled text leaves the existing text unchanged.
-                    if (cmbCommentText.Text.Length != 0 && cmbCommentText.IsEnabled == true)
+                    if (PropertyPaneComment.Text.Length != 0 && PropertyPaneComment.IsEnabled == true)
                     {
-                        selected.CommentText = cmbCommentText.Text;
+                        selected.CommentText = PropertyPaneComment.Text;
                         if (comment != null)
                         {
                             comment.ResetText();
@@ -913,10 +913,10 @@ namespace telvoVia
                             ((SolidColorBrush)buttonLineColor.Fill).Color.G / 255F,
                             ((SolidColorBrush)buttonLineColor.Fill).Color.B / 255F,
                             1);
-                        dimeObj.LinePattern1 = cmbLineStyle.SelectedIndex;
-                        dimeObj.LinePattern2 = cmbLineStyle2.SelectedIndex;
-                        dimeObj.LineWidth = (cmbLineWidth.SelectedIndex + 1) * 0.5F;
-                        dimeObj.LineEndType = (ArrowType)cmbArrowStyle.SelectedIndex;
+                        dimeObj.LinePattern1 = PropertyPaneLinePattern1cbom.SelectedIndex;
+                        dimeObj.LinePattern2 = PropertyPaneLinePattern2cbom.SelectedIndex;
+                        dimeObj.LineWidth = (PropertyPaneLineWidthcbom.SelectedIndex + 1) * 0.5F;
+                        dimeObj.LineEndType = (ArrowType)PropertyPaneLineEndTypecbom.SelectedIndex;
                         dimeObj.ResetText();
                     }
                     if (comment != null)
@@ -926,8 +926,8 @@ namespace telvoVia
                             ((SolidColorBrush)buttonLineColor.Fill).Color.G / 255F,
                             ((SolidColorBrush)buttonLineColor.Fill).Color.B / 255F,
                             1);
-                        comment.LinePattern = cmbLineStyle.SelectedIndex;
-                        comment.LineWidth = (cmbLineWidth.SelectedIndex + 1) * 0.5F;
+                        comment.LinePattern = PropertyPaneLinePattern1cbom.SelectedIndex;
+                        comment.LineWidth = (PropertyPaneLineWidthcbom.SelectedIndex + 1) * 0.5F;
                     }
                 }
 

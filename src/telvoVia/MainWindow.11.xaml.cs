@@ -351,12 +351,12 @@ namespace telvoVia
 		private void OnGroupCriteriaClicked (object sender, RoutedEventArgs e)
 		{
 			bool flag = true;
-			bool? isChecked = this.GroupCriteriaCheckBox.IsChecked;
+			bool? isChecked = this.PropertyPaneGroupCriteria.IsChecked;
 			// An indeterminate check state is forced back to unchecked.
 			bool flag2 = !isChecked.HasValue;
 			if (flag2)
 			{
-				this.GroupCriteriaCheckBox.IsChecked = new bool?(false);
+				this.PropertyPaneGroupCriteria.IsChecked = new bool?(false);
 			}
 			bool flag3 = this.SelectedObjects == null;
 			if (!flag3)
@@ -366,7 +366,7 @@ namespace telvoVia
 					bool flag4 = of.ModelType != ModelType.eModelTypeDimension && of.ModelType != ModelType.eModelTypeProtractor && of.ModelType != ModelType.eModelTypeComment && of.ModelType != ModelType.eModelTypeScrew && of.ModelType != ModelType.eModelTypePicture;
 					if (flag4)
 					{
-						isChecked = this.GroupCriteriaCheckBox.IsChecked;
+						isChecked = this.PropertyPaneGroupCriteria.IsChecked;
 						bool flag5 = isChecked.GetValueOrDefault() == true & isChecked != null;
 						if (flag5)
 						{

@@ -949,9 +949,9 @@ namespace telvoVia
             var changed = false;
             // A third, indeterminate checkbox state is treated as unchecked so Value can be read
             // below.
-            if (!textVisibleCheckBox.IsChecked.HasValue)
+            if (!PropertyPaneTextVisibled.IsChecked.HasValue)
             {
-                textVisibleCheckBox.IsChecked = false;
+                PropertyPaneTextVisibled.IsChecked = false;
             }
 
             foreach (ModelObject item in SelectedObjects)
@@ -959,9 +959,9 @@ namespace telvoVia
                 if (item.ModelType == ModelType.eModelTypeDimension)
                 {
                     var dimension = (_2xDimension)item;
-                    if (dimension.TextVisibled != textVisibleCheckBox.IsChecked.Value)
+                    if (dimension.TextVisibled != PropertyPaneTextVisibled.IsChecked.Value)
                     {
-                        dimension.TextVisibled = textVisibleCheckBox.IsChecked.Value;
+                        dimension.TextVisibled = PropertyPaneTextVisibled.IsChecked.Value;
                         dimension.ResetText();
                         changed = true;
                     }
@@ -969,9 +969,9 @@ namespace telvoVia
                 else if (item.ModelType == ModelType.eModelTypeProtractor)
                 {
                     var protractor = (_2xProtractor)item;
-                    if (protractor.TextVisibled != textVisibleCheckBox.IsChecked.Value)
+                    if (protractor.TextVisibled != PropertyPaneTextVisibled.IsChecked.Value)
                     {
-                        protractor.TextVisibled = textVisibleCheckBox.IsChecked.Value;
+                        protractor.TextVisibled = PropertyPaneTextVisibled.IsChecked.Value;
                         protractor.ResetText();
                         changed = true;
                     }

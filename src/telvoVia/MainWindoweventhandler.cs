@@ -875,10 +875,10 @@ private void OnOpenNumericInputClick( object sender, RoutedEventArgs e ) {
             bool l_change = false;
 
             // nullの場合の処理
-            if( !objectNoAppend.IsChecked.HasValue ) {
+            if( !PropertyPaneNoAggregated.IsChecked.HasValue ) {
                 // An indeterminate check state is treated as unchecked, so IsChecked.Value below
                 // cannot throw.
-                objectNoAppend.IsChecked = false;
+                PropertyPaneNoAggregated.IsChecked = false;
             }
 
             if( SelectedObjects == null ) {
@@ -896,8 +896,8 @@ private void OnOpenNumericInputClick( object sender, RoutedEventArgs e ) {
 
                     // A history state is only pushed when at least one flag actually changes, so
                     // re-clicking the same state adds no undo step.
-                    if ( l_obj1.NoAggregated != objectNoAppend.IsChecked.Value ) {
-                        l_obj1.NoAggregated = (bool)objectNoAppend.IsChecked;
+                    if ( l_obj1.NoAggregated != PropertyPaneNoAggregated.IsChecked.Value ) {
+                        l_obj1.NoAggregated = (bool)PropertyPaneNoAggregated.IsChecked;
 
                         l_change = true;
                     }

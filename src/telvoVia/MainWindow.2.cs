@@ -264,7 +264,7 @@ public partial class MainWindow
             timer_hotspot.Tick += OnHotButtonAnimationTick;
 
             m_ObjectColorGallary = new _2xColorGallary(this.ColorButton, this.ColorButtonBorder, this.icmb_obj_layer_shading,this.btn_selectUsedColor);
-            m_LineColorGallary = new _2xColorGallary(this.mainViewLineMnuGallaryDimension, this.mainViewLineMnuGallaryProtractor, this.mainViewLineMnuGallaryComment, this.btn_selectUsedColor_Line);
+            m_LineColorGallary = new _2xColorGallary(this.mainViewLineMnuGallaryDimension, this.mainViewLineMnuGallaryProtractor, this.mainViewLineMnuGallaryComment, this.buttonLineColor);
             m_ScrewColorGallary = new _2xColorGallary(this.mainViewScrewLineMnuGallaryScrew1, this.mainViewScrewLineMnuGallaryScrew2, this.mainViewScrewLineMnuGallaryScrew3, this.btn_selectUsedColor_Screw);
             m_PictureForeColorGallary = new _2xColorGallary(this.mainViewPictureForeGallaryPicForeColor1, this.mainViewPictureForeGallaryPicForeColor2, this.mainViewPictureForeGallaryPicForeColor3, this.btn_selectUsedColor_PictureForeColor);
             m_StandardWireMeshColorGallary = new _2xColorGallary(this.ColorStandardWireMeshButton, this.ColorStandardWireMeshButtonBorder, this.icmb_standard_shading2, this.btn_selectUsedColor_StandardWireMesh);

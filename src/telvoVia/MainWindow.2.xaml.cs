@@ -848,7 +848,7 @@ namespace telvoVia
 
 			// 物体設置タブに切り替え
 			this.tbiModelStdAdd.Visibility = Visibility.Collapsed;
-			this.tciModelLibrary.IsSelected = true;
+			this.tabMain_Object.IsSelected = true;
 			RenderScene(MainWindow.RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
 		}
 
@@ -883,7 +883,7 @@ namespace telvoVia
 
 			// 物体設置タブに切り替え
 			this.tbiModelStdAdd.Visibility = Visibility.Collapsed;
-			this.tciModelLibrary.IsSelected = true;
+			this.tabMain_Object.IsSelected = true;
 			PushHistoryState(false);
 		}
 

@@ -133,18 +133,18 @@ namespace telvoVia
 
             // A three-state toggle can report null. It is forced to false so that the casts below
             // cannot throw.
-            if (tsbTextFrame.IsChecked == null)
+            if (PropertyPanePictureDrawFrame.IsChecked == null)
             {
-                tsbTextFrame.IsChecked = false;
+                PropertyPanePictureDrawFrame.IsChecked = false;
             }
-            newPicture.FrameVisibled = ((bool)tsbTextFrame.IsChecked) ? true : false;
-            if (tsbTextAspectRatio.IsChecked == null)
+            newPicture.FrameVisibled = ((bool)PropertyPanePictureDrawFrame.IsChecked) ? true : false;
+            if (PropertyPanePictureRatioFixed.IsChecked == null)
             {
-                tsbTextAspectRatio.IsChecked = false;
+                PropertyPanePictureRatioFixed.IsChecked = false;
             }
-            newPicture.AspectRatioFixed = ((bool)tsbTextAspectRatio.IsChecked) ? true : false;
+            newPicture.AspectRatioFixed = ((bool)PropertyPanePictureRatioFixed.IsChecked) ? true : false;
 
-            if (cbTextType.SelectedIndex <= 0)
+            if (PropertyPanePictureMode.SelectedIndex <= 0)
             {
                 // 画像
                 newPicture.ImageMode = true;
@@ -153,24 +153,24 @@ namespace telvoVia
             {
                 // テキスト
                 newPicture.ImageMode = false;
-                // The text colour is taken from the swatch named for background colour. Brushes
+                // The text colour is taken from the picture colour gallery's swatch. Brushes
                 // other than solid ones keep the panel's default colour.
-                var scb = tsbTextBackColor.Fill as SolidColorBrush;
+                var scb = btn_selectUsedColor_PictureForeColor.Fill as SolidColorBrush;
                 if (scb != null)
                 {
                     newPicture.ForeColor = System.Drawing.Color.FromArgb(scb.Color.A, scb.Color.R, scb.Color.G, scb.Color.B);
                 }
 
                 System.Drawing.FontStyle font = System.Drawing.FontStyle.Regular;
-                if (chkTextBold.IsChecked == true) { font |= System.Drawing.FontStyle.Bold; }
-                if (chkTextItalic.IsChecked == true) { font |= System.Drawing.FontStyle.Italic; }
+                if (PropertyPanePictureBold.IsChecked == true) { font |= System.Drawing.FontStyle.Bold; }
+                if (PropertyPanePictureItalic.IsChecked == true) { font |= System.Drawing.FontStyle.Italic; }
                 newPicture.FontStyle = font;
 
-                newPicture.BackColorMode = (chkTextTransparent.IsChecked == true) ? true : false;
+                newPicture.BackColorMode = (PropertyPanePicturePathNotOwn.IsChecked == true) ? true : false;
 
-                if (cmbTextFontFamily.SelectedIndex >= 0)
+                if (PropertyPanePictureStylecbom.SelectedIndex >= 0)
                 {
-                    var cbi = cmbTextFontFamily.SelectedItem as ComboBoxItem;
+                    var cbi = PropertyPanePictureStylecbom.SelectedItem as ComboBoxItem;
                     if (cbi != null)
                     {
                         newPicture.FontFamily = cbi.Content.ToString();
@@ -218,12 +218,12 @@ namespace telvoVia
             {
                 return;
             }
-            if (cmbTextFontFamily.SelectedIndex < 0)
+            if (PropertyPanePictureStylecbom.SelectedIndex < 0)
             {
                 return;
             }
             // This assumes every item is a ComboBoxItem; any other item type throws here.
-            var cbi = (ComboBoxItem)cmbTextFontFamily.SelectedItem;
+            var cbi = (ComboBoxItem)PropertyPanePictureStylecbom.SelectedItem;
             foreach (var v in SelectedObjects)
             {
                 if (v.ModelType == ModelType.eModelTypePicture)
@@ -270,7 +270,7 @@ namespace telvoVia
                 return;
             }
 
-            tbTextImageFilePath.Text = Path.GetFileName(dlgOpen.FileName);
+            PropertyPanePictureFileName.Text = Path.GetFileName(dlgOpen.FileName);
             {
                 foreach (var v in SelectedObjects)
                 {
@@ -317,7 +317,7 @@ namespace telvoVia
                 if (v.ModelType == ModelType.eModelTypePicture)
                 {
                     var v2 = (Picture)v;
-                    if (cbTextType.SelectedIndex == 0)
+                    if (PropertyPanePictureMode.SelectedIndex == 0)
                     {
                         // 画像に変更
                         if (v2.ImageMode == false)
@@ -333,7 +333,7 @@ namespace telvoVia
                             isTextChanged = true;
                         }
                     }
-                    else if (cbTextType.SelectedIndex == 1)
+                    else if (PropertyPanePictureMode.SelectedIndex == 1)
                     {
                         // テキストに変更
                         if (v2.ImageMode)
@@ -419,10 +419,10 @@ namespace telvoVia
                 {
                     var v2 = (Picture)v;
                     var font = System.Drawing.FontStyle.Regular;
-                    // Only the italic bit is kept from the panel. Bold is taken from the bold
-                    // check box, so one click also brings bold into line.
+                    // The italic bit is kept from the picture. Bold is taken from the bold check
+                    // box, so this is the bold box's Click.
                     if ((v2.FontStyle & System.Drawing.FontStyle.Italic) != 0) font |= System.Drawing.FontStyle.Italic;
-                    if (chkTextBold.IsChecked == true) { font |= System.Drawing.FontStyle.Bold; }
+                    if (PropertyPanePictureBold.IsChecked == true) { font |= System.Drawing.FontStyle.Bold; }
                     if (v2.FontStyle != font)
                     {
                         v2.FontStyle = font;
@@ -464,10 +464,10 @@ namespace telvoVia
                 {
                     var v2 = (Picture)v;
                     var font = System.Drawing.FontStyle.Regular;
-                    // Only the bold bit is kept from the panel. Italic is taken from the italic
-                    // check box, so one click also brings italic into line.
+                    // The bold bit is kept from the picture. Italic is taken from the italic check
+                    // box, so this is the italic box's Click.
                     if ((v2.FontStyle & System.Drawing.FontStyle.Bold) != 0) font |= System.Drawing.FontStyle.Bold;
-                    if (chkTextItalic.IsChecked == true) { font |= System.Drawing.FontStyle.Italic; }
+                    if (PropertyPanePictureItalic.IsChecked == true) { font |= System.Drawing.FontStyle.Italic; }
                     if (v2.FontStyle != font)
                     {
                         v2.FontStyle = font;
@@ -586,9 +586,9 @@ namespace telvoVia
         private void OnFrameVisibleChanged(object sender, RoutedEventArgs e)
         {
             bool isTextChanged = false;
-            if (tsbTextFrame.IsChecked == null)
+            if (PropertyPanePictureDrawFrame.IsChecked == null)
             {
-                tsbTextFrame.IsChecked = false;
+                PropertyPanePictureDrawFrame.IsChecked = false;
             }
 
             foreach (var v in SelectedObjects)
@@ -597,9 +597,9 @@ namespace telvoVia
                 {
                     var v2 = (Picture)v;
                     // The toggle was forced away from null above, so this cast cannot throw.
-                    if ((bool)v2.FrameVisibled != (bool)tsbTextFrame.IsChecked)
+                    if ((bool)v2.FrameVisibled != (bool)PropertyPanePictureDrawFrame.IsChecked)
                     {
-                        v2.FrameVisibled = (bool)tsbTextFrame.IsChecked;
+                        v2.FrameVisibled = (bool)PropertyPanePictureDrawFrame.IsChecked;
                         isTextChanged = true;
                     }
                 }
@@ -621,9 +621,9 @@ namespace telvoVia
         private void OnAspectRatioFixedChanged(object sender, RoutedEventArgs e)
         {
             bool isTextChanged = false;
-            if (tsbTextAspectRatio.IsChecked == null)
+            if (PropertyPanePictureRatioFixed.IsChecked == null)
             {
-                tsbTextAspectRatio.IsChecked = false;
+                PropertyPanePictureRatioFixed.IsChecked = false;
             }
 
             foreach (var v in SelectedObjects)
@@ -631,9 +631,9 @@ namespace telvoVia
                 if (v.ModelType == ModelType.eModelTypePicture)
                 {
                     var v2 = (Picture)v;
-                    if ((bool)v2.AspectRatioFixed != (bool)tsbTextAspectRatio.IsChecked)
+                    if ((bool)v2.AspectRatioFixed != (bool)PropertyPanePictureRatioFixed.IsChecked)
                     {
-                        v2.AspectRatioFixed = (bool)tsbTextAspectRatio.IsChecked;
+                        v2.AspectRatioFixed = (bool)PropertyPanePictureRatioFixed.IsChecked;
                         if (v2.AspectRatioFixed)
                         {
                             // The ratio is stored as height over width at the moment the lock is
@@ -660,9 +660,9 @@ namespace telvoVia
         private void OnBackColorModeChanged(object sender, RoutedEventArgs e)
         {
             bool isTextChanged = false;
-            if (chkTextTransparent.IsChecked == null)
+            if (PropertyPanePicturePathNotOwn.IsChecked == null)
             {
-                chkTextTransparent.IsChecked = false;
+                PropertyPanePicturePathNotOwn.IsChecked = false;
             }
 
             foreach (var v in SelectedObjects)
@@ -670,9 +670,9 @@ namespace telvoVia
                 if (v.ModelType == ModelType.eModelTypePicture)
                 {
                     var v2 = (Picture)v;
-                    if (v2.BackColorMode != (bool)chkTextTransparent.IsChecked)
+                    if (v2.BackColorMode != (bool)PropertyPanePicturePathNotOwn.IsChecked)
                     {
-                        v2.BackColorMode = (bool)chkTextTransparent.IsChecked;
+                        v2.BackColorMode = (bool)PropertyPanePicturePathNotOwn.IsChecked;
                         isTextChanged = true;
                     }
                 }

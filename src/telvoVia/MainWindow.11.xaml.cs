@@ -191,7 +191,7 @@ namespace telvoVia
 					bool flag6 = e.Delta != 0;
 					if (flag6)
 					{
-						this.FontSizeTextBox.Text = num.ToString(EmbeddedStrings.IntegerFormat());
+						this.PropertyPanePictureSizedisp.Text = num.ToString(EmbeddedStrings.IntegerFormat());
 						e.Handled = true;
 						foreach (ModelObject of in this.SelectedObjects)
 						{

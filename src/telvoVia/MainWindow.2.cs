@@ -440,7 +440,7 @@ public partial class MainWindow
             }
 
             // 使用可能なフォント名一覧を準備しておきます
-            cmbTextFontFamily.Items.Clear();
+            PropertyPanePictureStylecbom.Items.Clear();
             System.Drawing.Text.InstalledFontCollection f = new System.Drawing.Text.InstalledFontCollection();
             foreach (System.Drawing.FontFamily fontFamily in f.Families)
             {
@@ -448,13 +448,13 @@ public partial class MainWindow
                 var item = new ComboBoxItem();
                 // ComboBoxItemのContentにFontFamily.Nameを渡す
                 item.Content = fontFamily.Name;
-                cmbTextFontFamily.Items.Add(item);
+                PropertyPanePictureStylecbom.Items.Add(item);
             }
 
-            if (cmbTextFontFamily.Items.Count > 0)
+            if (PropertyPanePictureStylecbom.Items.Count > 0)
             {
                 // Fonts are listed but none is chosen at start.
-                cmbTextFontFamily.SelectedIndex = -1;
+                PropertyPanePictureStylecbom.SelectedIndex = -1;
             }
 
             grd_object_text.Visibility = Visibility.Hidden;

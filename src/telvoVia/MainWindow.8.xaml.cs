@@ -903,6 +903,8 @@ namespace telvoVia
                         {
                             comment.ResetText();
                         }
+                        // A picture draws its text from glyph lists that CommentText has just freed.
+                        if (selected is Picture) selected.ResetText();
                     }
                     selected.Layer = item.LayerID;
 

@@ -36,8 +36,8 @@ public partial class MainWindow
             OpenTK.Graphics.GraphicsMode.Default.Buffers, OpenTK.Graphics.GraphicsMode.Default.Stereo);
         try
         {
-            // Keeps the window disabled while setup runs; the spin animation turns IsEnabled back
-            // on when it ends.
+            // Keeps the window disabled while setup runs; InitializeRendering, the last of it,
+            // turns IsEnabled back on.
             IsEnabled = false;
             Application.Current.MainWindow = this;
             Application.Current.ShutdownMode = ShutdownMode.OnMainWindowClose;

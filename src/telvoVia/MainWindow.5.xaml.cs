@@ -1271,6 +1271,8 @@ namespace telvoVia
 
                 // MainWindow State
                 this.WindowState = (System.Windows.WindowState)AppSettings.WindowState;
+                // Setup is done: the window disabled in the constructor takes input again.
+                IsEnabled = true;
             }
             catch (Exception ex)
             {

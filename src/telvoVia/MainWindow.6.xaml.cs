@@ -311,8 +311,6 @@ namespace telvoVia
                                     else Lint = -1; break;
                                 }
                             }
-                            // A font missing from the list also differs from the first one's.
-                            if (f == PropertyPanePictureStylecbom.Items.Count) Lint = -1;
                             // The checkboxes hold the first picture's value, or null once a
                             // mismatch is found. A null never equals a bool, so it stays null for
                             // the rest of the loop.

@@ -68,15 +68,7 @@ namespace Manipulation
         void SizeChanged(object sender, SizeChangedEventArgs e)
         {
             controlPanel.UpdateLayout();
-
-            foreach (UIElement element in elementList)
-            {
-                CutBaseControl cut_base = element as CutBaseControl;
-                if (cut_base != null)
-                {
-                    cut_base.LayoutRemake();
-                }
-            }
+            LayoutRemake();
         }
 
         /// <summary>
@@ -85,6 +77,14 @@ namespace Manipulation
         /// again after each layout pass.
         /// </summary>
         void PanelLayoutUpdated(object sender, System.EventArgs e)
+        {
+            LayoutRemake();
+        }
+
+        /// <summary>
+        /// Puts every base's parts over the base where it is laid out now.
+        /// </summary>
+        public void LayoutRemake()
         {
             foreach (UIElement element in elementList)
             {

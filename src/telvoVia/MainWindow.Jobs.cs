@@ -568,16 +568,7 @@ namespace telvoVia
             // at its own size and the parts are put over the laid-out bases.
             sheet.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
             sheet.Arrange(new Rect(sheet.DesiredSize));
-            List<UIElement> elements = new List<UIElement>();
-            CutControlArray.GetCutBaseList(elements);
-            foreach (UIElement element in elements)
-            {
-                CutBaseControl cutBase = element as CutBaseControl;
-                if (cutBase != null)
-                {
-                    cutBase.LayoutRemake();
-                }
-            }
+            CutControlArray.LayoutRemake();
             sheet.UpdateLayout();
             int width = (int)Math.Ceiling(sheet.ActualWidth);
             int height = (int)Math.Ceiling(sheet.ActualHeight);
@@ -596,6 +587,8 @@ namespace telvoVia
             RenderTargetBitmap image = new RenderTargetBitmap(width, height, 96, 96, PixelFormats.Pbgra32);
             image.Render(visual);
 
+            List<UIElement> elements = new List<UIElement>();
+            CutControlArray.GetCutBaseList(elements);
             int top = 0;
             foreach (UIElement element in elements)
             {

@@ -1346,8 +1346,8 @@ namespace telvoVia
                 // Always true here, because zero Delta has already returned above.
                 if (e.Delta != 0)
                 {
-                    // What is added is the new absolute value, not the 0.5 mm step, so this total
-                    // grows by the whole field value on every notch.
+                    // What is added is the new field value; ApplyTranslation below puts the move
+                    // boxes back to zero, so that is one 0.5 mm step.
                     mWheelTotal += iLock;
                     InfoBar.Infomation = GeometryMath.f2mmStrFull(mWheelTotal);
                     BalloonOverlay.DrawType = BalloonType.typeEmpty;

@@ -779,6 +779,8 @@ namespace telvoVia
             PropertyPanePictureGroup1.IsEnabled = PropertyPaneDatumVisibility8;
             PropertyPanePictureDrawFrame.IsEnabled = PropertyPaneDatumVisibility8 && !IsLicensed;
             PropertyPanePictureMode.IsEnabled = PropertyPaneDatumVisibility8 && !IsLicensed;
+            // The value boxes follow the selection too.
+            ResetInputPanel();
         }
         #endregion
     }

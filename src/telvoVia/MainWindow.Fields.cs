@@ -156,6 +156,41 @@ namespace telvoVia
 
         #endregion
 
+        #region Value boxes
+
+        // The move, rotation, length and cut-angle boxes (and their frames) are the side panel's
+        // INPUT_* boxes, in the same order.
+        private TextBox MoveXTextBox => INPUT_MOVEX;
+        private TextBox MoveYTextBox => INPUT_MOVEY;
+        private TextBox MoveZTextBox => INPUT_MOVEZ;
+        private TextBox RotateXTextBox => INPUT_ROTX;
+        private TextBox RotateYTextBox => INPUT_ROTY;
+        private TextBox RotateZTextBox => INPUT_ROTZ;
+        private TextBox LengthXTextBox1 => INPUT_MXADIST;
+        private TextBox LengthXTextBox2 => INPUT_MXADIST2;
+        private TextBox LengthZTextBox1 => INPUT_MZADIST;
+        private TextBox LengthZTextBox2 => INPUT_MZADIST2;
+        private TextBox CutAngleTextBox1 => INPUT_CUTXS;
+        private TextBox CutAngleTextBox2 => INPUT_CUTXM;
+        private TextBox CutAngleTextBox3 => INPUT_CUTXE;
+        private TextBox CutAngleTextBox4 => INPUT_CUTXR;
+        private Border MoveXGroup => BD_MOVEX;
+        private Border MoveYGroup => BD_MOVEY;
+        private Border MoveZGroup => BD_MOVEZ;
+        private Border RotateXGroup => BD_ROTX;
+        private Border RotateYGroup => BD_ROTY;
+        private Border RotateZGroup => BD_ROTZ;
+        private Border LengthXGroup1 => BD_MXADIST;
+        private Border LengthXGroup2 => BD_MXADIST2;
+        private Border LengthZGroup1 => BD_MZADIST;
+        private Border LengthZGroup2 => BD_MZADIST2;
+        private Border CutAngleGroup1 => BD_CUTXS;
+        private Border CutAngleGroup2 => BD_CUTXM;
+        private Border CutAngleGroup3 => BD_CUTXE;
+        private Border CutAngleGroup4 => BD_CUTXR;
+
+        #endregion
+
         #region Colours
 
         private _2xColorGallary m_ObjectColorGallary;

@@ -688,6 +688,10 @@ namespace telvoVia
         #endregion
 
         #region 隠す
+        // Ctrl+H and Ctrl+G test the Visibility group's hide and show-all buttons under these names.
+        private Fluent.ToggleButton UnGroupAllID => tsbHideSelected;
+        private Fluent.ToggleButton FuncGettingInternalInfoID => tsbHideAll;
+
         /// <summary>
         /// 隠す
         /// </summary>

@@ -283,8 +283,8 @@ namespace telvoVia
                     foreach (ModelObject member in SelectedObjects)
                     {
                         float currentHeight = -(listHeight[i]/(float)max);
-                        // proc still holds the last value from the loop above. Only Y is set here;
-                        // X and Z carry whatever that vector held.
+                        // proc still holds the last value from the loop above, whose X and Z are
+                        // zero; only Y is set here.
                         proc.Y = currentHeight;
                         member.LocationMove(proc);
                         i++;

@@ -24,6 +24,8 @@ namespace telvoVia
             {
                 RefreshSelectionPanel();
             }
+            // Hiding (which disables the button) is possible again once parts are selected.
+            tsbHideSelected.IsEnabled = SelectedObjects.Count > 0;
             if (SelectedObjects.Count == 0)
             {
                 iconDOF.UnSetMakerInfo();
@@ -31,6 +33,18 @@ namespace telvoVia
             }
             ModelObject part = SelectedObjects[0];
             InfoBar.ModelType = part.ModelType;
+            // A comment's handles run from its location to its arrow point; the corner handles
+            // show and toggle the part's own corners.
+            CommentModel comment = part as CommentModel;
+            if (comment != null)
+            {
+                InfoBar.Location2nd = comment.ArrowPoint;
+            }
+            for (int i = 0; i < 4; i++)
+            {
+                InfoBar.SetRound(i, part.GetRoundSize(i));
+                InfoBar.SetRoundType(i, part.RoundModes[i]);
+            }
             InfoBar.IsWorldCrd = isWorldAxes;
             InfoBar.ManipulatorQuate = (isWorldAxes || SelectedObjects.Count != 1) ? Quaternion.Identity : part.Quaternion;
             if (SelectedObjects.Count == 1)

@@ -486,6 +486,10 @@ namespace telvoVia {
                 return;
             }
 
+            // The line gallery's swatch (buttonLineColor) is what Apply gives the selected
+            // dimensions and comments.
+            m_LineColorGallary.SelectedColor = l_Clr;
+
             bool l_b_change = false;
 
             try {

@@ -738,7 +738,8 @@ namespace telvoVia
         }
 
         /// <summary>
-        /// The world vertex with the smallest coordinate on the axis.
+        /// The smallest world coordinate of the vertices on the axis, as that component alone (the
+        /// other two are zero).
         /// </summary>
         public Vector3 GetWorldVertexMin(AxisType axis)
         {
@@ -761,7 +762,8 @@ namespace telvoVia
                     best = v;
                 }
             }
-            return best;
+            Vector3 unit = axis == AxisType.eAxisX ? Vector3.UnitX : (axis == AxisType.eAxisY ? Vector3.UnitY : Vector3.UnitZ);
+            return Component(best, axis) * unit;
         }
 
         static float Component(Vector3 v, AxisType axis)

@@ -215,6 +215,17 @@ namespace telvoVia.Tests
         }
 
         [Fact]
+        public void WorldVertexExtremesCarryOnlyTheQueriedAxis()
+        {
+            var board = Board(0.2f, 0.02f, 1.0f);
+            board.Location = new Vector3(1, 2, 3);
+
+            // Lay flat and drop use the whole vector: the other axes must not move the part.
+            AssertNear(new Vector3(0, 1.99f, 0), board.GetWorldVertexMin(AxisType.eAxisY));
+            AssertNear(new Vector3(0, 0, 3.5f), board.GetWorldVertexMax(AxisType.eAxisZ));
+        }
+
+        [Fact]
         public void CloneKeepsTheClassAndCopiesTheValues()
         {
             var board = Board(0.3f, 0.012f, 0.9f);

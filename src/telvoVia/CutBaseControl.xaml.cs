@@ -331,20 +331,23 @@ namespace telvoVia
         }
 
         /// <summary>
-        /// Marks the part of model alive when the model still belongs under the heading model_name
-        /// and on this stock; a part whose model no longer does is taken off, so that the model is
-        /// laid out anew. Returns whether the part was kept.
+        /// Marks the part of model (the part whose CutID is the model's UniqueID, as the project
+        /// file links them) alive and points it at model when the model still belongs under the
+        /// heading model_name and on this stock; undo, redo and replace put new objects with the
+        /// same UniqueID in the scene. A part whose model no longer does is taken off, so that the
+        /// model is laid out anew. Returns whether the part was kept.
         /// </summary>
         public bool IsObject(ModelObject model, Canvas canvas, CutBaseSeparator model_name)
         {
             foreach (CutPartsControl parts in m_PartsList)
             {
-                if (parts.Object != model)
+                if (parts.CutID != model.UniqueID)
                 {
                     continue;
                 }
                 if (IsStock(model, model_name.sj.Text, model_name.ModelType))
                 {
+                    parts.Object = model;
                     m_Alive = true;
                     m_AliveParts.Add(parts);
                     return true;

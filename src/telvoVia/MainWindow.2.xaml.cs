@@ -676,6 +676,12 @@ namespace telvoVia
 		// 規格登録ツリーを配置したとき
 		private void AddStandardObject(object sender, RoutedEventArgs e)
 		{
+			// While the button reads replace, it ends the replace as a double click does.
+			if (this.btnObjectAdd.Header != Properties.Resources.mainmenuTISetAddObj)
+			{
+				RefreshSelectedObjects(sender, e);
+				return;
+			}
 			if (_2xPolygon == null)
 			{
 				return;

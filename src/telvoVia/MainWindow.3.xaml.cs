@@ -283,6 +283,8 @@ namespace telvoVia
                     SceneObjects.Add(newObject);
                 }
             }
+            // The cut list follows the new parts, which keep the replaced parts' UniqueIDs.
+            OnLumberChanged(false);
             // The selection is refreshed on screen after the scene list has been rebuilt.
             RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
         }

@@ -420,6 +420,12 @@ namespace telvoVia
 			this.RenderScene(MainWindow.RenderMode.RENDER_SCREEN, this.SceneObjects, this.SceneCamera, false);
 		}
 
+		private void OnLightFollowToggled (object sender, RoutedEventArgs e)
+		{
+			this.AppSettings.LightFollow = this.m_btnLightFollow.IsChecked.Value;
+			this.RenderScene(MainWindow.RenderMode.RENDER_SCREEN, this.SceneObjects, this.SceneCamera, false);
+		}
+
 		private void OnRedrawClicked (object sender, RoutedEventArgs e)
 		{
 			this.RenderScene(MainWindow.RenderMode.RENDER_SCREEN, this.SceneObjects, this.SceneCamera, false);

@@ -374,8 +374,8 @@ namespace telvoVia
                 _mmdTimer.Stop();
             }
 
-            // In figure mode the file is merged into the current scene, so no discard prompt is
-            // needed.
+            // With the merge toggle (AddMenu) checked the file is merged into the current scene,
+            // so no discard prompt is needed.
             if (this.btnFigureMode.IsChecked==false && !ConfirmDiscardChanges())
             {
                 return ;

@@ -99,7 +99,8 @@ namespace telvoVia
         private bool m_blRestoreMode;
         private bool RemoteOpenPending;
         private bool FileOpenRequested;
-        private bool OpenOptionRequested;
+        // The open list's option box asks for the same merge as a drop.
+        private bool OpenOptionRequested { get => m_boMergeMode; set => m_boMergeMode = value; }
         private OpenListWindow OpenListDialog;
 
         #endregion
@@ -153,6 +154,15 @@ namespace telvoVia
         private double standard_panel_width;
         private double folder_register_height;
         private bool second_open_panel;
+        // The recent list merges with the merge toggle beside Recent, as the Open command does.
+        private Fluent.ToggleButton btnFigureMode => AddMenu;
+        // F2 to F7 press the view-preset buttons, in the order of the view-preset icons.
+        private Fluent.Button ListDocumentShow => btnPerspective;
+        private Fluent.Button ListModifyShow => btnTop;
+        private Fluent.Button ListLaboratory => btnLeft;
+        private Fluent.Button ListPartsDB => btnFront;
+        private Fluent.Button ListConfiguration => btnBottom;
+        private Fluent.Button ListMapShow => btnRight;
 
         #endregion
 

@@ -57,6 +57,8 @@ namespace telvoVia
             {
                 return;
             }
+            // OnSpinViewClick reads the time of this render.
+            ElapsedTimer.Restart();
 
             int width;
             int height;

@@ -15,6 +15,12 @@ namespace telvoVia
         private void InitializeMainView()
         {
             InitializeMaterialInputs();
+            // The view-preset buttons carry the texts SetViewPresetClick compares with.
+            btnTop.Tag = EmbeddedStrings.ViewTagTop();
+            btnLeft.Tag = EmbeddedStrings.ViewTagLeft();
+            btnFront.Tag = EmbeddedStrings.ViewTagFront();
+            btnBottom.Tag = EmbeddedStrings.ViewTagBottom();
+            btnRight.Tag = EmbeddedStrings.ViewTagRight();
             BuildSizePresetMenu(StandardManager);
             // This assumes StandardType values are exactly 0..N-1 with no gaps, because the loop
             // casts the index straight to the enum.

@@ -688,9 +688,11 @@ namespace telvoVia
         #endregion
 
         #region 隠す
-        // Ctrl+H and Ctrl+G test the Visibility group's hide and show-all buttons under these names.
-        private Fluent.ToggleButton UnGroupAllID => tsbHideSelected;
-        private Fluent.ToggleButton FuncGettingInternalInfoID => tsbHideAll;
+        // Ctrl+H, the radial menu and Ctrl+G test the Visibility group's hide and show-all buttons
+        // under these names.
+        private Fluent.Button UnGroupAllID => tsbHideSelected;
+        private Fluent.Button hideSelectedButton => tsbHideSelected;
+        private Fluent.Button FuncGettingInternalInfoID => tsbHideAll;
 
         /// <summary>
         /// 隠す
@@ -935,9 +937,9 @@ namespace telvoVia
                 tb.Focus();
                 TextBox[] tbs = new TextBox[]
                 {
-                    INPUT_MOVEX,
-                    INPUT_MOVEY,
-                    INPUT_MOVEZ,
+                    tbObjectSARight,
+                    tbObjectSARight_Min,
+                    tbObjectSARight_Max,
                     tbObjectSALeft,
                     tbObjectSALeft_Min,
                     tbObjectSALeft_Max,
@@ -1027,9 +1029,9 @@ namespace telvoVia
                 };
                 TextBox[] tbs = new TextBox[]
                 {
-                    INPUT_MOVEX,
-                    INPUT_MOVEY,
-                    INPUT_MOVEZ,
+                    tbObjectSARight,
+                    tbObjectSARight_Min,
+                    tbObjectSARight_Max,
                     tbObjectSALeft,
                     tbObjectSALeft_Min,
                     tbObjectSALeft_Max,
@@ -1102,9 +1104,9 @@ namespace telvoVia
                 // later SAT and SAA boxes matches no entry and leaves the operation unchanged.
                 TextBox[] tbs = new TextBox[]
                 {
-                    INPUT_MOVEX,
-                    INPUT_MOVEY,
-                    INPUT_MOVEZ,
+                    tbObjectSARight,
+                    tbObjectSARight_Min,
+                    tbObjectSARight_Max,
                     tbObjectSALeft,
                     tbObjectSALeft_Min,
                     tbObjectSALeft_Max,
@@ -1364,18 +1366,18 @@ namespace telvoVia
                     float fSAH = 0;
                     float fSAT = 0;
 
-                    // Translation always reads the three move boxes, whichever one was
+                    // Translation always reads the three SARight fields, whichever box was
                     // scrolled. If any of them fails to parse, the box text is already updated but
                     // nothing is applied.
-                    if (!GeometryMath.GetText2Float(INPUT_MOVEX.Text, ref fSAR))
+                    if (!GeometryMath.GetText2Float(tbObjectSARight.Text, ref fSAR))
                     {
                         return;
                     }
-                    if (!GeometryMath.GetText2Float(INPUT_MOVEY.Text, ref fSAH))
+                    if (!GeometryMath.GetText2Float(tbObjectSARight_Min.Text, ref fSAH))
                     {
                         return;
                     }
-                    if (!GeometryMath.GetText2Float(INPUT_MOVEZ.Text, ref fSAT))
+                    if (!GeometryMath.GetText2Float(tbObjectSARight_Max.Text, ref fSAT))
                     {
                         return;
                     }

@@ -198,6 +198,26 @@ namespace telvoVia
         private Border CutAngleGroup2 => BD_CUTXM;
         private Border CutAngleGroup3 => BD_CUTXE;
         private Border CutAngleGroup4 => BD_CUTXR;
+        // The operation panel's handle buttons name the same boxes by handle (the move, rotation,
+        // length, cut-angle and corner rows, in the operations the hover lists give them).
+        private TextBox tbObjectSARight => INPUT_MOVEX;
+        private TextBox tbObjectSARight_Min => INPUT_MOVEY;
+        private TextBox tbObjectSARight_Max => INPUT_MOVEZ;
+        private TextBox tbObjectSALeft => INPUT_ROTX;
+        private TextBox tbObjectSALeft_Min => INPUT_ROTY;
+        private TextBox tbObjectSALeft_Max => INPUT_ROTZ;
+        private TextBox tbObjectSAR => INPUT_MXADIST;
+        private TextBox tbObjectSAR_Min => INPUT_MXADIST2;
+        private TextBox tbObjectSAH => INPUT_MZADIST;
+        private TextBox tbObjectSAH_Min => INPUT_MZADIST2;
+        private TextBox tbObjectSAA => INPUT_CUTXS;
+        private TextBox tbObjectSAA_Min => INPUT_CUTXM;
+        private TextBox tbObjectSAA_Max => INPUT_CUTXE;
+        private TextBox tbObjectSAA_Min2 => INPUT_CUTXR;
+        private TextBox tbObjectSAT => INPUT_RNDXS;
+        private TextBox tbObjectSAT_Min => INPUT_RNDXM;
+        private TextBox tbObjectSAT_Max => INPUT_RNDXE;
+        private TextBox tbObjectSAT_Min2 => INPUT_RNDXR;
 
         #endregion
 

@@ -505,6 +505,7 @@ namespace telvoVia
             m_grpCameraMove.IsEnabled = false;
             m_grpCountAdjust.IsEnabled = false;
             m_grpCameraProjection.IsEnabled = false;
+            SetCameraButtonState(true);
         }
 
         /// <summary>

@@ -91,8 +91,7 @@ namespace telvoVia
         /// <summary>
         /// A mode button stays checked only while its mode is on, so that checking it again (a
         /// click, its key or the radial menu) enters the mode after another path (dimensions, area
-        /// select, loading) changed it. The render calls it, and so does a path that changes the
-        /// mode with no render after it.
+        /// select, loading) changed it. The render calls it.
         /// </summary>
         private void UncheckLeftModeButton()
         {

@@ -14,6 +14,13 @@ namespace telvoVia
     {
         public event EventHandler<EventLayerTextArgs> EditClosing;
 
+        /// <summary>
+        /// For XAML (LayerListItem); the title starts empty.
+        /// </summary>
+        public EditableTitleGrid() : this("")
+        {
+        }
+
         public EditableTitleGrid(string title)
         {
             InitializeComponent();

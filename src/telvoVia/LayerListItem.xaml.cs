@@ -58,10 +58,15 @@ namespace telvoVia
             set;
         }
 
+        /// <summary>
+        /// The name's text block, the title grid's (the main window greys the name of an empty layer).
+        /// </summary>
+        internal TextBlock PART_LayerTitleText => TitleGrid.TitleText;
+
         public string LayerText
         {
-            get => PART_LayerTitleText.Text;
-            set => PART_LayerTitleText.Text = value;
+            get => TitleGrid.Title;
+            set => TitleGrid.Title = value;
         }
 
         public bool IsLayerVisible
@@ -176,62 +181,18 @@ namespace telvoVia
             ColorGallaryClick?.Invoke(this, e);
         }
 
-        private void OnTitleMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
-        {
-            if (e.ClickCount == 2)
-            {
-                TitleEditor.Text = LayerText;
-                PART_LayerTitleText.Visibility = Visibility.Collapsed;
-                TitleEditor.Visibility = Visibility.Visible;
-                TitleEditor.Focus();
-                TitleEditor.SelectAll();
-                e.Handled = true;
-            }
-        }
-
-        private void OnTitleEditorKeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.Key == Key.Enter)
-            {
-                EndRename(true);
-                e.Handled = true;
-            }
-            else if (e.Key == Key.Escape)
-            {
-                EndRename(false);
-                e.Handled = true;
-            }
-        }
-
-        private void OnTitleEditorLostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
-        {
-            EndRename(true);
-        }
-
         /// <summary>
         /// NameChanging may refuse the new name by setting Enabled to false; an accepted name is
         /// stored trimmed, as the check compares it.
         /// </summary>
-        private void EndRename(bool commit)
+        private void OnTitleEditClosing(object sender, EventLayerTextArgs e)
         {
-            // Hiding the editor takes its focus away and calls this again; the second call finds
-            // the editor hidden and returns.
-            if (TitleEditor.Visibility != Visibility.Visible)
+            NameChanging?.Invoke(this, e);
+            if (e.Enabled)
             {
-                return;
-            }
-            TitleEditor.Visibility = Visibility.Collapsed;
-            PART_LayerTitleText.Visibility = Visibility.Visible;
-            if (commit)
-            {
-                EventLayerTextArgs args = new EventLayerTextArgs();
-                args.Text = TitleEditor.Text;
-                NameChanging?.Invoke(this, args);
-                if (args.Enabled)
-                {
-                    LayerText = args.Text.Trim();
-                    NameChanged?.Invoke(this, EventArgs.Empty);
-                }
+                e.Text = e.Text.Trim();
+                LayerText = e.Text;
+                NameChanged?.Invoke(this, EventArgs.Empty);
             }
         }
     }

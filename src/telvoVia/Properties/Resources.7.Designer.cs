@@ -1,5 +1,11 @@
 namespace telvoVia.Properties {
     public partial class Resources {
+        // The culture the accessors of Resources.cs and Resources.2.Designer.cs pass: the one
+        // Culture sets.
+        private static global::System.Globalization.CultureInfo resourceCulture {
+            get { return cultureOverride; }
+        }
+
         // Texts with visible keys that the code reads; their values are in Resources.resx.
         public static string angleUnitText {
             get {

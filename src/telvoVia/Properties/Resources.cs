@@ -12,11 +12,11 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgLblProcInfo1 {
             get {
-                // A null cultureOverride makes ResourceManager use the current UI culture of the
+                // A null resourceCulture makes ResourceManager use the current UI culture of the
                 // calling thread. A missing entry falls back through parent cultures to the
                 // neutral resources. The cast throws InvalidCastException if the entry holds a
                 // non-string object.
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgLblProcInfo1", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgLblProcInfo1", resourceCulture)));
             }
         }
         
@@ -26,7 +26,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgLblProcInfo2 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgLblProcInfo2", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgLblProcInfo2", resourceCulture)));
             }
         }
         
@@ -36,7 +36,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgLinkPrinterProperty {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgLinkPrinterProperty", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgLinkPrinterProperty", resourceCulture)));
             }
         }
         
@@ -47,25 +47,25 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgSaveDXFcboDXFType1 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboDXFType1", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboDXFType1", resourceCulture)));
             }
         }
         
         public static string mainbstgSaveDXFcboDXFType2 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboDXFType2", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboDXFType2", resourceCulture)));
             }
         }
         
         public static string mainbstgSaveDXFcboDXFType3 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboDXFType3", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboDXFType3", resourceCulture)));
             }
         }
         
         public static string mainbstgSaveDXFcboDXFType4 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboDXFType4", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboDXFType4", resourceCulture)));
             }
         }
         
@@ -75,7 +75,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgSaveDXFcboTxtBlk {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboTxtBlk", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFcboTxtBlk", resourceCulture)));
             }
         }
         
@@ -85,7 +85,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgSaveDXFStatusBar {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFStatusBar", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgSaveDXFStatusBar", resourceCulture)));
             }
         }
         
@@ -95,25 +95,25 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTabItemSaveARForm {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTabItemSaveARForm", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTabItemSaveARForm", resourceCulture)));
             }
         }
         
         public static string mainbstgTabItemSaveDXF {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTabItemSaveDXF", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTabItemSaveDXF", resourceCulture)));
             }
         }
         
         public static string mainbstgTabItemSaveImage {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTabItemSaveImage", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTabItemSaveImage", resourceCulture)));
             }
         }
         
         public static string mainbstgTabItemSaveSTL {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTabItemSaveSTL", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTabItemSaveSTL", resourceCulture)));
             }
         }
         
@@ -123,25 +123,25 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTBcboItem4Page {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBcboItem4Page", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBcboItem4Page", resourceCulture)));
             }
         }
         
         public static string mainbstgTBcboItemLong {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBcboItemLong", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBcboItemLong", resourceCulture)));
             }
         }
         
         public static string mainbstgTBcboItemSngPage {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBcboItemSngPage", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBcboItemSngPage", resourceCulture)));
             }
         }
         
         public static string mainbstgTBcboItemVert {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBcboItemVert", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBcboItemVert", resourceCulture)));
             }
         }
         
@@ -151,25 +151,25 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTBExistOpen {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBExistOpen", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBExistOpen", resourceCulture)));
             }
         }
         
         public static string mainbstgTBImgSave {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBImgSave", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBImgSave", resourceCulture)));
             }
         }
         
         public static string mainbstgTBImgSel {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBImgSel", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBImgSel", resourceCulture)));
             }
         }
         
         public static string mainbstgTBLatestFile {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBLatestFile", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBLatestFile", resourceCulture)));
             }
         }
         
@@ -179,37 +179,37 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTBLicenseInfo {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBLicenseInfo", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBLicenseInfo", resourceCulture)));
             }
         }
         
         public static string mainbstgTBLicenseInfo1 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBLicenseInfo1", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBLicenseInfo1", resourceCulture)));
             }
         }
         
         public static string mainbstgTBLicenseInfo2 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBLicenseInfo2", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBLicenseInfo2", resourceCulture)));
             }
         }
         
         public static string mainbstgTBNew {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBNew", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBNew", resourceCulture)));
             }
         }
         
         public static string mainbstgTBNewFile {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBNewFile", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBNewFile", resourceCulture)));
             }
         }
         
         public static string mainbstgTBOpen {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOpen", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOpen", resourceCulture)));
             }
         }
         
@@ -219,13 +219,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTBOpenGLInfo {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOpenGLInfo", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOpenGLInfo", resourceCulture)));
             }
         }
         
         public static string mainbstgTBOption {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOption", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOption", resourceCulture)));
             }
         }
         
@@ -235,55 +235,55 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTBOtherLInfo1 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOtherLInfo1", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOtherLInfo1", resourceCulture)));
             }
         }
         
         public static string mainbstgTBOtherLInfo2 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOtherLInfo2", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBOtherLInfo2", resourceCulture)));
             }
         }
         
         public static string mainbstgTBPaperOrnt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPaperOrnt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPaperOrnt", resourceCulture)));
             }
         }
         
         public static string mainbstgTBPrint {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrint", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrint", resourceCulture)));
             }
         }
         
         public static string mainbstgTBPrinter {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrinter", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrinter", resourceCulture)));
             }
         }
         
         public static string mainbstgTBPrintLayout {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrintLayout", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrintLayout", resourceCulture)));
             }
         }
         
         public static string mainbstgTBPrintObj {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrintObj", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrintObj", resourceCulture)));
             }
         }
         
         public static string mainbstgTBPrintWS {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrintWS", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBPrintWS", resourceCulture)));
             }
         }
         
         public static string mainbstgTBProdInfo {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBProdInfo", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBProdInfo", resourceCulture)));
             }
         }
         
@@ -292,19 +292,19 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTBSave2 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBSave2", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBSave2", resourceCulture)));
             }
         }
         
         public static string mainbstgTBSaveAs {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBSaveAs", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBSaveAs", resourceCulture)));
             }
         }
         
         public static string mainbstgTBSetMsg {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBSetMsg", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBSetMsg", resourceCulture)));
             }
         }
         
@@ -314,13 +314,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTBStlInfo1 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBStlInfo1", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBStlInfo1", resourceCulture)));
             }
         }
         
         public static string mainbstgTBStlInfo2 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBStlInfo2", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBStlInfo2", resourceCulture)));
             }
         }
         
@@ -330,25 +330,25 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTBStlOutRatio {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBStlOutRatio", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBStlOutRatio", resourceCulture)));
             }
         }
         
         public static string mainbstgTBSystemInfo {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBSystemInfo", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBSystemInfo", resourceCulture)));
             }
         }
         
         public static string mainbstgTBUserInfo {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBUserInfo", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBUserInfo", resourceCulture)));
             }
         }
         
         public static string mainbstgTBWndEdit {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBWndEdit", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTBWndEdit", resourceCulture)));
             }
         }
         
@@ -358,49 +358,49 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTIClose {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIClose", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIClose", resourceCulture)));
             }
         }
         
         public static string mainbstgTINew {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTINew", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTINew", resourceCulture)));
             }
         }
         
         public static string mainbstgTIOpen {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIOpen", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIOpen", resourceCulture)));
             }
         }
         
         public static string mainbstgTIOption {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIOption", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIOption", resourceCulture)));
             }
         }
         
         public static string mainbstgTIPrint {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIPrint", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIPrint", resourceCulture)));
             }
         }
         
         public static string mainbstgTIProdInfo {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIProdInfo", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTIProdInfo", resourceCulture)));
             }
         }
         
         public static string mainbstgTISaveAs {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTISaveAs", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTISaveAs", resourceCulture)));
             }
         }
         
         public static string mainbstgTxtBlkExport {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkExport", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkExport", resourceCulture)));
             }
         }
         
@@ -410,37 +410,37 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbstgTxtBlkSaveARFormPC {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveARFormPC", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveARFormPC", resourceCulture)));
             }
         }
         
         public static string mainbstgTxtBlkSaveARFormPCInfo {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveARFormPCInfo", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveARFormPCInfo", resourceCulture)));
             }
         }
         
         public static string mainbstgTxtBlkSaveARFormToDevice {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveARFormToDevice", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveARFormToDevice", resourceCulture)));
             }
         }
         
         public static string mainbstgTxtBlkSaveDXF {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveDXF", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveDXF", resourceCulture)));
             }
         }
         
         public static string mainbstgTxtBlkSaveSTL {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveSTL", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSaveSTL", resourceCulture)));
             }
         }
         
         public static string mainbstgTxtBlkSiteModel {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSiteModel", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbstgTxtBlkSiteModel", resourceCulture)));
             }
         }
         
@@ -450,7 +450,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainbtnAddFldrFldrName {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainbtnAddFldrFldrName", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainbtnAddFldrFldrName", resourceCulture)));
             }
         }
         
@@ -460,19 +460,19 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string maincmbStatusBarPersItemModerate {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarPersItemModerate", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarPersItemModerate", resourceCulture)));
             }
         }
         
         public static string maincmbStatusBarPersItemStrong {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarPersItemStrong", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarPersItemStrong", resourceCulture)));
             }
         }
         
         public static string maincmbStatusBarPersItemWeak {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarPersItemWeak", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarPersItemWeak", resourceCulture)));
             }
         }
         
@@ -482,19 +482,19 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string maincmbStatusBarViewModeActualsize {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarViewModeActualsize", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarViewModeActualsize", resourceCulture)));
             }
         }
         
         public static string maincmbStatusBarViewModeDrawing {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarViewModeDrawing", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarViewModeDrawing", resourceCulture)));
             }
         }
         
         public static string maincmbStatusBarViewModeWalkthrough {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarViewModeWalkthrough", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maincmbStatusBarViewModeWalkthrough", resourceCulture)));
             }
         }
         
@@ -504,55 +504,55 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string maincontextMenuFolderAddDown {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderAddDown", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderAddDown", resourceCulture)));
             }
         }
         
         public static string maincontextMenuFolderAddUp {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderAddUp", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderAddUp", resourceCulture)));
             }
         }
         
         public static string maincontextMenuFolderCameraErase {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderCameraErase", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderCameraErase", resourceCulture)));
             }
         }
         
         public static string maincontextMenuFolderCameraRec {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderCameraRec", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderCameraRec", resourceCulture)));
             }
         }
         
         public static string maincontextMenuFolderColorEnable {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderColorEnable", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderColorEnable", resourceCulture)));
             }
         }
         
         public static string maincontextMenuFolderCopy {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderCopy", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderCopy", resourceCulture)));
             }
         }
         
         public static string maincontextMenuFolderDelete {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderDelete", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderDelete", resourceCulture)));
             }
         }
         
         public static string maincontextMenuFolderVisibleAllFalse {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderVisibleAllFalse", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderVisibleAllFalse", resourceCulture)));
             }
         }
         
         public static string maincontextMenuFolderVisibleAllTrue {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderVisibleAllTrue", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maincontextMenuFolderVisibleAllTrue", resourceCulture)));
             }
         }
         
@@ -562,25 +562,25 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainDInfoScraddHelp {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScraddHelp", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScraddHelp", resourceCulture)));
             }
         }
         
         public static string mainDInfoScrdiameter {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrdiameter", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrdiameter", resourceCulture)));
             }
         }
         
         public static string mainDInfoScrlength {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrlength", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrlength", resourceCulture)));
             }
         }
         
         public static string mainDInfoScrobjCnt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrobjCnt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrobjCnt", resourceCulture)));
             }
         }
         
@@ -590,13 +590,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainDInfoScrrefPrice {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrrefPrice", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrrefPrice", resourceCulture)));
             }
         }
         
         public static string mainDInfoScrrefPriceless {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrrefPriceless", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrrefPriceless", resourceCulture)));
             }
         }
         
@@ -606,13 +606,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainDInfoScrthikness {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrthikness", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrthikness", resourceCulture)));
             }
         }
         
         public static string mainDInfoScrweight {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrweight", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDInfoScrweight", resourceCulture)));
             }
         }
         
@@ -622,25 +622,25 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainDIYlabelWireMeshD {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshD", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshD", resourceCulture)));
             }
         }
         
         public static string mainDIYlabelWireMeshP1 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshP1", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshP1", resourceCulture)));
             }
         }
         
         public static string mainDIYlabelWireMeshP2 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshP2", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshP2", resourceCulture)));
             }
         }
         
         public static string mainDIYlabelWireMeshTtipText {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshTtipText", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshTtipText", resourceCulture)));
             }
         }
         
@@ -650,7 +650,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainDIYlabelWireMeshTtipTitile {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshTtipTitile", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainDIYlabelWireMeshTtipTitile", resourceCulture)));
             }
         }
         
@@ -661,13 +661,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string maindlgFilterbmp {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterbmp", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterbmp", resourceCulture)));
             }
         }
         
         public static string maindlgFilterjpeg {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterjpeg", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterjpeg", resourceCulture)));
             }
         }
         
@@ -677,13 +677,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string maindlgFilterOpenImage {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterOpenImage", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterOpenImage", resourceCulture)));
             }
         }
         
         public static string maindlgFilterpng {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterpng", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterpng", resourceCulture)));
             }
         }
         
@@ -692,13 +692,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string maindlgFilterSaveStlAs {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterSaveStlAs", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maindlgFilterSaveStlAs", resourceCulture)));
             }
         }
         
         public static string maindlgFiltertiff {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maindlgFiltertiff", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maindlgFiltertiff", resourceCulture)));
             }
         }
         
@@ -708,19 +708,19 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string maindlgTtlSaveAs {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maindlgTtlSaveAs", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maindlgTtlSaveAs", resourceCulture)));
             }
         }
         
         public static string maindlgTtlSaveImageAs {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maindlgTtlSaveImageAs", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maindlgTtlSaveImageAs", resourceCulture)));
             }
         }
         
         public static string maindlgTtlSaveStlAs {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("maindlgTtlSaveStlAs", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("maindlgTtlSaveStlAs", resourceCulture)));
             }
         }
         
@@ -730,7 +730,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainExecuteSizeSnapsnap {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainExecuteSizeSnapsnap", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainExecuteSizeSnapsnap", resourceCulture)));
             }
         }
         
@@ -740,7 +740,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainExmsgFileLoadProb {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainExmsgFileLoadProb", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainExmsgFileLoadProb", resourceCulture)));
             }
         }
         
@@ -750,13 +750,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainFormatChange {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainFormatChange", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainFormatChange", resourceCulture)));
             }
         }
         
         public static string mainFormatChanging {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainFormatChanging", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainFormatChanging", resourceCulture)));
             }
         }
         
@@ -766,43 +766,43 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainGalMeshSelectionCngmOther {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainGalMeshSelectionCngmOther", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainGalMeshSelectionCngmOther", resourceCulture)));
             }
         }
         
         public static string mainGalSelectionCngmCylinder {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmCylinder", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmCylinder", resourceCulture)));
             }
         }
         
         public static string mainGalSelectionCngmDiyMat {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmDiyMat", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmDiyMat", resourceCulture)));
             }
         }
         
         public static string mainGalSelectionCngmLumber {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmLumber", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmLumber", resourceCulture)));
             }
         }
         
         public static string mainGalSelectionCngmPboard {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmPboard", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmPboard", resourceCulture)));
             }
         }
         
         public static string mainGalSelectionCngmPlywood {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmPlywood", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmPlywood", resourceCulture)));
             }
         }
         
         public static string mainGalSelectionCngmRBoard {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmRBoard", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainGalSelectionCngmRBoard", resourceCulture)));
             }
         }
         
@@ -812,7 +812,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainglControl1_MouseDownResetMsg {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainglControl1_MouseDownResetMsg", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainglControl1_MouseDownResetMsg", resourceCulture)));
             }
         }
         
@@ -822,19 +822,19 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainglctrlMDnsLength {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnsLength", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnsLength", resourceCulture)));
             }
         }
         
         public static string mainglctrlMDnsThickNess {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnsThickNess", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnsThickNess", resourceCulture)));
             }
         }
         
         public static string mainglctrlMDnsWidth {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnsWidth", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnsWidth", resourceCulture)));
             }
         }
         
@@ -844,31 +844,31 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainglctrlMDnxRot {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnxRot", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnxRot", resourceCulture)));
             }
         }
         
         public static string mainglctrlMDnyRot {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnyRot", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnyRot", resourceCulture)));
             }
         }
         
         public static string mainglctrlMDnzRot {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnzRot", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainglctrlMDnzRot", resourceCulture)));
             }
         }
         
         public static string mainGrpEdit {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainGrpEdit", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainGrpEdit", resourceCulture)));
             }
         }
         
         public static string mainHeadrbnButtonSave {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainHeadrbnButtonSave", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainHeadrbnButtonSave", resourceCulture)));
             }
         }
         
@@ -878,7 +878,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainInvalidInputMsg {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainInvalidInputMsg", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainInvalidInputMsg", resourceCulture)));
             }
         }
         
@@ -887,7 +887,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmanipulatorInfoCutDegree {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmanipulatorInfoCutDegree", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmanipulatorInfoCutDegree", resourceCulture)));
             }
         }
         
@@ -896,13 +896,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmdlMovemove {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmdlMovemove", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmdlMovemove", resourceCulture)));
             }
         }
         
         public static string mainmdlMovemove1 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmdlMovemove1", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmdlMovemove1", resourceCulture)));
             }
         }
         
@@ -912,19 +912,19 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmdlRotxRot {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmdlRotxRot", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmdlRotxRot", resourceCulture)));
             }
         }
         
         public static string mainmdlRotyRot {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmdlRotyRot", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmdlRotyRot", resourceCulture)));
             }
         }
         
         public static string mainmdlRotzRot {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmdlRotzRot", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmdlRotzRot", resourceCulture)));
             }
         }
         
@@ -934,43 +934,43 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjbuttonStandardAddTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjbuttonStandardAddTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjbuttonStandardAddTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjbuttonStandardSaveTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjbuttonStandardSaveTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjbuttonStandardSaveTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonDiyMatCustomAddTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonDiyMatCustomAddTtipTtl", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonDiyMatCustomAddTtipTtl", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonDiyMatCustomAddTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonDiyMatCustomAddTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonDiyMatCustomAddTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonPolygonImageCaptureTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonImageCaptureTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonImageCaptureTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonPolygonImageDeleteTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonImageDeleteTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonImageDeleteTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonPolygonImageSelectTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonImageSelectTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonImageSelectTtipTxt", resourceCulture)));
             }
         }
         
@@ -980,37 +980,37 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjEditbuttonPolygonInportAddTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonInportAddTtipTtl", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonInportAddTtipTtl", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonPolygonInportAddTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonInportAddTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonInportAddTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonPolygonInportTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonInportTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonPolygonInportTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStandardCopyTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandardCopyTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandardCopyTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStandardMaterialUpdateTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandardMaterialUpdateTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandardMaterialUpdateTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStandardPropertyUpdateTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandardPropertyUpdateTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandardPropertyUpdateTtipTxt", resourceCulture)));
             }
         }
         
@@ -1019,25 +1019,25 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjEditbuttonStandarImageDeleteTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandarImageDeleteTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandarImageDeleteTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStandarImageSelectTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandarImageSelectTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStandarImageSelectTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStdEditStdAddTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStdEditStdAddTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStdEditStdAddTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStdEditTypeAddTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStdEditTypeAddTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStdEditTypeAddTtipTxt", resourceCulture)));
             }
         }
         
@@ -1047,31 +1047,31 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjEditbuttonStndardDelTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardDelTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardDelTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStndardDownTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardDownTtipTtl", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardDownTtipTtl", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStndardDownTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardDownTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardDownTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStndardUpTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardUpTtipTtl", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardUpTtipTtl", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditbuttonStndardUpTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardUpTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditbuttonStndardUpTtipTxt", resourceCulture)));
             }
         }
         
@@ -1081,79 +1081,79 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjEditDIYbuttonDiyMatCustomAdd {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYbuttonDiyMatCustomAdd", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYbuttonDiyMatCustomAdd", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditDIYgrpDiyMatPropertyHeader {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYgrpDiyMatPropertyHeader", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYgrpDiyMatPropertyHeader", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditDIYlblDiyMatPropertycolor {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYlblDiyMatPropertycolor", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYlblDiyMatPropertycolor", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditDIYlblDiyMatPropertyName {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYlblDiyMatPropertyName", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYlblDiyMatPropertyName", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditDIYlblDiyMatPropertyRefl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYlblDiyMatPropertyRefl", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYlblDiyMatPropertyRefl", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditDIYlblDiyMatPropertyTrans {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYlblDiyMatPropertyTrans", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYlblDiyMatPropertyTrans", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditDIYtextDiyMatName {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYtextDiyMatName", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYtextDiyMatName", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditDIYtextDiyMatNameTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYtextDiyMatNameTtipTtl", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYtextDiyMatNameTtipTtl", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditDIYtextDiyMatNameTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYtextDiyMatNameTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditDIYtextDiyMatNameTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditdropdownButtonDiyMatColorTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditdropdownButtonDiyMatColorTtipTtl", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditdropdownButtonDiyMatColorTtipTtl", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditdropdownButtonDiyMatColorTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditdropdownButtonDiyMatColorTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditdropdownButtonDiyMatColorTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditdropdownButtonPolygonColorTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditdropdownButtonPolygonColorTtipTtl", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditdropdownButtonPolygonColorTtipTtl", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditdropdownButtonPolygonColorTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditdropdownButtonPolygonColorTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditdropdownButtonPolygonColorTtipTxt", resourceCulture)));
             }
         }
         
@@ -1163,31 +1163,31 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjEditOhterbuttonPolygonImageCapture {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImageCapture", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImageCapture", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditOhterbuttonPolygonImageDefault {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImageDefault", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImageDefault", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditOhterbuttonPolygonImageSelect {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImageSelect", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImageSelect", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditOhterbuttonPolygonImport {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImport", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImport", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditOhterbuttonPolygonImportAdd {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImportAdd", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterbuttonPolygonImportAdd", resourceCulture)));
             }
         }
         
@@ -1197,73 +1197,73 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjEditOhtergrpOtherOrigDataAxis {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataAxis", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataAxis", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditOhtergrpOtherOrigDataUnit {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataUnit", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataUnit", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditOhtergrpOtherOrigDataXAxis {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataXAxis", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataXAxis", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditOhtergrpOtherOrigDataYAxis {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataYAxis", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataYAxis", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditOhtergrpOtherOrigDataZAxis {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataZAxis", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpOtherOrigDataZAxis", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditOhtergrpotherPartsHeader {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpotherPartsHeader", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtergrpotherPartsHeader", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditOhterlabelPolygonImage {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlabelPolygonImage", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlabelPolygonImage", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditOhterlabelPolygonNameTitle {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlabelPolygonNameTitle", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlabelPolygonNameTitle", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditOhterlblPartsPropertycolor {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlblPartsPropertycolor", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlblPartsPropertycolor", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditOhterlblPartsPropertyTrans {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlblPartsPropertyTrans", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlblPartsPropertyTrans", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditOhterlblPartsRefl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlblPartsRefl", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhterlblPartsRefl", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditOhtertextboxPolygonName {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtertextboxPolygonName", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditOhtertextboxPolygonName", resourceCulture)));
             }
         }
         
@@ -1272,91 +1272,91 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjEditStdbuttonStandardMaterialUpdate {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdbuttonStandardMaterialUpdate", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdbuttonStandardMaterialUpdate", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdbuttonStandardPropertyUpdate {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdbuttonStandardPropertyUpdate", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdbuttonStandardPropertyUpdate", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdbuttonStandarImageDefault {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdbuttonStandarImageDefault", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdbuttonStandarImageDefault", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdbuttonStandarImageSelect {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdbuttonStandarImageSelect", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdbuttonStandarImageSelect", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdgroupBoxMaterialStandardHeader {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdgroupBoxMaterialStandardHeader", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdgroupBoxMaterialStandardHeader", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdlabelStandardImage {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlabelStandardImage", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlabelStandardImage", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdLblMatAddDraw {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdLblMatAddDraw", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdLblMatAddDraw", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdLblMatSearch {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdLblMatSearch", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdLblMatSearch", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdlblMatStdName {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblMatStdName", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblMatStdName", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdlblMatstdTexture {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblMatstdTexture", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblMatstdTexture", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdlblNewKind {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblNewKind", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblNewKind", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdlblstdCopy {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblstdCopy", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblstdCopy", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdlblstdDelete {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblstdDelete", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblstdDelete", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdlblStdMatKindColor {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblStdMatKindColor", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblStdMatKindColor", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdlblStdNew {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblStdNew", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdlblStdNew", resourceCulture)));
             }
         }
         
@@ -1366,19 +1366,19 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjEditStdstdMatKindCboItemStdcolor {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdcolor", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdcolor", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdstdMatKindCboItemStdHinoki {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdHinoki", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdHinoki", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdstdMatKindCboItemStdOther {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdOther", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdOther", resourceCulture)));
             }
         }
         
@@ -1388,31 +1388,31 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjEditStdstdMatKindCboItemStdRedCeder {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdRedCeder", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdRedCeder", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdstdMatKindCboItemStdtsugi {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdtsugi", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdtsugi", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdstdMatKindCboItemStdUlin {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdUlin", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdstdMatKindCboItemStdUlin", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEditStdtxtMatKind {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdtxtMatKind", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEditStdtxtMatKind", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjEdittextboxPolygonNameTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEdittextboxPolygonNameTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjEdittextboxPolygonNameTxt", resourceCulture)));
             }
         }
         
@@ -1422,49 +1422,49 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuaddObjlblLengthwithUnit {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblLengthwithUnit", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblLengthwithUnit", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjlblPricewithCurrency {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblPricewithCurrency", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblPricewithCurrency", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjlblThicknessWithUnit {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblThicknessWithUnit", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblThicknessWithUnit", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjlblWeightwithUnit {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblWeightwithUnit", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblWeightwithUnit", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjlblWidthWithUnit {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblWidthWithUnit", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjlblWidthWithUnit", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjtextboxPolygonNameTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjtextboxPolygonNameTtipTtl", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjtextboxPolygonNameTtipTtl", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjtextboxPolygonNameTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjtextboxPolygonNameTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjtextboxPolygonNameTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainMenuaddObjToggleButtonStandardEditModeTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjToggleButtonStandardEditModeTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuaddObjToggleButtonStandardEditModeTtipTxt", resourceCulture)));
             }
         }
         
@@ -1474,13 +1474,13 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmenuBtnTtipTtlDefrection {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuBtnTtipTtlDefrection", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuBtnTtipTtlDefrection", resourceCulture)));
             }
         }
         
         public static string mainmenuBtnTtipTxtDefrection {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuBtnTtipTxtDefrection", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuBtnTtipTxtDefrection", resourceCulture)));
             }
         }
         
@@ -1490,7 +1490,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmenucbDeflectionWoodSpecies1 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies1", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies1", resourceCulture)));
             }
         }
         
@@ -1499,73 +1499,73 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmenucbDeflectionWoodSpecies10 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies10", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies10", resourceCulture)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies11 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies11", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies11", resourceCulture)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies12 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies12", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies12", resourceCulture)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies13 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies13", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies13", resourceCulture)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies2 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies2", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies2", resourceCulture)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies3 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies3", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies3", resourceCulture)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies4 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies4", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies4", resourceCulture)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies5 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies5", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies5", resourceCulture)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies6 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies6", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies6", resourceCulture)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies7 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies7", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies7", resourceCulture)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies8 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies8", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies8", resourceCulture)));
             }
         }
         
         public static string mainmenucbDeflectionWoodSpecies9 {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies9", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenucbDeflectionWoodSpecies9", resourceCulture)));
             }
         }
         
@@ -1575,7 +1575,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmenuComboTtipTtlGridWidth {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTtlGridWidth", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTtlGridWidth", resourceCulture)));
             }
         }
         
@@ -1585,37 +1585,37 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmenuComboTtipTtlLangage {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTtlLangage", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTtlLangage", resourceCulture)));
             }
         }
         
         public static string mainmenuComboTtipTtlYangPre {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTtlYangPre", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTtlYangPre", resourceCulture)));
             }
         }
         
         public static string mainmenuComboTtipTxtGridWidth {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTxtGridWidth", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTxtGridWidth", resourceCulture)));
             }
         }
         
         public static string mainmenuComboTtipTxtLangage {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTxtLangage", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTxtLangage", resourceCulture)));
             }
         }
         
         public static string mainmenuComboTtipTxtYangPre {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTxtYangPre", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuComboTtipTxtYangPre", resourceCulture)));
             }
         }
         
         public static string mainMenucontextMenuCutListDelete {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenucontextMenuCutListDelete", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenucontextMenuCutListDelete", resourceCulture)));
             }
         }
         
@@ -1625,37 +1625,37 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainMenuDispgrpGWalkthroughEye {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispgrpGWalkthroughEye", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispgrpGWalkthroughEye", resourceCulture)));
             }
         }
         
         public static string mainMenuDispGWalkthroughEyelblWalkthroughEye {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyelblWalkthroughEye", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyelblWalkthroughEye", resourceCulture)));
             }
         }
         
         public static string mainMenuDispGWalkthroughEyerbtWalkthroughHi {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyerbtWalkthroughHi", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyerbtWalkthroughHi", resourceCulture)));
             }
         }
         
         public static string mainMenuDispGWalkthroughEyerbtWalkthroughLow {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyerbtWalkthroughLow", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyerbtWalkthroughLow", resourceCulture)));
             }
         }
         
         public static string mainMenuDispGWalkthroughEyerbtWalkthroughMid {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyerbtWalkthroughMid", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyerbtWalkthroughMid", resourceCulture)));
             }
         }
         
         public static string mainMenuDispGWalkthroughEyetbtWTFloorCheck {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyetbtWTFloorCheck", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainMenuDispGWalkthroughEyetbtWTFloorCheck", resourceCulture)));
             }
         }
         
@@ -1665,49 +1665,49 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmenuDspBGRbtDarkBackGrnd {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtDarkBackGrnd", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtDarkBackGrnd", resourceCulture)));
             }
         }
         
         public static string mainmenuDspBGRbtGradation {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtGradation", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtGradation", resourceCulture)));
             }
         }
         
         public static string mainmenuDspBGRbtRBBrightBackGrnd {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtRBBrightBackGrnd", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtRBBrightBackGrnd", resourceCulture)));
             }
         }
         
         public static string mainmenuDspBGRbtTtipTtlBrightBackGrnd {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTtlBrightBackGrnd", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTtlBrightBackGrnd", resourceCulture)));
             }
         }
         
         public static string mainmenuDspBGRbtTtipTtlDarkBackGrnd {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTtlDarkBackGrnd", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTtlDarkBackGrnd", resourceCulture)));
             }
         }
         
         public static string mainmenuDspBGRbtTtipTtlGradation {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTtlGradation", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTtlGradation", resourceCulture)));
             }
         }
         
         public static string mainmenuDspBGRbtTtipTxtBrightBackGrnd {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTxtBrightBackGrnd", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTxtBrightBackGrnd", resourceCulture)));
             }
         }
         
         public static string mainmenuDspBGRbtTtipTxtDarkBackGrnd {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTxtDarkBackGrnd", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTxtDarkBackGrnd", resourceCulture)));
             }
         }
         
@@ -1717,7 +1717,7 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmenuDspBGRbtTtipTxtRBGradation {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTxtRBGradation", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspBGRbtTtipTxtRBGradation", resourceCulture)));
             }
         }
         
@@ -1727,43 +1727,43 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmenuDspGrpCameraPlay {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlay", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlay", resourceCulture)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayBtn360View {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtn360View", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtn360View", resourceCulture)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayBtn360ViewTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtn360ViewTtipTtl", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtn360ViewTtipTtl", resourceCulture)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayBtn360ViewTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtn360ViewTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtn360ViewTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayBtnAutoPlay {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtnAutoPlay", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtnAutoPlay", resourceCulture)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayBtnAutoPlayTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtnAutoPlayTtipTtl", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtnAutoPlayTtipTtl", resourceCulture)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayBtnAutoPlayTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtnAutoPlayTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayBtnAutoPlayTtipTxt", resourceCulture)));
             }
         }
         
@@ -1772,31 +1772,31 @@ namespace telvoVia.Properties {
         /// </summary>
         public static string mainmenuDspGrpCameraPlayRbt10Sec {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt10Sec", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt10Sec", resourceCulture)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayRbt10SecTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt10SecTtipTtl", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt10SecTtipTtl", resourceCulture)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayRbt10SecTtipTxt {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt10SecTtipTxt", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt10SecTtipTxt", resourceCulture)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayRbt2Sec {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt2Sec", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt2Sec", resourceCulture)));
             }
         }
         
         public static string mainmenuDspGrpCameraPlayRbt2SecTtipTtl {
             get {
-                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt2SecTtipTtl", cultureOverride)));
+                return ((string)(Resources.ResourceManager.GetObject("mainmenuDspGrpCameraPlayRbt2SecTtipTtl", resourceCulture)));
             }
         }
     }

@@ -1,6 +1,6 @@
 // Stand-in for the Fluent.Ribbon WPF library (Fluent.dll), written for this project from its callers;
 // it holds no code of the real library. Ribbon controls: WPF's own controls with a Header (shown as
-// the content while no other content is set), an Icon and a LargeIcon.
+// the content while no other content is set) and, where the program sets them, an Icon and a LargeIcon.
 using System.Windows;
 
 namespace Fluent
@@ -42,8 +42,6 @@ namespace Fluent
         public static readonly DependencyProperty HeaderProperty = RibbonProperties.ContentHeaderFor(typeof(ToggleButton));
 
         public static readonly DependencyProperty IconProperty = RibbonProperties.IconFor(typeof(ToggleButton));
-
-        public static readonly DependencyProperty LargeIconProperty = RibbonProperties.LargeIconFor(typeof(ToggleButton));
 
         public static readonly DependencyProperty GroupNameProperty = DependencyProperty.Register(nameof(GroupName), typeof(string), typeof(ToggleButton));
 
@@ -88,13 +86,6 @@ namespace Fluent
             get => GetValue(IconProperty);
             set => SetValue(IconProperty, value);
         }
-
-        /// <summary>Large icon (an image or an image path).</summary>
-        public object LargeIcon
-        {
-            get => GetValue(LargeIconProperty);
-            set => SetValue(LargeIconProperty, value);
-        }
     }
 
     /// <summary>Ribbon radio button.</summary>
@@ -102,29 +93,11 @@ namespace Fluent
     {
         public static readonly DependencyProperty HeaderProperty = RibbonProperties.ContentHeaderFor(typeof(RadioButton));
 
-        public static readonly DependencyProperty IconProperty = RibbonProperties.IconFor(typeof(RadioButton));
-
-        public static readonly DependencyProperty LargeIconProperty = RibbonProperties.LargeIconFor(typeof(RadioButton));
-
         /// <summary>The control's label.</summary>
         public object Header
         {
             get => GetValue(HeaderProperty);
             set => SetValue(HeaderProperty, value);
-        }
-
-        /// <summary>Small icon (an image or an image path).</summary>
-        public object Icon
-        {
-            get => GetValue(IconProperty);
-            set => SetValue(IconProperty, value);
-        }
-
-        /// <summary>Large icon (an image or an image path).</summary>
-        public object LargeIcon
-        {
-            get => GetValue(LargeIconProperty);
-            set => SetValue(LargeIconProperty, value);
         }
     }
 
@@ -133,52 +106,17 @@ namespace Fluent
     {
         public static readonly DependencyProperty HeaderProperty = RibbonProperties.ContentHeaderFor(typeof(CheckBox));
 
-        public static readonly DependencyProperty IconProperty = RibbonProperties.IconFor(typeof(CheckBox));
-
-        public static readonly DependencyProperty LargeIconProperty = RibbonProperties.LargeIconFor(typeof(CheckBox));
-
         /// <summary>The control's label.</summary>
         public object Header
         {
             get => GetValue(HeaderProperty);
             set => SetValue(HeaderProperty, value);
-        }
-
-        /// <summary>Small icon (an image or an image path).</summary>
-        public object Icon
-        {
-            get => GetValue(IconProperty);
-            set => SetValue(IconProperty, value);
-        }
-
-        /// <summary>Large icon (an image or an image path).</summary>
-        public object LargeIcon
-        {
-            get => GetValue(LargeIconProperty);
-            set => SetValue(LargeIconProperty, value);
         }
     }
 
-    /// <summary>Ribbon combo box; its Header is a label for XAML and is not drawn.</summary>
+    /// <summary>Ribbon combo box; the program only names the type.</summary>
     public class ComboBox : System.Windows.Controls.ComboBox
     {
-        public static readonly DependencyProperty HeaderProperty = RibbonProperties.HeaderProperty.AddOwner(typeof(ComboBox));
-
-        public static readonly DependencyProperty IconProperty = RibbonProperties.IconFor(typeof(ComboBox));
-
-        /// <summary>The control's label.</summary>
-        public object Header
-        {
-            get => GetValue(HeaderProperty);
-            set => SetValue(HeaderProperty, value);
-        }
-
-        /// <summary>Small icon (an image or an image path).</summary>
-        public object Icon
-        {
-            get => GetValue(IconProperty);
-            set => SetValue(IconProperty, value);
-        }
     }
 
     /// <summary>Ribbon menu item; Header and Icon are WPF's own.</summary>

@@ -17,14 +17,8 @@ namespace Net3dBool
         {
         }
 
-        /// <summary>Creates a solid from vertices and triangle indices.</summary>
+        /// <summary>Creates a solid from copies of the given vertices and triangle indices.</summary>
         public Solid (Point3d[] vertices, int[] indices)
-        {
-            setData(vertices, indices);
-        }
-
-        /// <summary>Replaces the mesh with copies of the given vertices and triangle indices.</summary>
-        public void setData (Point3d[] vertices, int[] indices)
         {
             if (vertices == null) throw new ArgumentNullException(nameof(vertices));
             if (indices == null) throw new ArgumentNullException(nameof(indices));

@@ -529,6 +529,8 @@ namespace telvoVia
             }
 
             objModel.Style = ModelDrawStyle.eStyleNormal;
+            // The ID picks the part and is its cut-list key below, as for every other placement.
+            objModel.UniqueID = NextUniqueId();
             SceneObjects.Add(objModel);
 
             // Only the new model stays selected, so later move operations act on it alone.

@@ -34,16 +34,18 @@ namespace telvoVia
             ModelObject part = SelectedObjects[0];
             InfoBar.ModelType = part.ModelType;
             // A comment's handles run from its location to its arrow point; the corner handles
-            // show and toggle the part's own corners.
+            // show and toggle the part's own corners, which a cylinder or round board sets in pairs
+            // (0 and 1, 2 and 3) from the pair's first.
             CommentModel comment = part as CommentModel;
             if (comment != null)
             {
                 InfoBar.Location2nd = comment.ArrowPoint;
             }
+            bool pairedCorners = part.ModelType == ModelType.eModelTypeCylinder || part.ModelType == ModelType.eModelTypeRoundBoard;
             for (int i = 0; i < 4; i++)
             {
                 InfoBar.SetRound(i, part.GetRoundSize(i));
-                InfoBar.SetRoundType(i, part.RoundModes[i]);
+                InfoBar.SetRoundType(i, part.RoundModes[pairedCorners ? i / 2 * 2 : i]);
             }
             InfoBar.IsWorldCrd = isWorldAxes;
             InfoBar.ManipulatorQuate = (isWorldAxes || SelectedObjects.Count != 1) ? Quaternion.Identity : part.Quaternion;

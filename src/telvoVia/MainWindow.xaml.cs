@@ -19,6 +19,7 @@ namespace telvoVia
             btnTop.Tag = EmbeddedStrings.ViewTagTop();
             btnLeft.Tag = EmbeddedStrings.ViewTagLeft();
             btnFront.Tag = EmbeddedStrings.ViewTagFront();
+            btnBack.Tag = EmbeddedStrings.ViewTagBack();
             btnBottom.Tag = EmbeddedStrings.ViewTagBottom();
             btnRight.Tag = EmbeddedStrings.ViewTagRight();
             BuildSizePresetMenu(StandardManager);

@@ -34,8 +34,8 @@ namespace telvoVia
             ModelObject part = SelectedObjects[0];
             InfoBar.ModelType = part.ModelType;
             // A comment's handles run from its location to its arrow point; the corner handles
-            // show and toggle the part's own corners, which a cylinder or round board sets in pairs
-            // (0 and 1, 2 and 3) from the pair's first.
+            // show the part's own corner sizes and shapes, but a cylinder or round board keeps
+            // each pair's shape (corners 0 and 1, 2 and 3) in its first corner.
             CommentModel comment = part as CommentModel;
             if (comment != null)
             {

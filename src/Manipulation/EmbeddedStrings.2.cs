@@ -11,7 +11,8 @@ namespace Manipulation
 
 		/// <summary>
 		/// The block of hidden texts is not in the repository. This one holds no text: only zero bytes
-		/// up to the highest slice end (109062), so every segment reader succeeds but yields no text.
+		/// up to the highest slice end (109062), so every segment reader succeeds but yields only NUL
+		/// characters (nothing visible).
 		/// </summary>
 		private static readonly object encodedData = new byte[109062];
 

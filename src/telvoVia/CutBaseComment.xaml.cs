@@ -50,16 +50,6 @@ namespace telvoVia
         }
 
         /// <summary>
-        /// The top-left corner in the list panel, which lies under the cut-list canvas at the same
-        /// origin.
-        /// </summary>
-        public Point GetLocation()
-        {
-            UIElement parent = Parent as UIElement;
-            return parent == null ? new Point() : TranslatePoint(new Point(), parent);
-        }
-
-        /// <summary>
         /// Opens the editor over the row on canvas; leaving it keeps the text, Escape drops it.
         /// </summary>
         public void textCommnet_Edited(Canvas canvas)
@@ -68,7 +58,7 @@ namespace telvoVia
             {
                 return;
             }
-            Point location = GetLocation();
+            Point location = this.GetLocation();
             m_Editor = new TextBox();
             m_Editor.Text = CommentText;
             m_Editor.AcceptsReturn = true;

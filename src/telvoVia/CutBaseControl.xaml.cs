@@ -406,16 +406,6 @@ namespace telvoVia
         }
 
         /// <summary>
-        /// The top-left corner in the list panel, which lies under the cut-list canvas at the same
-        /// origin.
-        /// </summary>
-        public Point GetLocation()
-        {
-            UIElement parent = Parent as UIElement;
-            return parent == null ? new Point() : TranslatePoint(new Point(), parent);
-        }
-
-        /// <summary>
         /// The part under point, given from this board's top-left corner, or null.
         /// </summary>
         public UIElement SearchChild(Point point)
@@ -448,7 +438,7 @@ namespace telvoVia
                 return false;
             }
             double scale = Scale;
-            Point origin = GetLocation();
+            Point origin = this.GetLocation();
             Vector2 board = Footprint(m_Size);
             Vector2 size = Footprint(parts.Object.Size);
             float x = (float)((location.X - origin.X - BoardMargin) / scale);
@@ -575,7 +565,7 @@ namespace telvoVia
             Width = board.Width + BoardMargin * 2;
             Height = board.Height + BoardMargin * 2;
 
-            Point origin = GetLocation();
+            Point origin = this.GetLocation();
             bool fit = true;
             foreach (CutPartsControl parts in m_PartsList)
             {
@@ -611,6 +601,22 @@ namespace telvoVia
             UnitPrice = UnitPrice / size.Z * length;
             size.Z = length;
             Size = size;
+        }
+    }
+
+    /// <summary>
+    /// Where a board, comment or page break stands in the cut list.
+    /// </summary>
+    public static class CutListControlLocation
+    {
+        /// <summary>
+        /// The top-left corner in the list panel, which lies under the cut-list canvas at the same
+        /// origin.
+        /// </summary>
+        public static Point GetLocation(this FrameworkElement control)
+        {
+            UIElement parent = control.Parent as UIElement;
+            return parent == null ? new Point() : control.TranslatePoint(new Point(), parent);
         }
     }
 }

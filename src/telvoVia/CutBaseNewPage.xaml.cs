@@ -25,15 +25,5 @@ namespace telvoVia
                 pageBorder.Background = value ? Brushes.LightSteelBlue : Brushes.Transparent;
             }
         }
-
-        /// <summary>
-        /// The top-left corner in the list panel, which lies under the cut-list canvas at the same
-        /// origin.
-        /// </summary>
-        public Point GetLocation()
-        {
-            UIElement parent = Parent as UIElement;
-            return parent == null ? new Point() : TranslatePoint(new Point(), parent);
-        }
     }
 }

@@ -78,7 +78,7 @@ namespace telvoVia
 
         /// <summary>
         /// Loads the file into a new object that becomes Instance. Returns false, leaving Instance
-        /// as it is, when the file is missing or unreadable.
+        /// as it is, when the file is missing or not valid XML.
         /// </summary>
         public bool LoadFromXmlFile(string path)
         {

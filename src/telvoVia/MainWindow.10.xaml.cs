@@ -688,12 +688,6 @@ namespace telvoVia
         #endregion
 
         #region 隠す
-        // Ctrl+H, the radial menu and Ctrl+G test the Visibility group's hide and show-all buttons
-        // under these names.
-        private Fluent.Button UnGroupAllID => tsbHideSelected;
-        private Fluent.Button hideSelectedButton => tsbHideSelected;
-        private Fluent.Button FuncGettingInternalInfoID => tsbHideAll;
-
         /// <summary>
         /// 隠す
         /// </summary>

@@ -15,7 +15,8 @@ namespace telvoVia
 {
     /// <summary>
     /// The window's state: the objects the constructor (MainWindow.2.cs) creates and the values the
-    /// pieces keep between events. Each object has one name here; the pieces use that name.
+    /// pieces keep between events, and the second names under which first-commit pieces reach
+    /// the window's controls.
     /// </summary>
     public partial class MainWindow
     {
@@ -82,7 +83,8 @@ namespace telvoVia
         private string m_strNowModelFilename;
         private int m_SaveDelay;
         private bool isDocumentChanged;
-        // Set when the standard library gets a new entry.
+        // Set when the catalogue or the libraries are edited; CanChangeCulture asks before they
+        // are read again.
         private bool IsUnsaveData;
         private bool MenuFileRecentChange;
         private bool m_bLoading;
@@ -163,6 +165,14 @@ namespace telvoVia
         private Fluent.Button ListPartsDB => btnFront;
         private Fluent.Button ListConfiguration => btnBottom;
         private Fluent.Button ListMapShow => btnRight;
+        // Ctrl+H, the radial menu and Ctrl+G test the Visibility group's hide and show-all buttons
+        // under these names.
+        private Fluent.Button UnGroupAllID => tsbHideSelected;
+        private Fluent.Button hideSelectedButton => tsbHideSelected;
+        private Fluent.Button FuncGettingInternalInfoID => tsbHideAll;
+        // Ctrl+Z and Ctrl+Shift+Z hand the undo and redo buttons on under these names.
+        private Fluent.Button EditUndoID => ribbon_undo;
+        private Fluent.Button EditRedoID => ribbon_redo;
 
         #endregion
 
@@ -256,6 +266,8 @@ namespace telvoVia
         private ModelObject _2xPolygon;
         private List<DiyMaterialInfo> m_lDiyMatInfo;
         private List<HistoryMatListItems> ListHistoryManagedByMatListPane;
+        // The recent-materials list, under the name its pin and delete handlers use.
+        private ListBox HistoryListBox => itemListDock_MatList;
         // The layer a material placed from the history list goes to: the active layer, as for the
         // other placing paths.
         private int Layer => GetActiveListBoxItemIndex();

@@ -354,7 +354,7 @@ namespace telvoVia
 
         /// <summary>
         /// The GL state the render relies on, set once the control's context exists: depth test
-        /// with Lequal, blending by alpha, the scene lights' colours, and the print frame's texture.
+        /// with Lequal, blending by alpha and the scene lights' colours.
         /// </summary>
         private void InitializeViewControls()
         {
@@ -376,10 +376,8 @@ namespace telvoVia
             GL.Light(LightName.Light1, LightParameter.Diffuse, fillDiffuse);
             GL.Light(LightName.Light1, LightParameter.Specular, specular);
 
-            trim.LoadTexture();
-
-            // The view's image buffer, released when the window closes (SaveWindowSettings).
-            m_renderBuffer = new System.Drawing.Bitmap(Math.Max(1, GlControl.Width), Math.Max(1, GlControl.Height));
+            // Nothing draws into this bitmap; the first commit's SaveWindowSettings disposes it.
+            m_renderBuffer = new System.Drawing.Bitmap(1, 1);
         }
 
         /// <summary>

@@ -191,8 +191,8 @@ namespace telvoVia
         }
 
         /// <summary>
-        /// Loads the file into a new object that becomes Instance. A missing or unreadable file
-        /// leaves Instance as it is, so the first start runs on the defaults.
+        /// Loads the file into a new object that becomes Instance. A missing file, or one that is
+        /// not valid XML, leaves Instance as it is, so the first start runs on the defaults.
         /// </summary>
         public void LoadFromXmlFile(string path)
         {

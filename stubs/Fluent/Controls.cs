@@ -10,6 +10,9 @@ namespace Fluent
     {
         public static readonly DependencyProperty HeaderProperty = RibbonProperties.ContentHeaderFor(typeof(Button));
 
+        // A disabled button still opens its tip, which then says why (ScreenTip.DisableReason).
+        static Button() => System.Windows.Controls.ToolTipService.ShowOnDisabledProperty.OverrideMetadata(typeof(Button), new FrameworkPropertyMetadata(true));
+
         public static readonly DependencyProperty IconProperty = RibbonProperties.IconFor(typeof(Button));
 
         public static readonly DependencyProperty LargeIconProperty = RibbonProperties.LargeIconFor(typeof(Button));
@@ -40,6 +43,9 @@ namespace Fluent
     public class ToggleButton : System.Windows.Controls.Primitives.ToggleButton
     {
         public static readonly DependencyProperty HeaderProperty = RibbonProperties.ContentHeaderFor(typeof(ToggleButton));
+
+        // A disabled button still opens its tip, which then says why (ScreenTip.DisableReason).
+        static ToggleButton() => System.Windows.Controls.ToolTipService.ShowOnDisabledProperty.OverrideMetadata(typeof(ToggleButton), new FrameworkPropertyMetadata(true));
 
         public static readonly DependencyProperty IconProperty = RibbonProperties.IconFor(typeof(ToggleButton));
 

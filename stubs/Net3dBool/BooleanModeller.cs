@@ -6,7 +6,7 @@ namespace Net3dBool
 {
     /// <summary>
     /// Combines two closed solids. Each call works on fresh copies, so the inputs are not changed
-    /// and the calls can be made in any order. A cancelled call returns an empty solid.
+    /// and the calls can be made in any order.
     /// </summary>
     public class BooleanModeller
     {
@@ -17,8 +17,8 @@ namespace Net3dBool
 
         public BooleanModeller (Solid solid1, Solid solid2)
         {
-            this.solid1 = solid1 ?? throw new ArgumentNullException(nameof(solid1));
-            this.solid2 = solid2 ?? throw new ArgumentNullException(nameof(solid2));
+            this.solid1 = solid1;
+            this.solid2 = solid2;
         }
 
         /// <summary>Returns the space inside either solid.</summary>
@@ -32,8 +32,6 @@ namespace Net3dBool
 
         private Solid Run (Operation operation)
         {
-            if (@global.cancel) return new Solid();
-
             // An empty tree would count as "nothing is inside", which is right for only some
             // operations, so empty inputs are answered directly.
             if (solid1.IsEmpty || solid2.IsEmpty)
@@ -44,46 +42,29 @@ namespace Net3dBool
             }
 
             double epsilon = Tolerance(solid1, solid2);
-            try
+            var a = new BspNode(ToPolygons(solid1, epsilon), epsilon);
+            var b = new BspNode(ToPolygons(solid2, epsilon), epsilon);
+            if (operation == Operation.Intersection)
             {
-                var a = new BspNode(ToPolygons(solid1, epsilon), epsilon);
-                var b = new BspNode(ToPolygons(solid2, epsilon), epsilon);
-                switch (operation)
-                {
-                    case Operation.Union:
-                        a.ClipTo(b);
-                        b.ClipTo(a);
-                        b.Invert();
-                        b.ClipTo(a);
-                        b.Invert();
-                        a.Build(b.AllPolygons());
-                        break;
-                    case Operation.Difference:
-                        a.Invert();
-                        a.ClipTo(b);
-                        b.ClipTo(a);
-                        b.Invert();
-                        b.ClipTo(a);
-                        b.Invert();
-                        a.Build(b.AllPolygons());
-                        a.Invert();
-                        break;
-                    default:
-                        a.Invert();
-                        b.ClipTo(a);
-                        b.Invert();
-                        a.ClipTo(b);
-                        b.ClipTo(a);
-                        a.Build(b.AllPolygons());
-                        a.Invert();
-                        break;
-                }
+                a.Invert();
+                b.ClipTo(a);
+                b.Invert();
+                a.ClipTo(b);
+                b.ClipTo(a);
+                a.Build(b.AllPolygons());
+                a.Invert();
                 return ToSolid(a.AllPolygons());
             }
-            catch (OperationCanceledException)
-            {
-                return new Solid();
-            }
+            // The difference is the union with the first solid turned inside out, and back.
+            if (operation == Operation.Difference) a.Invert();
+            a.ClipTo(b);
+            b.ClipTo(a);
+            b.Invert();
+            b.ClipTo(a);
+            b.Invert();
+            a.Build(b.AllPolygons());
+            if (operation == Operation.Difference) a.Invert();
+            return ToSolid(a.AllPolygons());
         }
 
         private static Solid Copy (Solid solid) => new Solid(solid.getVertices(), solid.getIndices());

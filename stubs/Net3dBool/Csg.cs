@@ -143,7 +143,6 @@ namespace Net3dBool
             work.Push((this, list));
             while (work.Count > 0)
             {
-                CheckCancel();
                 var (node, items) = work.Pop();
                 if (items.Count == 0) continue;
                 if (node.plane == null) node.plane = items[0].Plane;
@@ -174,7 +173,6 @@ namespace Net3dBool
             work.Push((this, list));
             while (work.Count > 0)
             {
-                CheckCancel();
                 var (node, items) = work.Pop();
                 if (node.plane == null)
                 {
@@ -228,18 +226,12 @@ namespace Net3dBool
             work.Push(this);
             while (work.Count > 0)
             {
-                CheckCancel();
                 BspNode node = work.Pop();
                 result.Add(node);
                 if (node.front != null) work.Push(node.front);
                 if (node.back != null) work.Push(node.back);
             }
             return result;
-        }
-
-        private static void CheckCancel ()
-        {
-            if (@global.cancel) throw new OperationCanceledException();
         }
     }
 }

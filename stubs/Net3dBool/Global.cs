@@ -4,10 +4,7 @@ namespace Net3dBool
     /// <summary>State shared by all boolean operations.</summary>
     public static class @global
     {
-        /// <summary>
-        /// When set to true, a running operation stops early and returns an empty solid.
-        /// The library never clears it; the caller does.
-        /// </summary>
+        /// <summary>Read by the program after each operation; nothing sets it.</summary>
         public static volatile bool cancel;
     }
 }

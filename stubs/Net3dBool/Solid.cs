@@ -20,13 +20,6 @@ namespace Net3dBool
         /// <summary>Creates a solid from copies of the given vertices and triangle indices.</summary>
         public Solid (Point3d[] vertices, int[] indices)
         {
-            if (vertices == null) throw new ArgumentNullException(nameof(vertices));
-            if (indices == null) throw new ArgumentNullException(nameof(indices));
-            if (indices.Length % 3 != 0) throw new ArgumentException("Indices must come in threes.", nameof(indices));
-            foreach (int index in indices)
-            {
-                if (index < 0 || index >= vertices.Length) throw new ArgumentOutOfRangeException(nameof(indices));
-            }
             this.vertices = Array.ConvertAll(vertices, v => new Point3d(v.x, v.y, v.z));
             this.indices = (int[])indices.Clone();
         }

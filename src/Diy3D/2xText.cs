@@ -359,10 +359,10 @@ namespace telvoVia
             var gr = Graphics.FromImage(bmp);
             var pen = new Pen(EdgeColor);
 
+            gr.Clear(BackColor);
+
             gr.DrawRectangle(pen, new Rectangle(0, 0, text_width + margin * 2 - 1, text_height + margin * 2 - 1));
             gr.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-
-            gr.Clear(BackColor);
 
             var sb = new SolidBrush(ForeColor);
             
@@ -521,12 +521,13 @@ namespace telvoVia
                 foreach (var contour in polygon_lst)
                 {
                     tess.BeginContour();
+                    int vertex_no = 0;
                     foreach (var vertex in contour)
                     {
-                        // Every vertex equal to the contour's first one is skipped, the first
-                        // itself included. Neither the start point nor a closing point repeating
-                        // it ever reaches the tessellator.
-                        if (vertex != contour[0])
+                        // Every later vertex equal to the contour's first one is skipped, so the
+                        // start point reaches the tessellator once and a closing point repeating
+                        // it does not.
+                        if (vertex_no++ == 0 || vertex != contour[0])
                             tess.AddVertex(vertex);
                     }
                     tess.EndContour();

@@ -38,8 +38,15 @@ namespace Manipulation
 			userPath = Path.GetDirectoryName(userPath);
 			logFileName = Path.Combine(userPath, logFileName);
 			// Appends across runs; AutoFlush writes each line at once so entries survive a crash.
-			this.m_Writer = new StreamWriter(logFileName, true, Encoding.UTF8);
-			this.m_Writer.AutoFlush = true;
+			try
+			{
+				this.m_Writer = new StreamWriter(logFileName, true, Encoding.UTF8);
+				this.m_Writer.AutoFlush = true;
+			}
+			catch (IOException)
+			{
+				this.m_Writer = null;
+			}
 		}
 
 		public static AppLogger GetInstance()
@@ -52,7 +59,8 @@ namespace Manipulation
 			string content = "";
 			content = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "  " + type.ToString() + "  " + logContent;
 
-			m_Writer.WriteLine(content);
+			if (m_Writer != null)
+				m_Writer.WriteLine(content);
 		}
 
 		public void WriteException(Exception ex)
@@ -62,9 +70,10 @@ namespace Manipulation
 			// path into this method.
 			StackTrace st = new StackTrace(true);
 			string clsName, methodName;
-			string moduleName = st.GetFrame(2).GetMethod().Module.Name;
-			clsName = st.GetFrame(2).GetMethod().ReflectedType.ToString();
-			methodName = st.GetFrame(2).GetMethod().Name;
+			int reportFrame = Math.Min(2, st.FrameCount - 1);
+			string moduleName = st.GetFrame(reportFrame).GetMethod().Module.Name;
+			clsName = st.GetFrame(reportFrame).GetMethod().ReflectedType.ToString();
+			methodName = st.GetFrame(reportFrame).GetMethod().Name;
 			//write exception
 			content = clsName + "." + methodName + telvoVia.Properties.Resources._2xLogException + ex.ToString() + " " + ex.Message + " )";
 			this.Write(LogType.Excetption, content);

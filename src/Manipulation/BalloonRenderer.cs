@@ -342,6 +342,9 @@ namespace Manipulation
                 y = (int)(50 * dpiScale.Y);
                 grap.DrawString(text, font, System.Drawing.Brushes.White, x, y);
             }
+            grap.Dispose();
+            font.Dispose();
+            sub_font.Dispose();
             // A fresh texture is built from the rendered bitmap on every call and deleted at the
             // end, so nothing persists between frames.
             int data_id = OpenTK.Graphics.OpenGL.GL.GenTexture();

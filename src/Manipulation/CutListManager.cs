@@ -593,9 +593,8 @@ namespace Manipulation
         /// </summary>
         public void AddBase(CutBaseControl new_base)
         {
-            // Same grouping as AddParts, but any base with the same name and type, whatever its
-            // size, suppresses the new header. A merged base of a new size may therefore be
-            // appended with no header of its own.
+            // Same grouping as AddParts: only a base with the same name, type and size suppresses
+            // the new header.
             CutBaseControl cut_base = null;
 
             bool size_check = true;
@@ -606,7 +605,9 @@ namespace Manipulation
             {
                 if ((cut_base = element as CutBaseControl) != null)
                 {
-                    if (cut_base.PartsName == new_base.PartsName && cut_base.ModelType == new_base.ModelType)
+                    if (cut_base.PartsName == new_base.PartsName && cut_base.ModelType == new_base.ModelType &&
+                        cut_base.Size.X == new_base.Size.X && cut_base.Size.Y == new_base.Size.Y &&
+                        (new_base.ModelType != ModelType.eModelTypeRoundBoard || cut_base.Size.Z == new_base.Size.Z))
                     {
                         size_check = false;
 
@@ -1241,7 +1242,8 @@ namespace Manipulation
                     new_base.Size = parts.Object.StandardSize;
                     new_base.UnitPrice = parts.Object.UnitPrice;
                     new_base.HorizontalAlignment = HorizontalAlignment.Left;
-                    // CutOffset is not copied here, unlike the other places that create a base.
+                    // CutOffset is copied here, as in the other places that create a base.
+                    new_base.CutOffset = cutOffset;
                     new_base.Zoom = zoomRate;
 
                     if (new_base.ModelType == ModelType.eModelTypeCylinder)

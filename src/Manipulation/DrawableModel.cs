@@ -256,6 +256,8 @@ internal class DrawableModel
 			bitmapData.Width, bitmapData.Height, 0,
 			OpenTK.Graphics.OpenGL.PixelFormat.Bgra,
 			PixelType.UnsignedByte, bitmapData.Scan0);
+		    GL.TexParameter(TextureTarget.Texture2D,
+			TextureParameterName.TextureMinFilter, (int)TextureMinFilter.Linear);
 		    // The bitmap is disposed here, so the caller must not use it after this call.
 		    file.Dispose();
 		}

@@ -245,11 +245,11 @@ namespace Manipulation
 
                 Vector3 vecA;
                 vecA = new Vector3(0, 0, 0);
-                // Each axis: 0.4 * 0.4 * 1.2 = 0.192 from the centre. It is then turned by the
+                // Each axis: 0.4 * 0.4 * 2 = 0.32 from the centre. It is then turned by the
                 // camera pitch and then by theta, matching the GL.Rotate calls below, so slot 12
                 // follows the screen-facing reset button.
-                vecA.Y = 0.4f * SizeVector.Y * 1.2f;
-                vecA.X = 0.4f * SizeVector.X * 1.2f;
+                vecA.Y = 0.4f * SizeVector.Y * 2;
+                vecA.X = 0.4f * SizeVector.X * 2;
                 Matrix4 mm;
                 mm = new Matrix4();
                 mm = Matrix4.CreateFromQuaternion(Quaternion.FromAxisAngle(new Vector3(-1, 0, 0), (float)(camera.Pitch * Math.PI / 180)));

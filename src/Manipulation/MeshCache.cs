@@ -6,6 +6,7 @@ using OpenTK;
 using OpenTK.Graphics;
 using OpenTK.Graphics.OpenGL;
 using System.IO;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Manipulation
@@ -123,17 +124,17 @@ namespace Manipulation
                                     line = sr.ReadLine().Trim();
 
                                     string[] meshSize = line.Split(' ');
-                                    float.TryParse(meshSize[0], out weight);
-                                    float.TryParse(meshSize[1], out price);
+                                    float.TryParse(meshSize[0], NumberStyles.Float, CultureInfo.InvariantCulture, out weight);
+                                    float.TryParse(meshSize[1], NumberStyles.Float, CultureInfo.InvariantCulture, out price);
                                     break;
                                 }
                             case MeshTag_AABB:
                                 {
                                     line = sr.ReadLine().Trim();
                                     string[] meshSize = line.Split(' ');
-                                    checkFlag &= float.TryParse(meshSize[0], out meshAABB.X);
-                                    checkFlag &= float.TryParse(meshSize[1], out meshAABB.Y);
-                                    checkFlag &= float.TryParse(meshSize[2], out meshAABB.Z);
+                                    checkFlag = float.TryParse(meshSize[0], NumberStyles.Float, CultureInfo.InvariantCulture, out meshAABB.X);
+                                    checkFlag &= float.TryParse(meshSize[1], NumberStyles.Float, CultureInfo.InvariantCulture, out meshAABB.Y);
+                                    checkFlag &= float.TryParse(meshSize[2], NumberStyles.Float, CultureInfo.InvariantCulture, out meshAABB.Z);
                                     if (!checkFlag)
                                         continue;
                                     bAABB = true;
@@ -143,9 +144,9 @@ namespace Manipulation
                                 {
                                     line = sr.ReadLine().Trim();
                                     string[] meshDiv = line.Split(' ');
-                                    checkFlag &= float.TryParse(meshDiv[0], out ex.X);
-                                    checkFlag &= float.TryParse(meshDiv[1], out ex.Y);
-                                    checkFlag &= float.TryParse(meshDiv[2], out ex.Z);
+                                    checkFlag = float.TryParse(meshDiv[0], NumberStyles.Float, CultureInfo.InvariantCulture, out ex.X);
+                                    checkFlag &= float.TryParse(meshDiv[1], NumberStyles.Float, CultureInfo.InvariantCulture, out ex.Y);
+                                    checkFlag &= float.TryParse(meshDiv[2], NumberStyles.Float, CultureInfo.InvariantCulture, out ex.Z);
                                     if (!checkFlag)
                                         continue;
                                     bDiv = true;
@@ -159,17 +160,17 @@ namespace Manipulation
                                     // given. Otherwise it stays at the zero-initialised Color4.
                                     if (color.Length == 4)
                                     {
-                                        float.TryParse(color[0], out meshColor.R);
-                                        float.TryParse(color[1], out meshColor.G);
-                                        float.TryParse(color[2], out meshColor.B);
-                                        float.TryParse(color[3], out meshColor.A);
+                                        float.TryParse(color[0], NumberStyles.Float, CultureInfo.InvariantCulture, out meshColor.R);
+                                        float.TryParse(color[1], NumberStyles.Float, CultureInfo.InvariantCulture, out meshColor.G);
+                                        float.TryParse(color[2], NumberStyles.Float, CultureInfo.InvariantCulture, out meshColor.B);
+                                        float.TryParse(color[3], NumberStyles.Float, CultureInfo.InvariantCulture, out meshColor.A);
                                     }
                                     break;
                                 }
                             case MeshTag_Specular:
                                 {
                                     line = sr.ReadLine().Trim();
-                                    float.TryParse(line, out meshSpecular);
+                                    float.TryParse(line, NumberStyles.Float, CultureInfo.InvariantCulture, out meshSpecular);
                                     break;
                                 }
                             case MeshTag_Vertex:
@@ -183,9 +184,9 @@ namespace Manipulation
 
                                         Vector3 v3 = new Vector3();
 
-                                        checkFlag &= float.TryParse(vert[0], out v3.X);
-                                        checkFlag &= float.TryParse(vert[1], out v3.Y);
-                                        checkFlag &= float.TryParse(vert[2], out v3.Z);
+                                        checkFlag = float.TryParse(vert[0], NumberStyles.Float, CultureInfo.InvariantCulture, out v3.X);
+                                        checkFlag &= float.TryParse(vert[1], NumberStyles.Float, CultureInfo.InvariantCulture, out v3.Y);
+                                        checkFlag &= float.TryParse(vert[2], NumberStyles.Float, CultureInfo.InvariantCulture, out v3.Z);
                                         if (checkFlag)
                                             vertex.Add(v3);
                                     }
@@ -203,6 +204,7 @@ namespace Manipulation
                                         int size = faces.Length;
                                         info.nVertex = size;
                                         info.indices = new int[size];
+                                        checkFlag = true;
                                         for (int i = 0; i < size; i++)
                                         {
                                             checkFlag &= int.TryParse(faces[i], out info.indices[i]);
@@ -230,9 +232,9 @@ namespace Manipulation
 
                                         Vector3 v3 = new Vector3();
 
-                                        checkFlag &= float.TryParse(vert[0], out v3.X);
-                                        checkFlag &= float.TryParse(vert[1], out v3.Y);
-                                        checkFlag &= float.TryParse(vert[2], out v3.Z);
+                                        checkFlag = float.TryParse(vert[0], NumberStyles.Float, CultureInfo.InvariantCulture, out v3.X);
+                                        checkFlag &= float.TryParse(vert[1], NumberStyles.Float, CultureInfo.InvariantCulture, out v3.Y);
+                                        checkFlag &= float.TryParse(vert[2], NumberStyles.Float, CultureInfo.InvariantCulture, out v3.Z);
                                         if (checkFlag)
                                             surfaceSnapVertex.Add(v3);
                                     }
@@ -249,9 +251,9 @@ namespace Manipulation
 
                                         Vector3 v3 = new Vector3();
 
-                                        checkFlag &= float.TryParse(vert[0], out v3.X);
-                                        checkFlag &= float.TryParse(vert[1], out v3.Y);
-                                        checkFlag &= float.TryParse(vert[2], out v3.Z);
+                                        checkFlag = float.TryParse(vert[0], NumberStyles.Float, CultureInfo.InvariantCulture, out v3.X);
+                                        checkFlag &= float.TryParse(vert[1], NumberStyles.Float, CultureInfo.InvariantCulture, out v3.Y);
+                                        checkFlag &= float.TryParse(vert[2], NumberStyles.Float, CultureInfo.InvariantCulture, out v3.Z);
                                         if (checkFlag)
                                             aabbVertex.Add(v3);
                                     }
@@ -544,7 +546,7 @@ namespace Manipulation
             // renormalized. Only corners that gathered neighbour normals are normalized.
             for (int i = 0; i < FaceInfo.Count; i++)
             {
-                if (FaceInfo[i].nVertex < 3)
+                if (FaceInfo[i].nVertex < 3 || FaceInfo[i].VertexNormalize == null)
                     continue;
                 telvoVia.FaceInfo iF = FaceInfo[i];
 

@@ -252,9 +252,9 @@ namespace Manipulation
 				}
 
 			}
-			// The texture is rebuilt only when the text or background index changed, so repeated
-			// calls with the same selection do no work.
-			if ( item.Message != text || item.Background != iBackGroud)
+			// The texture is rebuilt only when the text or background index changed or the box was
+			// marked for deletion, so repeated calls with the same selection do no work.
+			if ( item.Message != text || item.Background != iBackGroud || item.Delete)
 			{
 				item.Message = text;
 				item.Delete = false;

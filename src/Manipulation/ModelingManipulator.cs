@@ -883,9 +883,9 @@ namespace Manipulation
 					if (0 < count)
 					{
 						// The stored depth is an unsigned value scaled to 0..0xFFFFFFFF, and
-						// dividing maps it to about 0..1. A value read as a negative int gives a
-						// negative result here, which the test below treats as nearest.
-						Min1 = ((double)this.selectBuffer[offset + 1]) / (double)0xFFFFFFFF;
+						// dividing maps it to about 0..1. The value is read back as unsigned, so
+						// deep hits stay positive.
+						Min1 = ((double)unchecked((uint)this.selectBuffer[offset + 1])) / (double)0xFFFFFFFF;
 						// Using <= instead of < means a later record at the same depth replaces an
 						// earlier one, so the last of several equally near handles wins.
 						if (Min1 <= Min)

@@ -26,7 +26,7 @@ internal class MultiBoxModel : DrawableModel
 	    set { MultiBoxImpl.SetManipulatorRotation(this, value); }
 	}
 
-	protected List<Vector3> AABBCorners;
+	protected List<Vector3> AABBCorners = new List<Vector3>();
 
 	/// <summary>Get Model Axis-Aligned Bound Box (AABB)</summary>
 	public List<Vector3> ModelAABB

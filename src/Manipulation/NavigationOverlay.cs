@@ -342,9 +342,9 @@ namespace Manipulation
                     {
                         // The selection buffer stores depth as an unsigned value scaled to the
                         // full 32-bit range, so dividing by UInt32.MaxValue maps it to 0..1.
-                        // Depths above int.MaxValue come back negative through the int array and
-                        // so always compare as nearest.
-                        zval2 = ((double)m_selectBuf[ptr + 1]) / ((double)UInt32.MaxValue);
+                        // Depths above int.MaxValue are read back as unsigned from the int array
+                        // so they keep their place in the range.
+                        zval2 = ((double)unchecked((uint)m_selectBuf[ptr + 1])) / ((double)UInt32.MaxValue);
                         // Truncates to five decimals so hits at almost the same depth count as
                         // equal. Because the test below is <=, the later record then wins a tie,
                         // for example 0.123456 and 0.123459 both become 0.12345.

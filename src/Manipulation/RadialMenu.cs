@@ -352,18 +352,18 @@ namespace Manipulation
 							// and crop the texture coordinates by the same ratio so the text is
 							// clipped rather than squashed. Example: a 200x40 caption gives half
 							// sizes 100 and 20 against MaxRadius 40; the angle is atan(0.2) ≈
-							// 0.197, the new half width 40·sin ≈ 7.8, and the u crop (1-7.8/100)/2
-							// ≈ 0.46 from each side.
+							// 0.197, the new half width 40·cos ≈ 39.2, and the u crop (1-39.2/100)/2
+							// ≈ 0.30 from each side.
 							if (Math.Sqrt(Math.Pow(num5, 2.0) + Math.Pow(num6, 2.0)) > (double)this.MaxRadius)
 							{
 								double num9 = Math.Atan(num6 / num5);
-								double num10 = (double)this.MaxRadius * Math.Sin(num9);
+								double num10 = (double)this.MaxRadius * Math.Cos(num9);
 								if (num10 < num5)
 								{
 									num7 = (1.0 - num10 / num5) / 2.0;
 									num5 = num10;
 								}
-								double num11 = (double)this.MaxRadius * Math.Cos(num9);
+								double num11 = (double)this.MaxRadius * Math.Sin(num9);
 								if (num11 < num6)
 								{
 									num8 = (1.0 - num11 / num6) / 2.0;

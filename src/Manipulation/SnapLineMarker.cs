@@ -122,9 +122,10 @@ namespace Manipulation
             // are placed in window pixels.
             GL.Viewport(0, 0, width, height);
             GL.MatrixMode(MatrixMode.Projection);	// カメラ行列を操作
+            GL.PushMatrix();
             GL.LoadIdentity();
-            // Top and bottom are swapped, so screen Y grows downwards; with an identity modelview,
-            // pushing the modelview matrix is enough to restore it on PopMatrix.
+            // Top and bottom are swapped, so screen Y grows downwards; the projection matrix is
+            // pushed as well so that both matrices are restored at the end.
             GL.Ortho(0.0, width, height, 0.0, 0.00, 1000.0);
             GL.MatrixMode(MatrixMode.Modelview);	// カメラ行列を操作
             GL.LoadIdentity();
@@ -231,6 +232,9 @@ namespace Manipulation
 
             // 後片付け
             GL.PopMatrix();		// カレント行列を復元
+            GL.MatrixMode(MatrixMode.Projection);
+            GL.PopMatrix();
+            GL.MatrixMode(MatrixMode.Modelview);
         }
 
     }

@@ -76,6 +76,7 @@ namespace Manipulation
             GL.PushMatrix();	// 現在の行列を保存
             GL.Viewport(0, 0, width, height);
             GL.MatrixMode(MatrixMode.Projection);	// カメラ行列を操作
+            GL.PushMatrix();
             GL.LoadIdentity();
             // Top-left-origin pixel ortho; the identity modelview is restored through the push and
             // pop pair.
@@ -137,6 +138,9 @@ namespace Manipulation
 
             // 後片付け
             GL.PopMatrix();		// カレント行列を復元
+            GL.MatrixMode(MatrixMode.Projection);
+            GL.PopMatrix();
+            GL.MatrixMode(MatrixMode.Modelview);
         }
 
     }

@@ -76,12 +76,12 @@ namespace telvoVia
         [System.Xml.Serialization.XmlElement("Location")]
         public string LocationStr
         {
-            // Saved as X,Y using the current culture's number format; a culture with comma
-            // decimals would write a string that the setter splits wrongly.
-            get { return Location.X.ToString() + ',' + Location.Y.ToString(); }
+            // Saved as X,Y using the invariant number format, so the setter splits it
+            // correctly in any culture.
+            get { return Location.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + ',' + Location.Y.ToString(System.Globalization.CultureInfo.InvariantCulture); }
             // Expects at least two comma separated numbers; missing parts or bad numbers throw
             // while the XML is read.
-            set { string[] ary = value.Split(','); Location = new OpenTK.Vector2(float.Parse(ary[0]), float.Parse(ary[1])); }
+            set { string[] ary = value.Split(','); Location = new OpenTK.Vector2(float.Parse(ary[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(ary[1], System.Globalization.CultureInfo.InvariantCulture)); }
         }
 
 		public CutParts()

@@ -46,8 +46,8 @@ namespace telvoVia
             internal static void UpdateBounds(object instance) { var target = (DimensionedScrew)instance; target.SetSquareVertex(target.ModelSize, ref target.Vertexes); target.mOBBox.Set(target.ModelLocation, target.ModelRotation, target.ModelSize + new Vector3(0.1f, 0.1f, 0.1f), false); }
 
             /// <summary>
-            /// Handles are reset to -1 after deletion so a second call skips them; the label lists
-            /// are freed but their handles are left as they were.
+            /// Handles are reset to -1 after deletion so a second call skips them; the label list
+            /// bases are reset to 0 after they are freed.
             /// </summary>
             internal static void ClearDisplayLists(object instance)
             {
@@ -74,6 +74,7 @@ namespace telvoVia
                         // Each label list base covers one list per character, so the count is the
                         // length of that label's text.
                         GL.DeleteLists(target.DisplayListBases[i], target.partCodes[i].Length);
+                        target.DisplayListBases[i] = 0;
                     }
                 }
             }
@@ -91,6 +92,7 @@ namespace telvoVia
                     if (target.DisplayListBases[i] != 0)
                     {
                         GL.DeleteLists(target.DisplayListBases[i], target.partCodes[i].Length);
+                        target.DisplayListBases[i] = 0;
                     }
                 }
 

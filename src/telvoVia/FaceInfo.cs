@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Serialization;
 using OpenTK;
@@ -54,11 +55,11 @@ namespace telvoVia
                     string[] ss = new string[VertexNormalize.Count()];
                     for(int i=0;i<VertexNormalize.Count(); i++)
                     {
-                        ss[i] = VertexNormalize[i].X.ToString() + "," + VertexNormalize[i].Y.ToString() + "," + VertexNormalize[i].Z.ToString();
+                        ss[i] = VertexNormalize[i].X.ToString(CultureInfo.InvariantCulture) + "," + VertexNormalize[i].Y.ToString(CultureInfo.InvariantCulture) + "," + VertexNormalize[i].Z.ToString(CultureInfo.InvariantCulture);
                     }
                     ret += string.Join("/", ss) + "#";
                 }
-                ret += FaceNormalize.X.ToString() + "," + FaceNormalize.Y.ToString() + "," + FaceNormalize.Z.ToString();
+                ret += FaceNormalize.X.ToString(CultureInfo.InvariantCulture) + "," + FaceNormalize.Y.ToString(CultureInfo.InvariantCulture) + "," + FaceNormalize.Z.ToString(CultureInfo.InvariantCulture);
 
                 return ret;
             }
@@ -106,16 +107,16 @@ namespace telvoVia
                         string[] str1 = str0[i].Split(',');
                         // A normal entry with fewer than three components throws; unparsable
                         // components become zero.
-                        float.TryParse(str1[0], out VertexNormalize[i].X);
-                        float.TryParse(str1[1], out VertexNormalize[i].Y);
-                        float.TryParse(str1[2], out VertexNormalize[i].Z);
+                        float.TryParse(str1[0], NumberStyles.Float, CultureInfo.InvariantCulture, out VertexNormalize[i].X);
+                        float.TryParse(str1[1], NumberStyles.Float, CultureInfo.InvariantCulture, out VertexNormalize[i].Y);
+                        float.TryParse(str1[2], NumberStyles.Float, CultureInfo.InvariantCulture, out VertexNormalize[i].Z);
                     }
                 }
 
                 string[] str_n = ss[6].Split(',');
-                float.TryParse(str_n[0], out FaceNormalize.X);
-                float.TryParse(str_n[1], out FaceNormalize.Y);
-                float.TryParse(str_n[2], out FaceNormalize.Z);
+                float.TryParse(str_n[0], NumberStyles.Float, CultureInfo.InvariantCulture, out FaceNormalize.X);
+                float.TryParse(str_n[1], NumberStyles.Float, CultureInfo.InvariantCulture, out FaceNormalize.Y);
+                float.TryParse(str_n[2], NumberStyles.Float, CultureInfo.InvariantCulture, out FaceNormalize.Z);
             }
         }
 
@@ -146,6 +147,7 @@ namespace telvoVia
             nVertex = info.nVertex;
             texture = info.texture;
             texture_dir = info.texture_dir;
+            FaceNormalize = info.FaceNormalize;
             lines = new int[info.lines.Count()];
             for (int i = 0; i < info.indices.Count(); i++)
             {

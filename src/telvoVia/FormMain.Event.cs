@@ -204,6 +204,7 @@ namespace telvoVia
                 // Removing the handler before adding one stops the put button from ending up with
                 // both handlers, or the same handler twice.
                 PutObjectButton.Click -= toolMenuspPutWithPanel_Click;
+                PutObjectButton.Click -= toolMenuspPutAllFloorMenuBar_Click;
                 PutObjectButton.Click += toolMenuspPutAllFloorMenuBar_Click;
 
                 PutObjectButton.Header = telvoVia.Properties.Resources.mainmenuspBtnObjPut;
@@ -704,7 +705,7 @@ namespace telvoVia
             // setting unchanged.
             if (GridPitchComboBox.SelectedIndex < 5)
             {
-                AppSettings.FloorGridPitch = float.Parse(cbi.Tag.ToString());
+                AppSettings.FloorGridPitch = float.Parse(cbi.Tag.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                 // The pitch is in metres and shown in millimetres. For example, 0.05 is shown as
                 // 50.
                 GridPitchText.Text = string.Format(CultureResources.GetResourceString("mainlFrmPreferenceTxtGridInterval"), (int)(AppSettings.FloorGridPitch * 1000));

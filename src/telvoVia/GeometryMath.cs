@@ -140,7 +140,7 @@ namespace telvoVia
                 if (System.Text.RegularExpressions.Regex.IsMatch(t, Properties.Resources.meter8))
                 {
                     original_size *= 1000;
-                    string add_str = string.Format(Properties.Resources.meter9, original_size);
+                    string add_str = string.Format(System.Globalization.CultureInfo.InvariantCulture, Properties.Resources.meter9, original_size);
                     t = t.Insert(0, add_str);
                 }
                 else
@@ -152,18 +152,27 @@ namespace telvoVia
 
             // 計算し、結果をstring型で戻して数値型に変換
             System.Data.DataTable dt = new System.Data.DataTable();
-            // DataTable.Compute evaluates the arithmetic; a syntax error or division by zero here
-            // throws rather than returning false.
-            string result = dt.Compute(t, "").ToString();
+            // DataTable.Compute evaluates the arithmetic; a syntax error or an integer division by
+            // zero here throws, and is reported as false, as is a division that gives no number.
+            string result;
+            try
+            {
+                result = dt.Compute(t, "").ToString();
+            }
+            catch (Exception)
+            {
+                output_num = 0;
+                return false;
+            }
 
             float fnum = 0.0f;
 
             // 数値型への変換失敗時はfalse
             bool cnv = float.TryParse(result, out fnum);
-            if (!cnv)
+            if (!cnv || float.IsInfinity(fnum) || float.IsNaN(fnum))
             {
                 output_num = 0;
-                return (cnv);
+                return false;
             }
             output_num = fnum;
 
@@ -205,7 +214,7 @@ namespace telvoVia
             OpenTK.Vector3 ret;
             ret = new OpenTK.Vector3();
 
-            // The sine of the Y angle; it is forced to 0 outside [-1, 1] so that Asin cannot
+            // The sine of the Y angle; it is clamped to ±1 outside [-1, 1] so that Asin cannot
             // return NaN when rounding pushes it just past ±1.
             double test = 2.0f * (tq.X * tq.Z + tq.W * tq.Y);
 
@@ -214,7 +223,7 @@ namespace telvoVia
 
             if (test < -1.0 || test > 1.0)
             {
-                ret.Y = 0.0f;
+                ret.Y = (float)Math.Asin(Math.Sign(test));
             }
             else
             {

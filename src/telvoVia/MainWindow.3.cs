@@ -190,6 +190,7 @@ namespace telvoVia
                 {
                     if (MyObj.ModelType != ModelType.eModelTypeDimension && 
                         MyObj.ModelType != ModelType.eModelTypeProtractor &&
+                        MyObj.ModelType != ModelType.eModelTypePolygon &&
                         MyObj.ModelType != ModelType.eModelTypeScrew)
                     {
                         if (InfoBar.ManiLocate == 0)

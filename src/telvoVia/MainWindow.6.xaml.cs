@@ -109,7 +109,11 @@ namespace telvoVia
                 int LScrewLineWidth = -2;
                 int LScrewLayout = -2;
                 int LScrewLength = -2;
-                int LScrewPosition = -2;
+                // Depths can be negative, so whether one was seen and whether they differ are kept
+                // apart from the value.
+                int LScrewPosition = 0;
+                bool LScrewPositionSeen = false;
+                bool LScrewPositionMixed = false;
                 // LComboboxIndex and Lint hold the picture mode index and the font index. They are
                 // taken from the first picture and become -1 once a later picture differs.
                 int LComboboxIndex = -1;
@@ -254,7 +258,8 @@ namespace telvoVia
                         LScrewLinePattern2 = (LScrewLinePattern2 == dLinePattern2 || LScrewLinePattern2 == -2) ? dLinePattern2 : -1;
                         LScrewLineWidth = (LScrewLineWidth == dLineWidth || LScrewLineWidth == -2) ? dLineWidth : -1;
                         LScrewLayout = (LScrewLayout == dScrewLayout || LScrewLayout == -2) ? dScrewLayout : -1;
-                        LScrewPosition = (LScrewPosition == dScrewPosition || LScrewPosition == -2) ? dScrewPosition : -1;
+                        if (!LScrewPositionSeen) { LScrewPosition = dScrewPosition; LScrewPositionSeen = true; }
+                        else if (LScrewPosition != dScrewPosition) { LScrewPositionMixed = true; }
                         // An object whose length has no combo entry brings -1, which merges like
                         // any other value.
                         LScrewLength = (LScrewLength == dindex || LScrewLength == -2) ? dindex : -1;
@@ -406,11 +411,11 @@ namespace telvoVia
                     PropertyPaneScrewD.SelectedIndex = LScrewLineWidth;
                     PropertyPaneScrewPattern.SelectedIndex = LScrewLayout;
                     PropertyPaneScrewLengthcbom.SelectedIndex = LScrewLength;
-                    if (LScrewPosition < 0)
+                    if (LScrewPositionMixed)
                     {
                         PropertyPaneScrewDeep.Value = 0;
                     }
-                    PropertyPaneScrewDeep.Value = LScrewPosition;
+                    else PropertyPaneScrewDeep.Value = LScrewPosition;
                     PropertyPaneScrewDeepm.Text = string.Format((string)EmbeddedStrings.ScrewDepthFormat(), PropertyPaneScrewDeep.Value);
                 }
 

@@ -56,12 +56,12 @@ namespace telvoVia
                     }
                     else
                     {
-                        // For negative mz the magnitude is taken, so the step still points along
-                        // the view direction. The camera height logic further down uses wPos
+                        // For negative mz the sign is kept, so the step points against the view
+                        // direction. The camera height logic further down uses wPos
                         // either way.
-                        vMove.X = vMove.X * 0.01f * (-mz);
+                        vMove.X = vMove.X * 0.01f * mz;
                         vMove.Y = 0;
-                        vMove.Z = vMove.Z * 0.01f * (-mz);
+                        vMove.Z = vMove.Z * 0.01f * mz;
                     }
 
                     wPos.X += vMove.X;
@@ -142,8 +142,9 @@ namespace telvoVia
                             vMove = vMove - Vector3d.Dot(vMove, normalF) * normalF;
                             pos.X += vMove.X / 2; //   some sensitivity
                             pos.Z += vMove.Z / 2;
-                            // Sets the position from the raised probe, so the eye keeps the 0.15
-                            // lift while sliding. Zoom is skipped in this branch.
+                            // The probe lift is dropped before the position is set, so the eye
+                            // keeps its height while sliding. Zoom is skipped in this branch.
+                            pos.Y = wPos.Y;
                             SceneCamera.vPosition = pos;
                         }
                     }
@@ -155,7 +156,7 @@ namespace telvoVia
                         float dH = hPos - oldFMHeight;
                         float absDH = Math.Abs(dH);
 
-                        if (absDH > 0.0001f || absDH < height / 3)
+                        if (absDH > 0.0001f && absDH < height / 3)
                         {
                             // Big height changes, such as stepping onto a stair, are spread over
                             // frames instead of jumping.

@@ -413,9 +413,18 @@ namespace telvoVia
                     RenderScene(RenderMode.RENDER_SCREEN, SceneObjects, SceneCamera, false);
                     return;
                 }
-                x /= 1000f;
-                y /= 1000f;
-                z /= 1000f;
+                if (x >= 10000f)
+                {
+                    x /= 1000f;
+                }
+                if (y >= 10000f)
+                {
+                    y /= 1000f;
+                }
+                if (z >= 10000f)
+                {
+                    z /= 1000f;
+                }
             }
 
             OpenTK.Vector3 offset;

@@ -62,7 +62,7 @@ namespace telvoVia
                         findedItem = item;
                         findedItem.IsChecked = true;
                         bFound = true;
-                        break;
+                        continue;
                     }
                     // Items after the match are still unchecked, because the loop over panels goes
                     // on.

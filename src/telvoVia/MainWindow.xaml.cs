@@ -948,10 +948,9 @@ namespace telvoVia
             }
             else
             {
-                // The round-stock formula divides by Y here, while the weight display in
-                // UpdatePropertyPanel uses X as the diameter. A round-trip only gives back the
-                // same weight when X and Y are equal.
-                itemP.SpecificGravity = (float)(temp_float2 / (Math.Pow(temp_vec3.Y / 2.0f, 2) * Math.PI * temp_vec3.Z * 1000000)); // 円柱系の体積は(Y/2)²×π×Z
+                // The round-stock formula uses X as the diameter, the same as the weight display
+                // in UpdatePropertyPanel.
+                itemP.SpecificGravity = (float)(temp_float2 / (Math.Pow(temp_vec3.X / 2.0f, 2) * Math.PI * temp_vec3.Z * 1000000)); // 円柱系の体積は(X/2)²×π×Z
             }
 
             StandardTreeViewItem item2x4 = new StandardTreeViewItem(itemP, StandardCategoryType.eTypeSize);

@@ -2,6 +2,7 @@ namespace telvoVia
 {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.Windows;
     using OpenTK;
     using System.Xml.Serialization;
@@ -175,20 +176,19 @@ namespace telvoVia
         {
             get
             {
-                // The getter joins with StringControl.Space() but the setter splits on ',', so a
-                // round trip only works if that separator is a comma. Parsing uses the current
-                // culture.
-                return ModelSize.X.ToString() + StringControl.Space()
-                    + ModelSize.Y.ToString() + StringControl.Space()
-                    + ModelSize.Z.ToString();
+                // The getter joins with StringControl.Space(), the comma the setter splits on; both
+                // use the invariant culture.
+                return ModelSize.X.ToString(CultureInfo.InvariantCulture) + StringControl.Space()
+                    + ModelSize.Y.ToString(CultureInfo.InvariantCulture) + StringControl.Space()
+                    + ModelSize.Z.ToString(CultureInfo.InvariantCulture);
             }
             set
             {
                 char[] del = { ',' };
                 string[] buf = value.Split(del);
-                ModelSize.X = float.Parse(buf[0]);
-                ModelSize.Y = float.Parse(buf[1]);
-                ModelSize.Z = float.Parse(buf[2]);
+                ModelSize.X = float.Parse(buf[0], CultureInfo.InvariantCulture);
+                ModelSize.Y = float.Parse(buf[1], CultureInfo.InvariantCulture);
+                ModelSize.Z = float.Parse(buf[2], CultureInfo.InvariantCulture);
                 PolygonModel polygon = this;
                 // Setting the size from XML rebuilds from divisions, which replaces any loaded
                 // vertex data with a generated box.

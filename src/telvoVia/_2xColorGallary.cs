@@ -345,9 +345,10 @@ namespace telvoVia
 			float threshold = 7.50f;
 			for (byte i = 0; i < colormap.GetLength(0); i++)
 			{
-				// Hue difference is not wrapped around 360, so 359 and 1 are treated as 358
+				// Hue difference is wrapped around 360, so 359 and 1 are treated as 2
 				// degrees apart.
 				hueDiff = Math.Abs(diffColor.Hue - colormap[i, 0]);
+				hueDiff = Math.Min(hueDiff, 360.0f - hueDiff);
 				if(hueDiff <= threshold)
 				{
 					candidates.Add(i);

@@ -2,6 +2,7 @@ using System;
 using OpenTK;
 using OpenTK.Graphics;
 using System.Xml.Serialization;
+using System.Globalization;
 using Manipulation;
 
 namespace telvoVia
@@ -117,15 +118,15 @@ namespace telvoVia
         public string StrDiffuse
         {
             // Four comma-separated floats in R,G,B,A order.
-            get { return diffuseColor.R + "," + diffuseColor.G + "," + diffuseColor.B + "," + diffuseColor.A; }
+            get { return diffuseColor.R.ToString(CultureInfo.InvariantCulture) + "," + diffuseColor.G.ToString(CultureInfo.InvariantCulture) + "," + diffuseColor.B.ToString(CultureInfo.InvariantCulture) + "," + diffuseColor.A.ToString(CultureInfo.InvariantCulture); }
             set
             {
                 // float.Parse throws if there are fewer than four parts or a part is not a number.
                 string[] str = value.Split(',');
-                diffuseColor.R = float.Parse(str[0]);
-                diffuseColor.G = float.Parse(str[1]);
-                diffuseColor.B = float.Parse(str[2]);
-                diffuseColor.A = float.Parse(str[3]);
+                diffuseColor.R = float.Parse(str[0], CultureInfo.InvariantCulture);
+                diffuseColor.G = float.Parse(str[1], CultureInfo.InvariantCulture);
+                diffuseColor.B = float.Parse(str[2], CultureInfo.InvariantCulture);
+                diffuseColor.A = float.Parse(str[3], CultureInfo.InvariantCulture);
             }
         }
 
@@ -210,11 +211,11 @@ namespace telvoVia
              string text, Vector3 size)
         {
             Type = modelType;
-            // Text is looked up before StandardType is assigned, so the name is resolved against
-            // the default type, not standardType.
+            StandardType = standardType;
+            // Text is looked up after StandardType is assigned, so the name is resolved against
+            // standardType.
             Text = text;
             Size = size;
-            StandardType = standardType;
         }
 
     }

@@ -85,8 +85,8 @@ namespace telvoVia
 
                     
                     float groundH;
-                    // Returns the ground height under boxFile and fills selectObj with anything
-                    // boxCol hits. Only the first hit is examined below.
+                    // Returns the drop from the eye to the ground under boxFile and fills
+                    // selectObj with anything boxCol hits. Only the first hit is examined below.
                     groundH = GetNearestGroundObject(boxFile, (float)SceneCamera.vPosition.Y, boxCol, selectObj);
 
                     if (selectObj.Count > 0)
@@ -150,7 +150,7 @@ namespace telvoVia
                     }
                     else
                     {
-                        // hPos is the eye's height above the ground found under it. dH is how much
+                        // hPos is the height of the ground found under the eye. dH is how much
                         // that has changed since the last settled value in oldFMHeight.
                         float hPos = (float)wPos.Y - groundH;
                         float dH = hPos - oldFMHeight;

@@ -44,6 +44,7 @@ namespace telvoVia {
                 if( model_type != ModelType.eModelTypeDimension &&
                     model_type != ModelType.eModelTypeProtractor &&
                     model_type != ModelType.eModelTypeScrew &&
+                    l_obj1.ModelType != ModelType.eModelTypePolygon &&
                     InfoBar.ManiLocate != 1 ) {
 
                     // 左下奥 中心 右下前 位置調整

@@ -75,16 +75,16 @@ namespace telvoVia
         {
             get
             {
-                return ModelSize.X.ToString() + StringControl.Space() + ModelSize.Y.ToString() + StringControl.Space() + ModelSize.Z.ToString();
+                return ModelSize.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + StringControl.Space() + ModelSize.Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + StringControl.Space() + ModelSize.Z.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
                 // Size is a comma-separated list of exactly three floats; fewer parts throw an
-                // exception. Parsing uses the current culture.
+                // exception. Parsing uses the invariant culture.
                 string[] parts = value.Split(',');
-                ModelSize.X = float.Parse(parts[0]);
-                ModelSize.Y = float.Parse(parts[1]);
-                ModelSize.Z = float.Parse(parts[2]);
+                ModelSize.X = float.Parse(parts[0], System.Globalization.CultureInfo.InvariantCulture);
+                ModelSize.Y = float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture);
+                ModelSize.Z = float.Parse(parts[2], System.Globalization.CultureInfo.InvariantCulture);
 
                 BuildQuad();
 

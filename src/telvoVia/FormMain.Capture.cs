@@ -224,10 +224,10 @@ namespace telvoVia
                 ret.Append(CaptureBalloon.cdobjectBegin);
                 ret.Append(CaptureBalloon.cdobjectBody);
                 ret.Append(CaptureBalloon.cdelementBegin +
-                    g.Color.R + CaptureBalloon.cdelementSep +
-                    g.Color.G + CaptureBalloon.cdelementSep +
-                    g.Color.B + CaptureBalloon.cdelementSep +
-                    g.Color.A);
+                    g.Color.R.ToString(System.Globalization.CultureInfo.InvariantCulture) + CaptureBalloon.cdelementSep +
+                    g.Color.G.ToString(System.Globalization.CultureInfo.InvariantCulture) + CaptureBalloon.cdelementSep +
+                    g.Color.B.ToString(System.Globalization.CultureInfo.InvariantCulture) + CaptureBalloon.cdelementSep +
+                    g.Color.A.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 ret.Append(CaptureBalloon.cdarrayEnd);
 
                 ret.Append(CaptureBalloon.cdobjectVertexArrayBegin);
@@ -235,9 +235,9 @@ namespace telvoVia
                 foreach(Vector3 v in g.Vertices)
                 {
                     ret.Append(CaptureBalloon.cdelementBegin +
-                        ((v.X - centerX) * 1d).ToString(CaptureBalloon.cdobjectVertexFormat) + CaptureBalloon.cdelementSep +
-                        ((v.Y) * 1d).ToString(CaptureBalloon.cdobjectVertexFormat) + CaptureBalloon.cdelementSep +
-                        ((v.Z - centerZ) * 1d).ToString(CaptureBalloon.cdobjectVertexFormat));
+                        ((v.X - centerX) * 1d).ToString(CaptureBalloon.cdobjectVertexFormat, System.Globalization.CultureInfo.InvariantCulture) + CaptureBalloon.cdelementSep +
+                        ((v.Y) * 1d).ToString(CaptureBalloon.cdobjectVertexFormat, System.Globalization.CultureInfo.InvariantCulture) + CaptureBalloon.cdelementSep +
+                        ((v.Z - centerZ) * 1d).ToString(CaptureBalloon.cdobjectVertexFormat, System.Globalization.CultureInfo.InvariantCulture));
                             
                 }
 

@@ -143,25 +143,24 @@ namespace telvoVia
 
         /// <summary>
         /// Saved to XML as "x,y,z". Parsing goes through float, so a double coordinate loses
-        /// precision on a save and load round trip. Both ToString and float.Parse use the current
-        /// culture, so a file written under a culture with a comma decimal separator will not split
-        /// back into three parts.
+        /// precision on a save and load round trip. Both ToString and float.Parse use the invariant
+        /// culture, so the comma decimal separator of some cultures never enters the file.
         /// </summary>
         [XmlElement("Center")]
         public string vCenterStr
         {
             get
             {
-                return lookAt.X.ToString() + ',' + lookAt.Y.ToString() + ',' + lookAt.Z.ToString();
+                return lookAt.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + ',' + lookAt.Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + ',' + lookAt.Z.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
                 // Fewer than three comma-separated parts throws IndexOutOfRangeException, and a
                 // non-numeric part throws FormatException.
                 string[] word = value.Split(',');
-                lookAt.X = float.Parse(word[0]);
-                lookAt.Y = float.Parse(word[1]);
-                lookAt.Z = float.Parse(word[2]);
+                lookAt.X = float.Parse(word[0], System.Globalization.CultureInfo.InvariantCulture);
+                lookAt.Y = float.Parse(word[1], System.Globalization.CultureInfo.InvariantCulture);
+                lookAt.Z = float.Parse(word[2], System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 
@@ -172,14 +171,14 @@ namespace telvoVia
         public string vPositionStr {
             get
             {
-                return position.X.ToString() + ',' + position.Y.ToString() + ',' + position.Z.ToString() ;
+                return position.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + ',' + position.Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + ',' + position.Z.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
             }
             set
             {
                 string[] word = value.Split(',');
-                position.X = float.Parse(word[0]);
-                position.Y = float.Parse(word[1]);
-                position.Z = float.Parse(word[2]);
+                position.X = float.Parse(word[0], System.Globalization.CultureInfo.InvariantCulture);
+                position.Y = float.Parse(word[1], System.Globalization.CultureInfo.InvariantCulture);
+                position.Z = float.Parse(word[2], System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 

@@ -81,16 +81,16 @@ namespace telvoVia
         {
             // The saved string is split on ',' when it is loaded again, so the separator from
             // StringControl.Space() has to produce a comma, or the file cannot be read back.
-            get { return this.ModelSize.X.ToString() + StringControl.Space() + this.ModelSize.Y.ToString() + StringControl.Space() + this.ModelSize.Z.ToString(); }
+            get { return this.ModelSize.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + StringControl.Space() + this.ModelSize.Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + StringControl.Space() + this.ModelSize.Z.ToString(System.Globalization.CultureInfo.InvariantCulture); }
             set
             {
-                // The string needs at least three comma-separated parts in the current culture's
+                // The string needs at least three comma-separated parts in the invariant culture's
                 // float format; a short or badly formed string throws here, and ModelSize is then left
                 // partly updated.
                 String[] strSize = value.Split(',');
-                this.ModelSize.X = float.Parse(strSize[0]);
-                this.ModelSize.Y = float.Parse(strSize[1]);
-                this.ModelSize.Z = float.Parse(strSize[2]);
+                this.ModelSize.X = float.Parse(strSize[0], System.Globalization.CultureInfo.InvariantCulture);
+                this.ModelSize.Y = float.Parse(strSize[1], System.Globalization.CultureInfo.InvariantCulture);
+                this.ModelSize.Z = float.Parse(strSize[2], System.Globalization.CultureInfo.InvariantCulture);
                 // Only the geometry is rebuilt after loading; the text is not, so the label stays
                 // stale until ResetText runs.
                 this.BuildVertices();

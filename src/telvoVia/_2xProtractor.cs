@@ -100,17 +100,17 @@ namespace telvoVia
         {
             get
             {
-                return ModelSize.X.ToString() + StringControl.Space() + ModelSize.Y.ToString() + StringControl.Space() + ModelSize.Z.ToString();
+                return ModelSize.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + StringControl.Space() + ModelSize.Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + StringControl.Space() + ModelSize.Z.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
                 // The saved form is three comma-separated floats in X, Y, Z order, parsed with the
-                // current culture. Fewer than three parts throws. The getter's separator has to
+                // invariant culture. Fewer than three parts throws. The getter's separator has to
                 // match this comma for a saved file to load again.
                 string[] values = value.Split(new char[] { ',' });
-                ModelSize.X = float.Parse(values[0]);
-                ModelSize.Y = float.Parse(values[1]);
-                ModelSize.Z = float.Parse(values[2]);
+                ModelSize.X = float.Parse(values[0], System.Globalization.CultureInfo.InvariantCulture);
+                ModelSize.Y = float.Parse(values[1], System.Globalization.CultureInfo.InvariantCulture);
+                ModelSize.Z = float.Parse(values[2], System.Globalization.CultureInfo.InvariantCulture);
                 MakeProtractorModel();
             }
         } // SizeStr

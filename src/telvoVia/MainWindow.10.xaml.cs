@@ -41,7 +41,7 @@ namespace telvoVia
             {
                 // Exact float equality works only when the tag parses to the same float as
                 // text/1000. Tags have to be written in metres to match.
-                if (float.Parse(cbi.Tag.ToString()) == AppSettings.FloorGridPitch)
+                if (float.Parse(cbi.Tag.ToString(), System.Globalization.CultureInfo.InvariantCulture) == AppSettings.FloorGridPitch)
                 {
                     GridPitchComboBox.SelectedItem = cbi;
                     break;
@@ -81,7 +81,7 @@ namespace telvoVia
             FloorSubSlider.Value	= AppSettings.FloorSubGridBrightness;
             foreach (ComboBoxItem cbi in GridPitchComboBox.Items)
             {
-                if (float.Parse(cbi.Tag.ToString()) == AppSettings.FloorGridPitch)
+                if (float.Parse(cbi.Tag.ToString(), System.Globalization.CultureInfo.InvariantCulture) == AppSettings.FloorGridPitch)
                 {
                     GridPitchComboBox.SelectedItem = cbi;
                     break;

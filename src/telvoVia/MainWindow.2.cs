@@ -412,7 +412,7 @@ public partial class MainWindow
             var flag = true;
             foreach (ComboBoxItem li in this.GridPitchComboBox.Items)
             {
-                if (float.Parse(li.Tag.ToString()) == AppSettings.FloorGridPitch)
+                if (float.Parse(li.Tag.ToString(), System.Globalization.CultureInfo.InvariantCulture) == AppSettings.FloorGridPitch)
                 {
                     this.GridPitchComboBox.SelectedItem = li;
                     flag = false;

@@ -373,6 +373,9 @@ namespace telvoVia
             gr.ScaleTransform(1f / (float)dpi_scale.X, 1f / (float)dpi_scale.Y);
             
             gr.DrawString(text, font, sb, (float)(int)(margin * dpi_scale.X), (float)(int)(margin * dpi_scale.Y));
+            sb.Dispose();
+            pen.Dispose();
+            gr.Dispose();
         }
 
         /// <summary>

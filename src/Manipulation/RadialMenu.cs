@@ -246,6 +246,7 @@ namespace Manipulation
             finally
             {
                 bitmap.Dispose();
+                font.Dispose();
             }
         }
 		/// <summary>

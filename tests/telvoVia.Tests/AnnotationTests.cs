@@ -60,6 +60,11 @@ namespace telvoVia.Tests
         [Fact]
         public void SizeAndCutValueRoundTripThroughTheProjectFileStrings()
         {
+            CommaCulture.Run(SizeAndCutValueRoundTrip);
+        }
+
+        private static void SizeAndCutValueRoundTrip()
+        {
             var comment = new CommentModel { SizeStr = "0.25,0.05,0" };
             var commentCopy = new CommentModel { SizeStr = comment.SizeStr, CutValueStr = comment.CutValueStr };
             Assert.Equal(new Vector3(0.25f, 0.05f, 0), commentCopy.Size);

@@ -1,5 +1,3 @@
-using System.Globalization;
-using System.Threading;
 using OpenTK;
 using telvoVia;
 using Xunit;
@@ -8,13 +6,12 @@ namespace telvoVia.Tests
 {
     public class CutListTests
     {
-        // A part's place on its stock board is saved as "X,Y" in the current culture's numbers.
+        // A part's place on its stock board is saved as "X,Y" in the invariant culture's numbers,
+        // also where the machine's culture writes decimals with a comma.
         [Fact]
         public void PartLocationIsSavedAsXCommaY()
         {
-            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
-            try
+            CommaCulture.Run(() =>
             {
                 CutParts part = new CutParts();
                 part.Location = new Vector2(0.25f, 1.5f);
@@ -23,11 +20,7 @@ namespace telvoVia.Tests
                 CutParts read = new CutParts();
                 read.LocationStr = part.LocationStr;
                 Assert.Equal(part.Location, read.Location);
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = culture;
-            }
+            });
         }
     }
 }

@@ -38,6 +38,11 @@ namespace telvoVia.Tests
         [Fact]
         public void FaceStringRoundTripsWithAndWithoutNormals()
         {
+            CommaCulture.Run(FaceStringRoundTrip);
+        }
+
+        private static void FaceStringRoundTrip()
+        {
             var face = new FaceInfo(4, new[] { 0, 1, 2, 3 }, true, 2, new[] { 0, 1, 2, 3 },
                 new[] { new Vector3(0, 1, 0), new Vector3(0, 1, 0), new Vector3(0, 0.5f, 0), new Vector3(1, 0, 0) });
             face.FaceNormalize = new Vector3(0, 1, 0);
@@ -49,6 +54,9 @@ namespace telvoVia.Tests
             Assert.True(copy.texture);
             Assert.Equal(2, copy.texture_dir);
             Assert.Equal(new Vector3(0, 0.5f, 0), copy.VertexNormalize[2]);
+            Assert.Equal(face.FaceNormalize, copy.FaceNormalize);
+            // A copied part's faces keep their normal, which lights them.
+            Assert.Equal(face.FaceNormalize, new FaceInfo(face).FaceNormalize);
 
             var plain = new FaceInfo { FacesStr = "3#False#0#0,1,2#0,1,2#Null#0,0,1" };
             Assert.Null(plain.VertexNormalize);

@@ -152,6 +152,20 @@ namespace telvoVia.Tests
             Assert.Equal(squareFaces[1].FaceNormalize, squareFaces[1].VertexNormalize[1]);
             Assert.Equal(1, squareFaces[0].lines[0]);
             Assert.Equal(1, squareFaces[1].lines[0]);
+
+            // A face of five corners gets no vertex normals, and the mesh beside it still gets its own.
+            var pentagon = new System.Collections.Generic.List<Vector3>
+            {
+                new Vector3(0, 0, 0), new Vector3(1, 0, 0), new Vector3(1.3f, 0, 1), new Vector3(0.5f, 0, 1.6f), new Vector3(-0.3f, 0, 1)
+            };
+            var pentagonFaces = new System.Collections.Generic.List<FaceInfo>
+            {
+                new FaceInfo(5, new[] { 0, 1, 2, 3, 4 }, false, 0, new int[5]),
+                new FaceInfo(3, new[] { 0, 1, 2 }, false, 0, new int[3])
+            };
+            cache.GenNormals(pentagon, pentagonFaces);
+            Assert.Null(pentagonFaces[0].VertexNormalize);
+            Assert.Equal(pentagonFaces[1].FaceNormalize, pentagonFaces[1].VertexNormalize[2]);
         }
     }
 }

@@ -36,6 +36,8 @@ namespace telvoVia.Tests
         [InlineData("50%")]
         [InlineData("100+")]
         [InlineData("mm")]
+        [InlineData("(100")]
+        [InlineData("100/0")]
         public void TypedExpressionThatIsNoCalculationIsRejected(string input)
         {
             float result = 7;

@@ -14,9 +14,9 @@ using Timer = System.Windows.Forms.Timer;
 namespace telvoVia
 {
     /// <summary>
-    /// The window's state: the objects the constructor (MainWindow.2.cs) creates and the values the
-    /// pieces keep between events, and the second names under which first-commit pieces reach
-    /// the window's controls.
+    /// The window's state: the objects the constructor (MainWindow.ConstructorAndTimers.cs) creates
+    /// and the values the pieces keep between events, and the second names under which some
+    /// pieces reach the window's controls.
     /// </summary>
     public partial class MainWindow
     {

@@ -376,7 +376,7 @@ namespace telvoVia
             GL.Light(LightName.Light1, LightParameter.Diffuse, fillDiffuse);
             GL.Light(LightName.Light1, LightParameter.Specular, specular);
 
-            // Nothing draws into this bitmap; the first commit's SaveWindowSettings disposes it.
+            // Nothing draws into this bitmap; SaveWindowSettings disposes it.
             m_renderBuffer = new System.Drawing.Bitmap(1, 1);
         }
 

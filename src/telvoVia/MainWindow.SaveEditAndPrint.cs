@@ -19,8 +19,8 @@ using PdfSharp.Drawing;
 namespace telvoVia
 {
     /// <summary>
-    /// The ends of the window's jobs: writing the design file, copy, group and ungroup, printing
-    /// the drawings and the cut list, the PDF image and the AR data file.
+    /// The window's file, edit and print commands: writing the design file, copy, group and
+    /// ungroup, printing the drawings and the cut list, the PDF image and the AR data file.
     /// </summary>
     public partial class MainWindow : Fluent.RibbonWindow
     {
@@ -230,7 +230,7 @@ namespace telvoVia
         /// </summary>
         private void EditCopyExecute(object sender, RoutedEventArgs e)
         {
-            // Copy is one of the commands the limited mode turns off (MainWindow.2.cs).
+            // Copy is one of the commands the limited mode turns off (MainWindow.ConstructorAndTimers.cs).
             if (IsLicensed || SelectedObjects.Count == 0)
             {
                 return;

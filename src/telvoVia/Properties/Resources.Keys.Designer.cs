@@ -1,6 +1,6 @@
 namespace telvoVia.Properties {
     public partial class Resources {
-        // The culture the accessors of Resources.cs and Resources.2.Designer.cs pass: the one
+        // The culture the accessors of Resources.cs and Resources.MainMenu.Designer.cs pass: the one
         // Culture sets.
         private static global::System.Globalization.CultureInfo resourceCulture {
             get { return cultureOverride; }

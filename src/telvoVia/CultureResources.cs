@@ -60,7 +60,7 @@ namespace telvoVia
         private static string getCultureSettingFile(string filePath)
         {
             string strCulture = "";
-            using (System.IO.StreamReader sr = new System.IO.StreamReader(filePath, System.Text.Encoding.GetEncoding(namespaceVarious.thread_simulation_culture_setting)))
+            using (System.IO.StreamReader sr = new System.IO.StreamReader(filePath, System.Text.Encoding.GetEncoding(namespaceVarious.culture_setting_file_encoding)))
             {
                 // Returns the first non-empty line unchanged, or an empty string for an empty or
                 // blank-line-only file.

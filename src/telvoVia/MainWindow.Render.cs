@@ -186,7 +186,7 @@ namespace telvoVia
             GL.Viewport(0, 0, width, height);
             GL.MatrixMode(MatrixMode.Projection);
             GL.LoadIdentity();
-            camera.ViewSet((float)width / (float)height);
+            camera.ViewSet((float)width / height);
             Matrix4 view = camera.LookAt();
             GL.MatrixMode(MatrixMode.Modelview);
             GL.LoadIdentity();

@@ -9,6 +9,6 @@ namespace telvoVia
         /// The encoding of the culture setting file (telvoViaCultureInfoSetting.txt), whose first
         /// line is a culture name such as "ja-JP".
         /// </summary>
-        public const string thread_simulation_culture_setting = "utf-8";
+        public const string culture_setting_file_encoding = "utf-8";
     }
 }

@@ -16,7 +16,7 @@ namespace telvoVia
 {
     public partial class MainWindow : RibbonWindow
     {
-        #region "u64-Method"
+        #region Property panel
         /// <summary>
         /// Rebuilds the property panel from SelectedObjects. There are three cases: nothing
         /// selected, several objects selected, and exactly one. Each case sets control values and

@@ -382,19 +382,19 @@ namespace telvoVia
             ModelObject.glide(out float[,] array);
             // Divisions are truncated to int, so a value such as 2.9 gives 2 segments on that
             // axis.
-            int num = (int)div.X;
-            int num2 = (int)div.Y;
-            int num3 = (int)div.Z;
-            int num4 = 0;
+            int divX = (int)div.X;
+            int divY = (int)div.Y;
+            int divZ = (int)div.Z;
+            int vertexIndex = 0;
             // Each axis adds (div-1) intermediate points on four parallel edges; e.g. div (3,1,2)
             // gives 8 + 8 + 0 + 4 = 20 vertices. A division of 0 on an axis makes the count fall
             // by 4, so divisions are expected to be at least 1.
-            int num5 = 8 + (num - 1) * 4 + (num2 - 1) * 4 + (num3 - 1) * 4;
+            int vertexCount = 8 + (divX - 1) * 4 + (divY - 1) * 4 + (divZ - 1) * 4;
             
             this.Vertexes = null;
             this.listWorldVertex = null;
-            this.Vertexes = new Vector3[num5];
-            this.listWorldVertex = new Vector3[num5];
+            this.Vertexes = new Vector3[vertexCount];
+            this.listWorldVertex = new Vector3[vertexCount];
 
             mlistAABBVertex = new List<Vector3>();
             for (int i = 0; i < 8; i++)
@@ -402,7 +402,7 @@ namespace telvoVia
                 // Corner i is the size divided by the per-axis factors from glide, so the corner
                 // layout depends entirely on that table's row order.
                 Vertexes[i] = new Vector3(this.ModelSize.X / array[i, 0], this.ModelSize.Y / array[i, 1], this.ModelSize.Z / array[i, 2]);
-                num4++;
+                vertexIndex++;
             }
             // The AABB list is stored in a different corner order (1,2,0,3,4,7,5,6) from
             // Vertexes; code reading AABBVertex relies on this order, not the Vertexes order.
@@ -419,57 +419,57 @@ namespace telvoVia
             // Edge points start from corners 1, 2, 5 and 6 and step along X by size/div; e.g. size
             // X 90 with div 3 adds offsets 30 and 60. These corners are assumed to lie on the low
             // X side.
-            for (int j = 1; j < num; j++)
+            for (int j = 1; j < divX; j++)
             {
-                float num6 = this.ModelSize.X / (float)num * (float)j;
-                Vertexes[num4] = Vertexes[1];
-                Vertexes[num4].X = Vertexes[num4].X + num6;
-                num4++;
-                Vertexes[num4] = Vertexes[2];
-                Vertexes[num4].X = Vertexes[num4].X + num6;
-                num4++;
-                Vertexes[num4] = Vertexes[5];
-                Vertexes[num4].X = Vertexes[num4].X + num6;
-                num4++;
-                Vertexes[num4] = Vertexes[6];
-                Vertexes[num4].X = Vertexes[num4].X + num6;
-                num4++;
+                float offsetX = this.ModelSize.X / (float)divX * (float)j;
+                Vertexes[vertexIndex] = Vertexes[1];
+                Vertexes[vertexIndex].X = Vertexes[vertexIndex].X + offsetX;
+                vertexIndex++;
+                Vertexes[vertexIndex] = Vertexes[2];
+                Vertexes[vertexIndex].X = Vertexes[vertexIndex].X + offsetX;
+                vertexIndex++;
+                Vertexes[vertexIndex] = Vertexes[5];
+                Vertexes[vertexIndex].X = Vertexes[vertexIndex].X + offsetX;
+                vertexIndex++;
+                Vertexes[vertexIndex] = Vertexes[6];
+                Vertexes[vertexIndex].X = Vertexes[vertexIndex].X + offsetX;
+                vertexIndex++;
             }
             // Edge points on Y start from corners 2, 3, 6 and 7 and step along Y by size/div per
             // step.
-            for (int k = 1; k < num2; k++)
+            for (int k = 1; k < divY; k++)
             {
-                float num7 = this.ModelSize.Y / (float)num2 * (float)k;
-                Vertexes[num4] = Vertexes[2];
-                Vertexes[num4].Y = Vertexes[num4].Y + num7;
-                num4++;
-                Vertexes[num4] = Vertexes[3];
-                Vertexes[num4].Y = Vertexes[num4].Y + num7;
-                num4++;
-                Vertexes[num4] = Vertexes[6];
-                Vertexes[num4].Y = Vertexes[num4].Y + num7;
-                num4++;
-                Vertexes[num4] = Vertexes[7];
-                Vertexes[num4].Y = Vertexes[num4].Y + num7;
-                num4++;
+                float offsetY = this.ModelSize.Y / (float)divY * (float)k;
+                Vertexes[vertexIndex] = Vertexes[2];
+                Vertexes[vertexIndex].Y = Vertexes[vertexIndex].Y + offsetY;
+                vertexIndex++;
+                Vertexes[vertexIndex] = Vertexes[3];
+                Vertexes[vertexIndex].Y = Vertexes[vertexIndex].Y + offsetY;
+                vertexIndex++;
+                Vertexes[vertexIndex] = Vertexes[6];
+                Vertexes[vertexIndex].Y = Vertexes[vertexIndex].Y + offsetY;
+                vertexIndex++;
+                Vertexes[vertexIndex] = Vertexes[7];
+                Vertexes[vertexIndex].Y = Vertexes[vertexIndex].Y + offsetY;
+                vertexIndex++;
             }
             // Edge points on Z start from corners 4, 5, 6 and 7 and step along Z by size/div per
             // step.
-            for (int l = 1; l < num3; l++)
+            for (int l = 1; l < divZ; l++)
             {
-                float num8 = this.ModelSize.Z / (float)num3 * (float)l;
-                Vertexes[num4] = Vertexes[4];
-                Vertexes[num4].Z = Vertexes[num4].Z +num8;
-                num4++;
-                Vertexes[num4] = Vertexes[5];
-                Vertexes[num4].Z = Vertexes[num4].Z + num8;
-                num4++;
-                Vertexes[num4] = Vertexes[6];
-                Vertexes[num4].Z = Vertexes[num4].Z + num8;
-                num4++;
-                Vertexes[num4] = Vertexes[7];
-                Vertexes[num4].Z = Vertexes[num4].Z + num8;
-                num4++;
+                float offsetZ = this.ModelSize.Z / (float)divZ * (float)l;
+                Vertexes[vertexIndex] = Vertexes[4];
+                Vertexes[vertexIndex].Z = Vertexes[vertexIndex].Z +offsetZ;
+                vertexIndex++;
+                Vertexes[vertexIndex] = Vertexes[5];
+                Vertexes[vertexIndex].Z = Vertexes[vertexIndex].Z + offsetZ;
+                vertexIndex++;
+                Vertexes[vertexIndex] = Vertexes[6];
+                Vertexes[vertexIndex].Z = Vertexes[vertexIndex].Z + offsetZ;
+                vertexIndex++;
+                Vertexes[vertexIndex] = Vertexes[7];
+                Vertexes[vertexIndex].Z = Vertexes[vertexIndex].Z + offsetZ;
+                vertexIndex++;
             }
 
             // Faces refer only to indices 0 to 7, so the division points added above are used as
@@ -565,28 +565,28 @@ namespace telvoVia
         }
         protected void BuildFromVertices(List<Vector3> aabb_vertex, List<Vector3> snap_vertex)
         {
-            int num = 0;
+            int vertexIndex = 0;
             // The array is AABB corners first, then snap vertices, so the six faces below take
             // indices 0 to 7 from aabb_vertex. Fewer than 8 AABB vertices makes the faces point at
             // snap vertices or past the end.
-            int num2 = aabb_vertex.Count + snap_vertex.Count;
+            int vertexCount = aabb_vertex.Count + snap_vertex.Count;
             ModelObject.glide(out float[,] array);
             this.Vertexes = null;
             this.listWorldVertex = null;
-            this.Vertexes = new Vector3[num2];
-            this.listWorldVertex = new Vector3[num2];
+            this.Vertexes = new Vector3[vertexCount];
+            this.listWorldVertex = new Vector3[vertexCount];
 
             // The caller's lists are only read here; the instance copies are built in the
             // constructor.
             for (int i = 0; i < aabb_vertex.Count; i++)
             {
                 Vertexes[i] = aabb_vertex[i];
-                num++;
+                vertexIndex++;
             }
             for (int j = 0; j < snap_vertex.Count; j++)
             {
-                Vertexes[num] = snap_vertex[j];
-                num++;
+                Vertexes[vertexIndex] = snap_vertex[j];
+                vertexIndex++;
             }
 
             Faces.Clear();

@@ -260,23 +260,23 @@ namespace Manipulation
 				return;
 			}
 			// Scale factor for the focused icon: 64 px grows to about 83 px.
-			float num = 1.3f;
-			int num2 = -1;
+			float focusScale = 1.3f;
+			int hoveredIndex = -1;
 			if (this.Opacity == 100)
 			{
 				// Hover is tracked only when fully opaque; during fades the selection resets to
 				// -1.
-				num2 = this.eo(mouse_point);
+				hoveredIndex = this.eo(mouse_point);
 			}
-			if (num2 != this.SelectedIndex)
+			if (hoveredIndex != this.SelectedIndex)
 			{
-				this.SelectedIndex = num2;
+				this.SelectedIndex = hoveredIndex;
 				string text = "";
 				// A disabled ring item under the mouse shows the centre caption instead of its own
 				// message.
-				if (num2 > 0 && this.Items[num2].IsEnabled)
+				if (hoveredIndex > 0 && this.Items[hoveredIndex].IsEnabled)
 				{
-					text = this.Items[num2].Message;
+					text = this.Items[hoveredIndex].Message;
 				}
 				else
 				{
@@ -289,7 +289,7 @@ namespace Manipulation
 			}
 			// Angle per ring slot; slot 0 is not on the ring. With 9 items each slot is 2π/8 =
 			// 45°.
-			double num3 = 6.283185307179586 / (double)(this.Items.Count() - 1);
+			double slotAngle = 6.283185307179586 / (double)(this.Items.Count() - 1);
 			GL.PushMatrix();
 			GL.Viewport(0, 0, view_width, view_height);
 			GL.MatrixMode(MatrixMode.Projection);
@@ -328,7 +328,7 @@ namespace Manipulation
 					array[3] *= (float)this.Opacity / 100f;
 					GL.Color4(array);
 					float x = 0f;
-					float num4 = 0f;
+					float y = 0f;
 					if (this.Items[i].IsEnabled)
 					{
 						GL.BindTexture(TextureTarget.Texture2D, this.Items[i].TextureID);
@@ -343,10 +343,10 @@ namespace Manipulation
 						GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureWrapT, (int)TextureWrapMode.ClampToEdge);
 						GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureMagFilter, (int)TextureMagFilter.Linear);
 						GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureMinFilter, (int)TextureMinFilter.Linear);
-						double num5 = (double)this.Items[i].TextureWidth / 2.0;
-						double num6 = (double)this.Items[i].TextureHeight / 2.0;
-						double num7 = 0.0;
-						double num8 = 0.0;
+						double halfWidth = (double)this.Items[i].TextureWidth / 2.0;
+						double halfHeight = (double)this.Items[i].TextureHeight / 2.0;
+						double uCrop = 0.0;
+						double vCrop = 0.0;
 						if (i == 0)
 						{
 							// Shrink the caption quad so its corners lie on a circle of MaxRadius,
@@ -355,31 +355,31 @@ namespace Manipulation
 							// sizes 100 and 20 against MaxRadius 40; the angle is atan(0.2) ≈
 							// 0.197, the new half width 40·cos ≈ 39.2, and the u crop (1-39.2/100)/2
 							// ≈ 0.30 from each side.
-							if (Math.Sqrt(Math.Pow(num5, 2.0) + Math.Pow(num6, 2.0)) > (double)this.MaxRadius)
+							if (Math.Sqrt(Math.Pow(halfWidth, 2.0) + Math.Pow(halfHeight, 2.0)) > (double)this.MaxRadius)
 							{
-								double num9 = Math.Atan(num6 / num5);
-								double num10 = (double)this.MaxRadius * Math.Cos(num9);
-								if (num10 < num5)
+								double cornerAngle = Math.Atan(halfHeight / halfWidth);
+								double clippedHalfWidth = (double)this.MaxRadius * Math.Cos(cornerAngle);
+								if (clippedHalfWidth < halfWidth)
 								{
-									num7 = (1.0 - num10 / num5) / 2.0;
-									num5 = num10;
+									uCrop = (1.0 - clippedHalfWidth / halfWidth) / 2.0;
+									halfWidth = clippedHalfWidth;
 								}
-								double num11 = (double)this.MaxRadius * Math.Sin(num9);
-								if (num11 < num6)
+								double clippedHalfHeight = (double)this.MaxRadius * Math.Sin(cornerAngle);
+								if (clippedHalfHeight < halfHeight)
 								{
-									num8 = (1.0 - num11 / num6) / 2.0;
-									num6 = num11;
+									vCrop = (1.0 - clippedHalfHeight / halfHeight) / 2.0;
+									halfHeight = clippedHalfHeight;
 								}
 							}
 							GL.Begin(PrimitiveType.Quads);
-							GL.TexCoord2(num7, num8);
-							GL.Vertex2(-num5, -num6);
-							GL.TexCoord2(num7, 1.0 - num8);
-							GL.Vertex2(-num5, num6);
-							GL.TexCoord2(1.0 - num7, 1.0 - num8);
-							GL.Vertex2(num5, num6);
-							GL.TexCoord2(1.0 - num7, num8);
-							GL.Vertex2(num5, -num6);
+							GL.TexCoord2(uCrop, vCrop);
+							GL.Vertex2(-halfWidth, -halfHeight);
+							GL.TexCoord2(uCrop, 1.0 - vCrop);
+							GL.Vertex2(-halfWidth, halfHeight);
+							GL.TexCoord2(1.0 - uCrop, 1.0 - vCrop);
+							GL.Vertex2(halfWidth, halfHeight);
+							GL.TexCoord2(1.0 - uCrop, vCrop);
+							GL.Vertex2(halfWidth, -halfHeight);
 							GL.End();
 						}
 						else
@@ -387,38 +387,38 @@ namespace Manipulation
 							// Icon centre on the middle of the ring, measured clockwise from
 							// straight up: (50+100)/2 = 75 px from the centre. The -0.5 places it
 							// in the middle of slot i, which runs from i-1 to i.
-							x = (float)(((double)this.InnerRadius + (double)this.OuterRadius) / 2.0 * Math.Sin(num3 * ((double)i - 0.5 + this.AngleOffset)));
-							num4 = (float)(-(float)(((double)this.InnerRadius + (double)this.OuterRadius) / 2.0 * Math.Cos(num3 * ((double)i - 0.5 + this.AngleOffset))));
-							GL.Translate(x, num4, 0f);
+							x = (float)(((double)this.InnerRadius + (double)this.OuterRadius) / 2.0 * Math.Sin(slotAngle * ((double)i - 0.5 + this.AngleOffset)));
+							y = (float)(-(float)(((double)this.InnerRadius + (double)this.OuterRadius) / 2.0 * Math.Cos(slotAngle * ((double)i - 0.5 + this.AngleOffset))));
+							GL.Translate(x, y, 0f);
 							if (i == this.SelectedIndex)
 							{
 								// The scale comes after the translate, so the icon grows about its
 								// own centre.
-								GL.Scale(num, num, num);
+								GL.Scale(focusScale, focusScale, focusScale);
 							}
 							GL.Begin(PrimitiveType.Quads);
 							GL.TexCoord2(Vector2.Zero);
-							GL.Vertex2(-num5, -num6);
+							GL.Vertex2(-halfWidth, -halfHeight);
 							GL.TexCoord2(Vector2.UnitY);
-							GL.Vertex2(-num5, num6);
+							GL.Vertex2(-halfWidth, halfHeight);
 							GL.TexCoord2(Vector2.UnitX + Vector2.UnitY);
-							GL.Vertex2(num5, num6);
+							GL.Vertex2(halfWidth, halfHeight);
 							GL.TexCoord2(Vector2.UnitX);
-							GL.Vertex2(num5, -num6);
+							GL.Vertex2(halfWidth, -halfHeight);
 							GL.End();
 						}
 					}
-					System.Drawing.PointF pointF = new System.Drawing.PointF(x, num4);
+					System.Drawing.PointF pointF = new System.Drawing.PointF(x, y);
 					// Texturing is unbound so the slot fill and outline below are drawn in flat
 					// colour.
 					GL.BindTexture(TextureTarget.Texture2D, 0);
 					// Start and end angles of slot i; the same values go to the fill and to the
 					// outline.
-					double num12 = num3 * ((double)i - 1.0 + this.AngleOffset);
-					double num13 = num3 * ((double)i + this.AngleOffset);
+					double slotStart = slotAngle * ((double)i - 1.0 + this.AngleOffset);
+					double slotEnd = slotAngle * ((double)i + this.AngleOffset);
 					if (i > 0)
 					{
-						this.eo(num12, num13, pointF);
+						this.eo(slotStart, slotEnd, pointF);
 					}
 					else
 					{
@@ -430,7 +430,7 @@ namespace Manipulation
 					GL.LineWidth(1.5f);
 					if (i > 0)
 					{
-						this.ep(num12, num13, pointF);
+						this.ep(slotStart, slotEnd, pointF);
 					}
 					else
 					{

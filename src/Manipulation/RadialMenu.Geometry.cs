@@ -18,7 +18,7 @@ namespace Manipulation
         /// straight up and slot i spans (i - 1 + AngleOffset) to (i + AngleOffset) slot widths, as
         /// Draw lays the ring out. A disabled item is still hit; Draw then shows the centre caption.
         /// </summary>
-        internal int eo(System.Drawing.Point mouse_point)
+        internal int HitTest(System.Drawing.Point mouse_point)
         {
             double dx = mouse_point.X - this.DrawOrigin.X;
             double dy = mouse_point.Y - this.DrawOrigin.Y;
@@ -44,7 +44,7 @@ namespace Manipulation
         /// Fills the ring slot from angle start to end. The matrix stands at the slot's icon
         /// centre, so the menu centre lies at -center.
         /// </summary>
-        private void eo(double start, double end, System.Drawing.PointF center)
+        private void FillSlot(double start, double end, System.Drawing.PointF center)
         {
             GL.Begin(PrimitiveType.QuadStrip);
             for (int k = 0; k <= ArcSteps; k++)
@@ -60,7 +60,7 @@ namespace Manipulation
         /// Draws the centre circle of MaxRadius with the given primitive: a loop gives its outline,
         /// separate lines a dashed one.
         /// </summary>
-        private void eo(PrimitiveType mode)
+        private void DrawCentreCircle(PrimitiveType mode)
         {
             GL.Begin(mode);
             for (int k = 0; k < ArcSteps; k++)
@@ -74,7 +74,7 @@ namespace Manipulation
         /// <summary>
         /// Outlines the ring slot from angle start to end: the outer arc out, the inner arc back.
         /// </summary>
-        private void ep(double start, double end, System.Drawing.PointF center)
+        private void OutlineSlot(double start, double end, System.Drawing.PointF center)
         {
             GL.Begin(PrimitiveType.LineLoop);
             for (int k = 0; k <= ArcSteps; k++)

@@ -266,7 +266,7 @@ namespace Manipulation
 			{
 				// Hover is tracked only when fully opaque; during fades the selection resets to
 				// -1.
-				hoveredIndex = this.eo(mouse_point);
+				hoveredIndex = this.HitTest(mouse_point);
 			}
 			if (hoveredIndex != this.SelectedIndex)
 			{
@@ -418,11 +418,11 @@ namespace Manipulation
 					double slotEnd = slotAngle * ((double)i + this.AngleOffset);
 					if (i > 0)
 					{
-						this.eo(slotStart, slotEnd, pointF);
+						this.FillSlot(slotStart, slotEnd, pointF);
 					}
 					else
 					{
-						this.eo(PrimitiveType.LineLoop);
+						this.DrawCentreCircle(PrimitiveType.LineLoop);
 					}
 					this.Items[i].DiffuseFrame.CopyTo(array, 0);
 					array[3] *= (float)this.Opacity / 100f;
@@ -430,11 +430,11 @@ namespace Manipulation
 					GL.LineWidth(1.5f);
 					if (i > 0)
 					{
-						this.ep(slotStart, slotEnd, pointF);
+						this.OutlineSlot(slotStart, slotEnd, pointF);
 					}
 					else
 					{
-						this.eo(PrimitiveType.Lines);
+						this.DrawCentreCircle(PrimitiveType.Lines);
 					}
 					GL.PopMatrix();
 				}

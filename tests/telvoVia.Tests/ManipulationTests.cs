@@ -73,21 +73,21 @@ namespace telvoVia.Tests
             // straight up, item 3 (Size) to the right, item 8 (Rotate) just left of up.
             var menu = new ObjectStumpMenu();
             menu.DrawPoint = new System.Drawing.Point(200, 200);
-            Assert.Equal(0, menu.eo(new System.Drawing.Point(210, 190)));
-            Assert.Equal(1, menu.eo(new System.Drawing.Point(200, 125)));
-            Assert.Equal(1, menu.eo(At(200, 200, 75, -20)));
-            Assert.Equal(8, menu.eo(At(200, 200, 75, -30)));
-            Assert.Equal(3, menu.eo(new System.Drawing.Point(275, 200)));
+            Assert.Equal(0, menu.HitTest(new System.Drawing.Point(210, 190)));
+            Assert.Equal(1, menu.HitTest(new System.Drawing.Point(200, 125)));
+            Assert.Equal(1, menu.HitTest(At(200, 200, 75, -20)));
+            Assert.Equal(8, menu.HitTest(At(200, 200, 75, -30)));
+            Assert.Equal(3, menu.HitTest(new System.Drawing.Point(275, 200)));
             // Between the centre and the ring, and outside the ring.
-            Assert.Equal(-1, menu.eo(new System.Drawing.Point(245, 200)));
-            Assert.Equal(-1, menu.eo(new System.Drawing.Point(200, 90)));
+            Assert.Equal(-1, menu.HitTest(new System.Drawing.Point(245, 200)));
+            Assert.Equal(-1, menu.HitTest(new System.Drawing.Point(200, 90)));
 
             // Three ring items of 120 degrees, not turned: item 1 starts straight up.
             var drop = new DropStumpMenu();
             drop.DrawPoint = new System.Drawing.Point(0, 0);
-            Assert.Equal(1, drop.eo(At(0, 0, 75, 10)));
-            Assert.Equal(3, drop.eo(At(0, 0, 75, -10)));
-            Assert.Equal(2, drop.eo(At(0, 0, 75, 180)));
+            Assert.Equal(1, drop.HitTest(At(0, 0, 75, 10)));
+            Assert.Equal(3, drop.HitTest(At(0, 0, 75, -10)));
+            Assert.Equal(2, drop.HitTest(At(0, 0, 75, 180)));
         }
 
         // A window point at a distance and an angle clockwise from straight up (window Y grows down).

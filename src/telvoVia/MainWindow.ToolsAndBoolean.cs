@@ -29,18 +29,14 @@ namespace telvoVia
 			{
 				return;
 			}
-			bool flag = e.Delta == 0;
-			if (!flag)
+			if (e.Delta != 0)
 			{
-				bool flag2 = textBox != null;
-				if (flag2)
+				if (textBox != null)
 				{
 					float num = 0f;
-					bool flag3 = !GeometryMath.GetText2Float(textBox.Text, ref num);
-					if (!flag3)
+					if (GeometryMath.GetText2Float(textBox.Text, ref num))
 					{
-						bool flag4 = 0 < e.Delta;
-						if (flag4)
+						if (0 < e.Delta)
 						{
 							num += 0.5f;
 						}
@@ -48,8 +44,7 @@ namespace telvoVia
 						{
 							num -= 0.5f;
 						}
-						bool flag5 = e.Delta != 0;
-						if (flag5)
+						if (e.Delta != 0)
 						{
 							this.mWheelTotal += num;
 							this.InfoBar.Infomation = string.Format(EmbeddedStrings.ValueFormat(), this.mWheelTotal);
@@ -75,15 +70,12 @@ namespace telvoVia
 			{
 				return;
 			}
-			bool flag = textBox != null;
-			if (flag)
+			if (textBox != null)
 			{
 				float num = 0f;
-				bool flag2 = !GeometryMath.GetText2Float(textBox.Text, ref num);
-				if (!flag2)
+				if (GeometryMath.GetText2Float(textBox.Text, ref num))
 				{
-					bool flag3 = 0 < e.Delta;
-					if (flag3)
+					if (0 < e.Delta)
 					{
 						num += 0.1f;
 					}
@@ -91,8 +83,7 @@ namespace telvoVia
 					{
 						num -= 0.1f;
 					}
-					bool flag4 = e.Delta != 0;
-					if (flag4)
+					if (e.Delta != 0)
 					{
 						textBox.Text = string.Format(EmbeddedStrings.ValueFormat(), num);
 						e.Handled = true;
@@ -109,22 +100,18 @@ namespace telvoVia
 			{
 				return;
 			}
-			bool flag = e.Delta == 0;
-			if (!flag)
+			if (e.Delta != 0)
 			{
-				bool flag2 = textBox != null;
-				if (flag2)
+				if (textBox != null)
 				{
 					float num = 0f;
-					bool flag3 = !GeometryMath.GetText2Float(textBox.Text, ref num);
-					if (!flag3)
+					if (GeometryMath.GetText2Float(textBox.Text, ref num))
 					{
 						// The box shows millimetres, while the value here is kept in metres. One
 						// wheel step of 0.0005 is 0.5 mm: for example, "12.0" becomes 0.012, then
 						// 0.0125 after an upward step.
 						num /= 1000f;
-						bool flag4 = 0 < e.Delta;
-						if (flag4)
+						if (0 < e.Delta)
 						{
 							num += 0.0005f;
 						}
@@ -132,12 +119,10 @@ namespace telvoVia
 						{
 							num -= 0.0005f;
 						}
-						bool flag5 = e.Delta != 0;
-						if (flag5)
+						if (e.Delta != 0)
 						{
 							// Clamped so the wheel can never push the value below zero.
-							bool flag6 = num < 0f;
-							if (flag6)
+							if (num < 0f)
 							{
 								num = 0f;
 							}
@@ -164,39 +149,32 @@ namespace telvoVia
 			{
 				return;
 			}
-			bool flag = textBox != null;
-			if (flag)
+			if (textBox != null)
 			{
 				int num;
-				bool flag2 = !int.TryParse(textBox.Text, out num);
-				if (!flag2)
+				if (int.TryParse(textBox.Text, out num))
 				{
-					bool flag3 = 0 < e.Delta;
-					if (flag3)
+					if (0 < e.Delta)
 					{
-						bool flag4 = num < 100;
-						if (flag4)
+						if (num < 100)
 						{
 							num++;
 						}
 					}
 					else
 					{
-						bool flag5 = num > -10;
-						if (flag5)
+						if (num > -10)
 						{
 							num--;
 						}
 					}
-					bool flag6 = e.Delta != 0;
-					if (flag6)
+					if (e.Delta != 0)
 					{
 						this.PropertyPanePictureSizedisp.Text = num.ToString(EmbeddedStrings.IntegerFormat());
 						e.Handled = true;
 						foreach (ModelObject of in this.SelectedObjects)
 						{
-							bool flag7 = of.ModelType == ModelType.eModelTypePicture;
-							if (flag7)
+							if (of.ModelType == ModelType.eModelTypePicture)
 							{
 								Picture of2 = (Picture)of;
 								// The step maps to a picture font size of 60 + 5·n: 0 gives 60,
@@ -218,26 +196,19 @@ namespace telvoVia
 		private void SyncViewModeSelection (object sender, RoutedEventArgs e)
 		{
 			int num = 0;
-			bool? isChecked = this.NarrowViewButton.IsChecked;
-			bool flag = isChecked.GetValueOrDefault() == true & isChecked != null;
-			if (flag)
+			if (this.NarrowViewButton.IsChecked == true)
 			{
 				num = 0;
 			}
-			isChecked = this.StandardViewButton.IsChecked;
-			flag = (isChecked.GetValueOrDefault() == true & isChecked != null);
-			if (flag)
+			if (this.StandardViewButton.IsChecked == true)
 			{
 				num = 1;
 			}
-			isChecked = this.WideViewButton.IsChecked;
-			flag = (isChecked.GetValueOrDefault() == true & isChecked != null);
-			if (flag)
+			if (this.WideViewButton.IsChecked == true)
 			{
 				num = 2;
 			}
-			bool flag2 = ((ComboBoxItem)this.SecondComboBox.Items[num]).Visibility == Visibility.Visible;
-			if (flag2)
+			if (((ComboBoxItem)this.SecondComboBox.Items[num]).Visibility == Visibility.Visible)
 			{
 				this.SecondComboBox.SelectedIndex = num;
 			}
@@ -253,13 +224,11 @@ namespace telvoVia
 		/// </summary>
 		private void ResetBalloonValues (object sender, EventArgs e)
 		{
-			bool flag = this.mWheelTotal == 999999f;
-			if (flag)
+			if (this.mWheelTotal == 999999f)
 			{
 				this.mWheelTotal = 0f;
 			}
-			bool flag2 = this.mOperationTotal == 999999f;
-			if (flag2)
+			if (this.mOperationTotal == 999999f)
 			{
 				this.mOperationTotal = 0f;
 			}

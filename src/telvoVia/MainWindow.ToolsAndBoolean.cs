@@ -255,21 +255,16 @@ namespace telvoVia
 			this.OpenListDialog = new OpenListWindow();
 			base.Cursor = null;
 			this.OpenListDialog.Owner = this;
-			bool? flag = this.OpenListDialog.ShowDialog();
-			bool flag2 = flag.GetValueOrDefault() == true & flag != null;
-			if (flag2)
+			if (this.OpenListDialog.ShowDialog() == true)
 			{
 				// An empty path means nothing was picked. The open is then passed on as a pending
 				// request through the remote window's message text.
-				bool flag3 = this.OpenListDialog.OpenFilePath != "";
-				if (flag3)
+				if (this.OpenListDialog.OpenFilePath != "")
 				{
 					this.RemoteOpenPending = true;
 					this.FileOpenRequested = true;
 					this.m_RemoteCtrl.RemoteMessage.Text = this.OpenListDialog.OpenFilePath;
-					flag = this.OpenOptionCheckBox.IsChecked;
-					bool flag4 = flag.GetValueOrDefault() == true & flag != null;
-					if (flag4)
+					if (this.OpenOptionCheckBox.IsChecked == true)
 					{
 						this.OpenOptionRequested = true;
 					}
@@ -279,37 +274,32 @@ namespace telvoVia
 
 		private void OnDrawStyleChanged (object sender, SelectionChangedEventArgs e)
 		{
-			bool flag = false;
-			bool flag2 = this.SelectedObjects == null;
-			if (!flag2)
+			bool changed = false;
+			if (this.SelectedObjects != null)
 			{
 				foreach (ModelObject of in this.SelectedObjects)
 				{
 					// Only solid part types take a draw style. Annotations such as dimensions are
 					// left alone.
-					bool flag3 = of.ModelType == ModelType.eModelTypeLumber || of.ModelType == ModelType.eModelTypePineBoard || of.ModelType == ModelType.eModelTypePlyWood || of.ModelType == ModelType.eModelTypeCylinder || of.ModelType == ModelType.eModelTypeRoundBoard || of.ModelType == ModelType.eModelTypeDiyMaterial || of.ModelType == ModelType.eModelTypePolygon || of.ModelType == ModelType.eModelTypeBoolean;
-					if (flag3)
+					if (of.ModelType == ModelType.eModelTypeLumber || of.ModelType == ModelType.eModelTypePineBoard || of.ModelType == ModelType.eModelTypePlyWood || of.ModelType == ModelType.eModelTypeCylinder || of.ModelType == ModelType.eModelTypeRoundBoard || of.ModelType == ModelType.eModelTypeDiyMaterial || of.ModelType == ModelType.eModelTypePolygon || of.ModelType == ModelType.eModelTypeBoolean)
 					{
-						bool flag4 = this.DrawStyleComboBox.SelectedIndex == 0 && of.Style != ModelDrawStyle.eStyleNormal;
-						if (flag4)
+						if (this.DrawStyleComboBox.SelectedIndex == 0 && of.Style != ModelDrawStyle.eStyleNormal)
 						{
 							of.Style = ModelDrawStyle.eStyleNormal;
-							flag = true;
+							changed = true;
 						}
 						else
 						{
-							bool flag5 = this.DrawStyleComboBox.SelectedIndex == 1 && of.Style != ModelDrawStyle.eStyleEdge;
-							if (flag5)
+							if (this.DrawStyleComboBox.SelectedIndex == 1 && of.Style != ModelDrawStyle.eStyleEdge)
 							{
 								of.Style = ModelDrawStyle.eStyleEdge;
-								flag = true;
+								changed = true;
 							}
 						}
 					}
 				}
 				// A history state is pushed only when some part actually changed style.
-				bool flag6 = flag;
-				if (flag6)
+				if (changed)
 				{
 					this.PushHistoryState(false);
 				}
@@ -319,25 +309,20 @@ namespace telvoVia
 
 		private void OnGroupCriteriaClicked (object sender, RoutedEventArgs e)
 		{
-			bool flag = true;
+			bool refreshNeeded = true;
 			bool? isChecked = this.PropertyPaneGroupCriteria.IsChecked;
 			// An indeterminate check state is forced back to unchecked.
-			bool flag2 = !isChecked.HasValue;
-			if (flag2)
+			if (!isChecked.HasValue)
 			{
 				this.PropertyPaneGroupCriteria.IsChecked = new bool?(false);
 			}
-			bool flag3 = this.SelectedObjects == null;
-			if (!flag3)
+			if (this.SelectedObjects != null)
 			{
 				foreach (ModelObject of in this.SelectedObjects)
 				{
-					bool flag4 = of.ModelType != ModelType.eModelTypeDimension && of.ModelType != ModelType.eModelTypeProtractor && of.ModelType != ModelType.eModelTypeComment && of.ModelType != ModelType.eModelTypeScrew && of.ModelType != ModelType.eModelTypePicture;
-					if (flag4)
+					if (of.ModelType != ModelType.eModelTypeDimension && of.ModelType != ModelType.eModelTypeProtractor && of.ModelType != ModelType.eModelTypeComment && of.ModelType != ModelType.eModelTypeScrew && of.ModelType != ModelType.eModelTypePicture)
 					{
-						isChecked = this.PropertyPaneGroupCriteria.IsChecked;
-						bool flag5 = isChecked.GetValueOrDefault() == true & isChecked != null;
-						if (flag5)
+						if (this.PropertyPaneGroupCriteria.IsChecked == true)
 						{
 							// Checking the box marks only parts that are already criteria.
 							// Unchecking clears the mark on every eligible part.
@@ -345,18 +330,17 @@ namespace telvoVia
 							if (criteria)
 							{
 								of.GroupCriteria = true;
-								flag = true;
+								refreshNeeded = true;
 							}
 						}
 						else
 						{
 							of.GroupCriteria = false;
-							flag = true;
+							refreshNeeded = true;
 						}
 					}
 				}
-				bool flag6 = flag;
-				if (flag6)
+				if (refreshNeeded)
 				{
 					this.RefreshSelectionPanel();
 					this.RenderScene(MainWindow.RenderMode.RENDER_SCREEN, this.SceneObjects, this.SceneCamera, false);

@@ -446,38 +446,33 @@ namespace telvoVia
 		/// </summary>
 		private void UpdateLayerControls (MainWindow.DrawingOperationMode mode)
 		{
-			bool flag = false;
-			bool flag2 = false;
-			bool flag3 = mode != MainWindow.DrawingOperationMode.WalkthroughMode;
-			if (flag3)
+			bool hasSeveralLayers = false;
+			bool selectedLayerActive = false;
+			if (mode != MainWindow.DrawingOperationMode.WalkthroughMode)
 			{
-				bool flag4 = this.LayerListBox != null;
-				if (flag4)
+				if (this.LayerListBox != null)
 				{
-					bool flag5 = this.LayerListBox.Items.Count >= 2;
-					if (flag5)
+					if (this.LayerListBox.Items.Count >= 2)
 					{
-						flag = true;
+						hasSeveralLayers = true;
 					}
-					bool flag6 = this.LayerListBox.Items.Count > 0 && this.LayerListBox.SelectedItem != null;
-					if (flag6)
+					if (this.LayerListBox.Items.Count > 0 && this.LayerListBox.SelectedItem != null)
 					{
 						LayerListItem lli = this.LayerListBox.SelectedItem as LayerListItem;
-						flag2 = this.IsLayerActive(lli);
+						selectedLayerActive = this.IsLayerActive(lli);
 					}
 				}
 			}
-			this.LayerMoveButton.IsEnabled = flag;
-			this.LayerRemoveButton.IsEnabled = flag;
-			this.LayerActiveButton.IsEnabled = flag2;
+			this.LayerMoveButton.IsEnabled = hasSeveralLayers;
+			this.LayerRemoveButton.IsEnabled = hasSeveralLayers;
+			this.LayerActiveButton.IsEnabled = selectedLayerActive;
 		}
 
 		private void UpdateFigureModeVisibility ()
 		{
 			// The figure-mode panel is managed only when the product major version is 2. Otherwise
 			// its visibility is left as it is.
-			bool flag = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).ProductMajorPart != 2;
-			if (!flag)
+			if (FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).ProductMajorPart == 2)
 			{
 				this.FigureModePanel.Visibility = ((!this.icons.IsFigureMode) ? Visibility.Collapsed : Visibility.Visible);
 			}
@@ -490,13 +485,11 @@ namespace telvoVia
 		private void ApplyOperationMode (MainWindow.DrawingOperationMode mode, ref SceneCamera camera)
 		{
 			SceneCamera newCamera = new SceneCamera(camera);
-			bool flag = mode == MainWindow.DrawingOperationMode.WalkthroughMode;
-			if (flag)
+			if (mode == MainWindow.DrawingOperationMode.WalkthroughMode)
 			{
 				// The camera is rebuilt only when entering walkthrough from another viewing mode.
 				// Re-entering keeps the current walk position.
-				bool flag2 = newCamera.ViewingMode != ViewingMode.eViewingCamera;
-				if (flag2)
+				if (newCamera.ViewingMode != ViewingMode.eViewingCamera)
 				{
 					newCamera.RealPrintFrameMode = false;
 					newCamera.viewMode = ViewMode.eViewPerspective;
@@ -517,8 +510,7 @@ namespace telvoVia
 				this.EditToolPanel.Visibility = Visibility.Hidden;
 				this.PropertyPanel.Visibility = Visibility.Hidden;
 				this.DrawTab.IsEnabled = false;
-				bool flag3 = this.FloatingPanel.Visibility == Visibility.Visible;
-				if (flag3)
+				if (this.FloatingPanel.Visibility == Visibility.Visible)
 				{
 					this.FloatingPanel.Visibility = Visibility.Collapsed;
 				}
@@ -546,13 +538,11 @@ namespace telvoVia
 			}
 			else
 			{
-				bool flag4 = mode == MainWindow.DrawingOperationMode.RealPrintMode;
-				if (flag4)
+				if (mode == MainWindow.DrawingOperationMode.RealPrintMode)
 				{
 					// The frame-mode camera is reset only when it is not already an eye camera in
 					// print-frame mode.
-					bool flag5 = !newCamera.RealPrintFrameMode || newCamera.ViewingMode == ViewingMode.eViewingCamera;
-					if (flag5)
+					if (!newCamera.RealPrintFrameMode || newCamera.ViewingMode == ViewingMode.eViewingCamera)
 					{
 						newCamera.fov = 20.0;
 						newCamera.ViewingMode = ViewingMode.eViewingEye;
@@ -561,11 +551,9 @@ namespace telvoVia
 						this.SecondComboBox.SelectedIndex = 0;
 					}
 				}
-				bool flag6 = mode == MainWindow.DrawingOperationMode.DrawMode;
-				if (flag6)
+				if (mode == MainWindow.DrawingOperationMode.DrawMode)
 				{
-					bool flag7 = newCamera.RealPrintFrameMode || newCamera.ViewingMode == ViewingMode.eViewingCamera;
-					if (flag7)
+					if (newCamera.RealPrintFrameMode || newCamera.ViewingMode == ViewingMode.eViewingCamera)
 					{
 						newCamera.fov = 20.0;
 						newCamera.ViewingMode = ViewingMode.eViewingEye;
@@ -588,8 +576,7 @@ namespace telvoVia
 			ComboBoxItem comboBoxItem3 = (ComboBoxItem)this.SecondComboBox.Items[2];
 			// Each mode shows only the view presets it allows: walkthrough keeps wide only,
 			// print-frame keeps narrow only, and drawing keeps all three.
-			bool flag8 = mode == MainWindow.DrawingOperationMode.WalkthroughMode;
-			if (flag8)
+			if (mode == MainWindow.DrawingOperationMode.WalkthroughMode)
 			{
 				comboBoxItem.Visibility = Visibility.Collapsed;
 				comboBoxItem2.Visibility = Visibility.Collapsed;
@@ -600,8 +587,7 @@ namespace telvoVia
 			}
 			else
 			{
-				bool flag9 = mode == MainWindow.DrawingOperationMode.RealPrintMode;
-				if (flag9)
+				if (mode == MainWindow.DrawingOperationMode.RealPrintMode)
 				{
 					comboBoxItem.Visibility = Visibility.Visible;
 					comboBoxItem2.Visibility = Visibility.Collapsed;
@@ -633,8 +619,7 @@ namespace telvoVia
 			bool isLicensed = this.IsLicensed;
 			if (isLicensed)
 			{
-				bool flag = resetOnly;
-				if (flag)
+				if (resetOnly)
 				{
 					camera.fov = 20.0;
 					camera.RealPrintFrameMode = false;
@@ -647,11 +632,9 @@ namespace telvoVia
 			}
 			else
 			{
-				bool flag2 = !resetOnly;
-				if (flag2)
+				if (!resetOnly)
 				{
-					bool flag3 = camera.ViewingMode == ViewingMode.eViewingCamera;
-					if (flag3)
+					if (camera.ViewingMode == ViewingMode.eViewingCamera)
 					{
 						this.FirstComboBox.SelectedIndex = 1;
 					}
@@ -674,8 +657,7 @@ namespace telvoVia
 		private void OnShowPanelClick (object sender, RoutedEventArgs e)
 		{
 			this.TutorialWindowInstance.Owner = this;
-			bool flag = this.TutorialWindowInstance.WindowState == System.Windows.WindowState.Minimized;
-			if (flag)
+			if (this.TutorialWindowInstance.WindowState == System.Windows.WindowState.Minimized)
 			{
 				this.TutorialWindowInstance.WindowState = System.Windows.WindowState.Normal;
 			}
@@ -692,8 +674,7 @@ namespace telvoVia
 
 		private void OnPrinterSetupClick (object sender, RoutedEventArgs e)
 		{
-			bool flag = System.Windows.Forms.DialogResult.OK == MainWindow.ShowPrinterProperties(new WindowInteropHelper(this).Handle, this.PrintDoc);
-			if (flag)
+			if (System.Windows.Forms.DialogResult.OK == MainWindow.ShowPrinterProperties(new WindowInteropHelper(this).Handle, this.PrintDoc))
 			{
 				this.PrintableArea = this.PrintDoc.PrinterSettings.DefaultPageSettings.PrintableArea;
 				this.paperSize = new System.Drawing.Rectangle(0, 0, this.PrintDoc.PrinterSettings.DefaultPageSettings.PaperSize.Width, this.PrintDoc.PrinterSettings.DefaultPageSettings.PaperSize.Height);
@@ -722,8 +703,7 @@ namespace telvoVia
 		private void OnRadioButtonMouseDown (object sender, MouseEventArgs e)
 		{
 			RadioButton radioButton = sender as RadioButton;
-			bool flag = radioButton != null;
-			if (flag)
+			if (radioButton != null)
 			{
 				RadioButton[] array = new RadioButton[]
 				{
@@ -758,8 +738,7 @@ namespace telvoVia
 				};
 				for (int i = 0; i < array.Count<RadioButton>(); i++)
 				{
-					bool flag2 = radioButton != array[i];
-					if (!flag2)
+					if (radioButton == array[i])
 					{
 						this.InfoBar.Operation = array3[i] + 1;
 						array2[array3[i]].Focus();

@@ -758,16 +758,14 @@ namespace telvoVia
 		private void OnBooleanOperationClick (object sender, RoutedEventArgs e)
 		{
 			Fluent.Button item = (Fluent.Button)sender;
-			bool flag = this.SelectedObjects == null;
-			if (flag)
+			if (this.SelectedObjects == null)
 			{
 				this.CurrentFileState = Properties.Resources.MainWindowscreenMsgProc2;
 				this.RenderScene(MainWindow.RenderMode.RENDER_SCREEN, this.SceneObjects, this.SceneCamera, false);
 			}
 			else
 			{
-				bool flag2 = this.SelectedObjects.Count<ModelObject>() < 2;
-				if (flag2)
+				if (this.SelectedObjects.Count<ModelObject>() < 2)
 				{
 					this.CurrentFileState = Properties.Resources.MainWindowscreenMsgProc2;
 					this.RenderScene(MainWindow.RenderMode.RENDER_SCREEN, this.SceneObjects, this.SceneCamera, false);
@@ -780,7 +778,7 @@ namespace telvoVia
 					Net3dBool.Solid solid = new Net3dBool.Solid();
 					string objStyle = ((FrameworkElement)item).Tag.ToString();
 					string title = item.Header.ToString();
-					bool flag3 = false;
+					bool skipBasePart = false;
 					base.IsEnabled = false;
 					ProgressWindow progressWindow = new ProgressWindow();
 					progressWindow.Owner = this;
@@ -795,17 +793,15 @@ namespace telvoVia
 						if (groupCriteria)
 						{
 							ModelObject of4 = this.BuildSolidForObject(of3);
-							bool flag4 = of4 != null;
-							if (flag4)
+							if (of4 != null)
 							{
 								of = new ModelObject(of4);
 								solid = of.ConvertCadiyToNet3dBoolSolid(null);
 								// This flag makes the following loop skip the first GroupCriteria
 								// part it meets, so the base is not combined with itself.
-								flag3 = true;
+								skipBasePart = true;
 								BooleanObject of5 = of3 as BooleanObject;
-								bool flag5 = of5 != null;
-								if (flag5)
+								if (of5 != null)
 								{
 									modelType = of5.OriginalModelType;
 								}
@@ -820,30 +816,25 @@ namespace telvoVia
 					// For union and difference, each further part is folded into one running
 					// result in selection order. With difference, order matters: every later part
 					// is taken away from what has built up so far.
-					bool flag6 = objStyle != EmbeddedStrings.IntersectionKey();
-					if (flag6)
+					if (objStyle != EmbeddedStrings.IntersectionKey())
 					{
 						foreach (ModelObject of6 in this.SelectedObjects)
 						{
-							bool flag7 = flag3 && of6.GroupCriteria;
-							if (flag7)
+							if (skipBasePart && of6.GroupCriteria)
 							{
-								flag3 = false;
+								skipBasePart = false;
 							}
 							else
 							{
 								ModelObject of7 = this.BuildSolidForObject(of6);
-								bool flag8 = of7 != null;
-								if (flag8)
+								if (of7 != null)
 								{
-									bool flag9 = of == null;
-									if (flag9)
+									if (of == null)
 									{
 										of = new ModelObject(of7);
 										solid = of.ConvertCadiyToNet3dBoolSolid(null);
 										BooleanObject of5 = of6 as BooleanObject;
-										bool flag10 = of5 != null;
-										if (flag10)
+										if (of5 != null)
 										{
 											modelType = of5.OriginalModelType;
 										}
@@ -855,8 +846,7 @@ namespace telvoVia
 									else
 									{
 										of2 = new ModelObject(of7);
-										bool flag11 = of2 != null;
-										if (flag11)
+										if (of2 != null)
 										{
 											// The base object is passed when converting the second
 											// solid, so that solid is built relative to the base.
@@ -884,25 +874,21 @@ namespace telvoVia
 						List<Net3dBool.Solid> list = new List<Net3dBool.Solid>();
 						foreach (ModelObject of8 in this.SelectedObjects)
 						{
-							bool flag12 = flag3 && of8.GroupCriteria;
-							if (flag12)
+							if (skipBasePart && of8.GroupCriteria)
 							{
-								flag3 = false;
+								skipBasePart = false;
 							}
 							else
 							{
 								ModelObject of9 = this.BuildSolidForObject(of8);
-								bool flag13 = of9 != null;
-								if (flag13)
+								if (of9 != null)
 								{
-									bool flag14 = of == null;
-									if (flag14)
+									if (of == null)
 									{
 										of = new ModelObject(of9);
 										solid = of.ConvertCadiyToNet3dBoolSolid(null);
 										BooleanObject of5 = of8 as BooleanObject;
-										bool flag15 = of5 != null;
-										if (flag15)
+										if (of5 != null)
 										{
 											modelType = of5.OriginalModelType;
 										}
@@ -914,8 +900,7 @@ namespace telvoVia
 									else
 									{
 										of2 = new ModelObject(of9);
-										bool flag16 = of2 != null;
-										if (flag16)
+										if (of2 != null)
 										{
 											Net3dBool.Solid subtrahend2 = of2.ConvertCadiyToNet3dBoolSolid(of);
 											Net3dBool.Solid item2 = this.ComputeBooleanSolid(solid, subtrahend2, objStyle);
@@ -936,11 +921,9 @@ namespace telvoVia
 							// Empty intersections have no indices or vertices and are left out of
 							// the union. If every piece is empty, the solid stays null and the new
 							// part ends up with no faces.
-							bool flag17 = solid2.getIndices().Count<int>() == 0 || solid2.getVertices().Count<Net3dBool.Point3d>() == 0;
-							if (!flag17)
+							if (!(solid2.getIndices().Count<int>() == 0 || solid2.getVertices().Count<Net3dBool.Point3d>() == 0))
 							{
-								bool flag18 = solid == null;
-								if (flag18)
+								if (solid == null)
 								{
 									solid = solid2;
 								}
@@ -960,8 +943,7 @@ namespace telvoVia
 					// example when only one selected part is a solid type. That case and a
 					// cancelled operation both just clear the selection and show the status
 					// message.
-					bool flag19 = of2 == null || Net3dBool.@global.cancel;
-					if (flag19)
+					if (of2 == null || Net3dBool.@global.cancel)
 					{
 						foreach (ModelObject of10 in this.SceneObjects)
 						{
@@ -974,15 +956,13 @@ namespace telvoVia
 					else
 					{
 						BooleanObject of11 = new BooleanObject(of);
-						bool flag20 = solid != null;
-						if (flag20)
+						if (solid != null)
 						{
 							of11.ConvertNet3dBoolSolidToCadiy(solid);
 						}
 						// A result without faces is not added to the scene. The user is warned
 						// instead.
-						bool flag21 = of11.MeshFaceInfo == null || of11.MeshFaceInfo.Count<FaceInfo>() == 0;
-						if (flag21)
+						if (of11.MeshFaceInfo == null || of11.MeshFaceInfo.Count<FaceInfo>() == 0)
 						{
 							foreach (ModelObject of12 in this.SceneObjects)
 							{
@@ -1013,8 +993,7 @@ namespace telvoVia
 							this.RefreshSelectionPanel();
 							// The part is registered in the cut-parts list before the history
 							// push, so undo state includes it.
-							bool flag22 = AppUtility.IsCutListBoolean(of11);
-							if (flag22)
+							if (AppUtility.IsCutListBoolean(of11))
 							{
 								CutPartsControl cutPartsControl = new CutPartsControl();
 								cutPartsControl.CutID = of11.UniqueID;
@@ -1052,22 +1031,19 @@ namespace telvoVia
 			}
 			else
 			{
-				bool flag = operation == EmbeddedStrings.UnionKey();
-				if (flag)
+				if (operation == EmbeddedStrings.UnionKey())
 				{
 					result = booleanModeller.getUnion();
 				}
 				else
 				{
-					bool flag2 = operation == EmbeddedStrings.DifferenceKey();
-					if (flag2)
+					if (operation == EmbeddedStrings.DifferenceKey())
 					{
 						result = booleanModeller.getDifference();
 					}
 					else
 					{
-						bool flag3 = operation == EmbeddedStrings.IntersectionKey();
-						if (flag3)
+						if (operation == EmbeddedStrings.IntersectionKey())
 						{
 							result = booleanModeller.getIntersection();
 						}
@@ -1084,17 +1060,15 @@ namespace telvoVia
 		/// </summary>
 		private ModelObject BuildSolidForObject (ModelObject source)
 		{
-			bool flag = source.ModelType != ModelType.eModelTypeLumber && source.ModelType != ModelType.eModelTypePineBoard && source.ModelType != ModelType.eModelTypePlyWood && source.ModelType != ModelType.eModelTypeCylinder && source.ModelType != ModelType.eModelTypeRoundBoard && source.ModelType != ModelType.eModelTypeDiyMaterial && source.ModelType != ModelType.eModelTypePolygon && source.ModelType != ModelType.eModelTypeBoolean;
 			ModelObject result;
-			if (flag)
+			if (source.ModelType != ModelType.eModelTypeLumber && source.ModelType != ModelType.eModelTypePineBoard && source.ModelType != ModelType.eModelTypePlyWood && source.ModelType != ModelType.eModelTypeCylinder && source.ModelType != ModelType.eModelTypeRoundBoard && source.ModelType != ModelType.eModelTypeDiyMaterial && source.ModelType != ModelType.eModelTypePolygon && source.ModelType != ModelType.eModelTypeBoolean)
 			{
 				result = null;
 			}
 			else
 			{
 				ModelObject of = new ModelObject(source);
-				bool flag2 = source.ModelType == ModelType.eModelTypeBoolean;
-				if (flag2)
+				if (source.ModelType == ModelType.eModelTypeBoolean)
 				{
 					BooleanObject of2 = source as BooleanObject;
 					List<Vector3> list = new List<Vector3>();
@@ -1109,19 +1083,16 @@ namespace telvoVia
 				else
 				{
 					// DIY material copies are used as they are, without rebuilding face info.
-					bool flag3 = source.ModelType != ModelType.eModelTypeDiyMaterial;
-					if (flag3)
+					if (source.ModelType != ModelType.eModelTypeDiyMaterial)
 					{
-						bool flag4 = source.ModelType == ModelType.eModelTypePolygon;
-						if (flag4)
+						if (source.ModelType == ModelType.eModelTypePolygon)
 						{
 							PolygonModel of3 = source as PolygonModel;
 							// A negative index means the polygon model could not be generated. In
 							// that case the part is skipped, just like a type that is not
 							// supported.
 							of3.ListPolygon = this.MeshManager.GenerateModel(of3.ModelName);
-							bool flag5 = of3.ListPolygon < 0;
-							if (flag5)
+							if (of3.ListPolygon < 0)
 							{
 								return null;
 							}
@@ -1151,8 +1122,7 @@ namespace telvoVia
 		/// </summary>
 		private void OnLayerItemMouseUp (object sender, MouseButtonEventArgs e)
 		{
-			bool flag = this.DragSourceItem != null;
-			if (flag)
+			if (this.DragSourceItem != null)
 			{
 				this.DragSourceItem.IsSelected = true;
 			}
@@ -1163,17 +1133,14 @@ namespace telvoVia
 		{
 			ListBoxItem listBoxItem = sender as ListBoxItem;
 			// Layers whose drag handle is hidden cannot be dragged.
-			bool flag = listBoxItem.Content is LayerListItem && (listBoxItem.Content as LayerListItem).DragHandle.Visibility == Visibility.Hidden;
-			if (!flag)
+			if (!(listBoxItem.Content is LayerListItem && (listBoxItem.Content as LayerListItem).DragHandle.Visibility == Visibility.Hidden))
 			{
-				bool flag2 = e.LeftButton == MouseButtonState.Pressed && this._dragIndicatorItem == null && this.DragSourceItem == listBoxItem;
-				if (flag2)
+				if (e.LeftButton == MouseButtonState.Pressed && this._dragIndicatorItem == null && this.DragSourceItem == listBoxItem)
 				{
 					Point position = e.GetPosition(listBoxItem);
 					// Dragging starts only after the pointer moves past the system drag distance
 					// from the press point.
-					bool flag3 = Math.Abs(position.X - this.DragStartPoint.X) > SystemParameters.MinimumHorizontalDragDistance || Math.Abs(position.Y - this.DragStartPoint.Y) > SystemParameters.MinimumVerticalDragDistance;
-					if (flag3)
+					if (Math.Abs(position.X - this.DragStartPoint.X) > SystemParameters.MinimumHorizontalDragDistance || Math.Abs(position.Y - this.DragStartPoint.Y) > SystemParameters.MinimumVerticalDragDistance)
 					{
 						this.LayerListBox.AllowDrop = true;
 						this.DropPlaceholder = new Rectangle();

@@ -231,10 +231,10 @@ namespace Manipulation
 			Color4 white5 = new Color4(0.8f, 0.8f, 1f, 0.7f);
 			Color4 white6 = new Color4(0.8f, 0.8f, 0.8f, 1f);
 			float[] array = new float[16];
-			float[] array2 = new float[16];
-			int[] array3 = new int[4];
-			int num = HotIndexValue;
-			float num2 = 0.4f;
+			float[] projection = new float[16];
+			int[] viewport = new int[4];
+			int hotIndex = HotIndexValue;
+			float axisLength = 0.4f;
 			Color4 ambientColor = new Color4(InitialScale, InitialScale, InitialScale, 1f);
 			Color4 specularColor = new Color4(ScaleFactor, ScaleFactor, ScaleFactor, 1f);
 			Matrix4 m = default(Matrix4);
@@ -252,28 +252,28 @@ namespace Manipulation
 				for (int i = 0; i < 2; i++)
 				{
 					Color4 color = new Color4(1f, 1f, 1f, 0.5f);
-					Color4 color2 = new Color4(1f, 0.5f, 0f, 0.5f);
-					float num3 = 0.4f;
-					float num4 = 0.8f;
+					Color4 backColor = new Color4(1f, 0.5f, 0f, 0.5f);
+					float buttonSpacing = 0.4f;
+					float hotAlpha = 0.8f;
 					GL.PushMatrix();
-					GL.Translate(num3 * Math.Pow(-1.0, i + 1) * 0.5, 0.0, 0.0);
+					GL.Translate(buttonSpacing * Math.Pow(-1.0, i + 1) * 0.5, 0.0, 0.0);
 					if (HotIndexValue == 13 + i)
 					{
 						if (ButtonIndex != 0)
 						{
 							// Hovered button grows by up to 30% as ButtonIndex approaches
 							// LastButtonIndex. For example, 5 of 10 gives a scale of 1.15.
-							float num5 = 1f + 0.3f * ButtonIndex / (float)LastButtonIndex;
-							GL.Scale(num5, num5, num5);
+							float hoverScale = 1f + 0.3f * ButtonIndex / (float)LastButtonIndex;
+							GL.Scale(hoverScale, hoverScale, hoverScale);
 						}
-						color.A = num4;
-						color2.A = num4;
+						color.A = hotAlpha;
+						backColor.A = hotAlpha;
 					}
 					if (Operation == ModelDrawOperation.eOperationSelect)
 					{
 						GL.PushName(13 + i);
 					}
-					ShapePrimitive.DrawModelTextureBoard(0.25f, 0.25f, TextureIds[i], color, color2);
+					ShapePrimitive.DrawModelTextureBoard(0.25f, 0.25f, TextureIds[i], color, backColor);
 					if (Operation == ModelDrawOperation.eOperationSelect)
 					{
 						GL.PopName();
@@ -287,10 +287,10 @@ namespace Manipulation
 			m = Matrix4.CreateFromQuaternion(ManipulatorRotation);
 			GL.MultMatrix(ref m);
 			GL.GetFloat(GetPName.Modelview0MatrixExt, array);
-			GL.GetFloat(GetPName.ProjectionMatrix, array2);
-			GL.GetInteger(GetPName.Viewport, array3);
+			GL.GetFloat(GetPName.ProjectionMatrix, projection);
+			GL.GetInteger(GetPName.Viewport, viewport);
 			Vector3 v = default(Vector3);
-			if (GeometryMath.Project(ref v, ref array, ref array2, ref array3, out var screen))
+			if (GeometryMath.Project(ref v, ref array, ref projection, ref viewport, out var screen))
 			{
 				screenPoints[0].X = (int)screen.X;
 				screenPoints[0].Y = (int)screen.Y;
@@ -300,19 +300,19 @@ namespace Manipulation
 			GL.Disable(EnableCap.Lighting);
 			GL.LineWidth(1.5f);
 			GL.Begin(PrimitiveType.Lines);
-			Vector3[] array4 = new Vector3[4]
+			Vector3[] axisLines = new Vector3[4]
 			{
 				new Vector3(0f, 0f, 0f),
-				new Vector3(0f, 0f, num2),
-				new Vector3(0f, num2, 0f),
-				new Vector3(num2, 0f, 0f)
+				new Vector3(0f, 0f, axisLength),
+				new Vector3(0f, axisLength, 0f),
+				new Vector3(axisLength, 0f, 0f)
 			};
 			for (int j = 0; j < 3; j++)
 			{
 				GL.Color4(0.4f, 0.4f, 0.4f, 0.8f);
-				GL.Vertex3(array4[0]);
+				GL.Vertex3(axisLines[0]);
 				GL.Color4(0.4f, 0.4f, 0.4f, 0.1f);
-				GL.Vertex3(array4[j + 1]);
+				GL.Vertex3(axisLines[j + 1]);
 			}
 			GL.End();
 			GL.Enable(EnableCap.Lighting);
@@ -324,15 +324,15 @@ namespace Manipulation
 				{
 					// DrawLocations uses the unit offset times SizeVector because the GL scale
 					// does not apply to these world-space points. For example, 0.4 * 0.4 = 0.16.
-					add.Z = num2 * SizeVector.Z;
+					add.Z = axisLength * SizeVector.Z;
 				}
 				if (k == 1)
 				{
-					add.Y = num2 * SizeVector.Y;
+					add.Y = axisLength * SizeVector.Y;
 				}
 				if (k == 2)
 				{
-					add.X = num2 * SizeVector.X;
+					add.X = axisLength * SizeVector.X;
 				}
 				m = Matrix4.CreateFromQuaternion(ManipulatorRotation);
 				add = Vector3.TransformPosition(add, m);
@@ -361,16 +361,16 @@ namespace Manipulation
 				switch (k)
 				{
 				case 0:
-					GL.Translate(0f, 0f, num2);
+					GL.Translate(0f, 0f, axisLength);
 					GL.Material(MaterialFace.Front, MaterialParameter.Diffuse, white3);
 					break;
 				case 1:
-					GL.Translate(0f, num2, 0f);
+					GL.Translate(0f, axisLength, 0f);
 					GL.Rotate(-90f, 1f, 0f, 0f);
 					GL.Material(MaterialFace.Front, MaterialParameter.Diffuse, white);
 					break;
 				case 2:
-					GL.Translate(num2, 0f, 0f);
+					GL.Translate(axisLength, 0f, 0f);
 					GL.Rotate(90f, 0f, 1f, 0f);
 					GL.Material(MaterialFace.Front, MaterialParameter.Diffuse, white2);
 					break;
@@ -381,7 +381,7 @@ namespace Manipulation
 				}
 				// Faces 4-9 each light the two arrows they move along: 4 and 7 skip arrow 1, 5 and
 				// 8 skip arrow 2, 6 and 9 skip arrow 3.
-				if (num == k + 1 || (num == 5 && k + 1 != 2) || (num == 8 && k + 1 != 2) || (num == 6 && k + 1 != 3) || (num == 9 && k + 1 != 3) || (num == 4 && k + 1 != 1) || (num == 7 && k + 1 != 1))
+				if (hotIndex == k + 1 || (hotIndex == 5 && k + 1 != 2) || (hotIndex == 8 && k + 1 != 2) || (hotIndex == 6 && k + 1 != 3) || (hotIndex == 9 && k + 1 != 3) || (hotIndex == 4 && k + 1 != 1) || (hotIndex == 7 && k + 1 != 1))
 				{
 					GL.Material(MaterialFace.Front, MaterialParameter.Ambient, white6);
 					GL.Material(MaterialFace.Front, MaterialParameter.Diffuse, white5);
@@ -406,13 +406,13 @@ namespace Manipulation
 				{
 					GL.PopName();
 				}
-				if (Operation != ModelDrawOperation.eOperationSelect && num == k + 1)
+				if (Operation != ModelDrawOperation.eOperationSelect && hotIndex == k + 1)
 				{
 					GL.GetFloat(GetPName.Modelview0MatrixExt, array);
-					GL.GetFloat(GetPName.ProjectionMatrix, array2);
-					GL.GetInteger(GetPName.Viewport, array3);
+					GL.GetFloat(GetPName.ProjectionMatrix, projection);
+					GL.GetInteger(GetPName.Viewport, viewport);
 					Vector3 v2 = default(Vector3);
-					if (GeometryMath.Project(ref v2, ref array, ref array2, ref array3, out var screen2))
+					if (GeometryMath.Project(ref v2, ref array, ref projection, ref viewport, out var screen2))
 					{
 						// Drag direction for a hovered arrow is the arrow tip's screen position
 						// minus the handle origin's. Y is flipped so that down on screen is

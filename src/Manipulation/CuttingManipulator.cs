@@ -121,8 +121,8 @@ namespace Manipulation
             // Cones are drawn first and each pushes and pops its own matrix, so the arrow pass
             // starts from the same matrix stack.
             DrawCutCone(Operation);
-            Color4 color_GreenAlpha = new Color4(0.2f, 0.2f, 1.0f, 0.7f);
-            Color4 color_BlueAlpha = new Color4(0.2f, 1.0f, 0.2f, 0.7f);
+            Color4 color_BlueAlpha = new Color4(0.2f, 0.2f, 1.0f, 0.7f);
+            Color4 color_GreenAlpha = new Color4(0.2f, 1.0f, 0.2f, 0.7f);
             Color4 color_RedAlpha = new Color4(1.0f, 0.2f, 0.2f, 0.7f);
             Color4 color_YellowAlpha = new Color4(1.0f, 1.0f, 0.2f, 0.7f);
             Color4 ColorW = new Color4(0.8f, 0.8f, 1.0f, 0.4f);
@@ -295,8 +295,8 @@ namespace Manipulation
                 }
                 GL.Material(MaterialFace.Front, MaterialParameter.Ambient, diffuse);
 
-                if (i == 0) GL.Material(MaterialFace.Front, MaterialParameter.Diffuse, color_GreenAlpha);
-                else if (i == 1) GL.Material(MaterialFace.Front, MaterialParameter.Diffuse, color_BlueAlpha);
+                if (i == 0) GL.Material(MaterialFace.Front, MaterialParameter.Diffuse, color_BlueAlpha);
+                else if (i == 1) GL.Material(MaterialFace.Front, MaterialParameter.Diffuse, color_GreenAlpha);
                 else if (i == 2) GL.Material(MaterialFace.Front, MaterialParameter.Diffuse, color_RedAlpha);
                 else GL.Material(MaterialFace.Front, MaterialParameter.Diffuse, color_YellowAlpha);
                 // A hovered arrow (pick names 1..4) replaces its colour with a highlight.

@@ -964,7 +964,7 @@ namespace telvoVia
                         ToggleButtonModelMove.IsChecked = new bool?(true);
 
                         offsetYAxis = 999999.0f;
-                        FocusTextBox(new object(), new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, -1, -1, 0, 0));
+                        OnGlMouseMove(new object(), new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, -1, -1, 0, 0));
                     }
                     // R without Alt switches mode. Alt+R is a separate tool command further down.
                     if (e.KeyCode == System.Windows.Forms.Keys.R && !e.Alt)
@@ -974,7 +974,7 @@ namespace telvoVia
                             MODADJ_ROTAT.IsChecked = new bool?(true);
                         }
                         offsetRotAxis = 0.0f;
-                        FocusTextBox(new object(), new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, -1, -1, 0, 0));
+                        OnGlMouseMove(new object(), new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, -1, -1, 0, 0));
                     }
                     // Plain S, C and E switch modes, while their Ctrl forms are save, copy and
                     // another command. The !e.Control checks keep each pair apart.
@@ -982,19 +982,19 @@ namespace telvoVia
                     {
                         MODADJ_SIZE.IsChecked = new bool?(true);
 
-                        FocusTextBox(new object(), new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, -1, -1, 0, 0));
+                        OnGlMouseMove(new object(), new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, -1, -1, 0, 0));
                     }
                     if (e.KeyCode == System.Windows.Forms.Keys.C && !e.Control && MODADJ_CUT.IsEnabled)
                     {
                         MODADJ_CUT.IsChecked = new bool?(true);
 
-                        FocusTextBox(new object(), new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, -1, -1, 0, 0));
+                        OnGlMouseMove(new object(), new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, -1, -1, 0, 0));
                     }
                     if (e.KeyCode == System.Windows.Forms.Keys.E && !e.Control && MODADJ_ROUND.IsEnabled)
                     {
                         MODADJ_ROUND.IsChecked = new bool?(true);
 
-                        FocusTextBox(new object(), new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, -1, -1, 0, 0));
+                        OnGlMouseMove(new object(), new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, -1, -1, 0, 0));
                     }
 
                     // ツール実行系

@@ -206,8 +206,8 @@ public partial class MainWindow
             GlControl = new OpenTK.GLControl(mode);
             GlControl.Load += InitializeRendering;
             GlControl.Paint += GlWindow_Paint;
-            GlControl.MouseDown += HandleItemMouseMove;
-            GlControl.MouseMove += FocusTextBox;
+            GlControl.MouseDown += OnGlMouseDown;
+            GlControl.MouseMove += OnGlMouseMove;
             GlControl.MouseUp += FinishMouseDrag;
             GlControl.MouseWheel += OnMouseWheel;
             GlControl.KeyDown += OnKeyDown;

@@ -17,7 +17,7 @@ namespace telvoVia
         /// icons, then the current modeling mode; a right press shows snap balloons for move and
         /// size.
         /// </summary>
-        private void HandleItemMouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void OnGlMouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // GL picking uses a bottom-left origin, so Y is flipped. With a 600-pixel-high
             // control, a click at e.Y = 100 becomes point.Y = 500. The raw e.X/e.Y are kept
@@ -85,7 +85,7 @@ namespace telvoVia
                 this.resetCalSetYPR.IsEnabled = bValid;
             }
 
-            // Start a new drag. FocusTextBox measures its deltas from pMouseMoveStart, so this
+            // Start a new drag. OnGlMouseMove measures its deltas from pMouseMoveStart, so this
             // must be set before any branch below returns.
             altKeyDowned = false;
             pMouseMoveStart.X = e.X;
@@ -247,7 +247,7 @@ namespace telvoVia
                     return;
                 }
 
-                // A control icon (pan or zoom) arms dragging. FocusTextBox then measures movement
+                // A control icon (pan or zoom) arms dragging. OnGlMouseMove then measures movement
                 // from pIconMouseDownPos and warps the cursor back to that point.
                 if (this.icons.HotControl > ControlIconType.ctrlTypeNone)
                 {
@@ -264,7 +264,7 @@ namespace telvoVia
                     return;
                 }
 
-                // Area select records the anchor corner in flipped coordinates. FocusTextBox
+                // Area select records the anchor corner in flipped coordinates. OnGlMouseMove
                 // builds the rectangle from it.
                 if (this.buttonShapeCapture.IsChecked == true)
                 {
@@ -326,7 +326,7 @@ namespace telvoVia
                         if (InfoBar.HotSelection(this.SceneCamera, point, ((SelectedObjects.Count == 1) ? false: true), shift))
                         {
                             // Operations 13 and 14 are button handles that animate on
-                            // timer_hotspot. FocusTextBox stops the animation once the cursor
+                            // timer_hotspot. OnGlMouseMove stops the animation once the cursor
                             // leaves the button.
                             if (InfoBar.Operation == 13)
                             {
@@ -430,7 +430,7 @@ namespace telvoVia
                 {
                     if (InfoBar.HotSelection(this.SceneCamera, point, ((SelectedObjects.Count == 1) ? false : true), shift))
                     {
-                        // Operations 1 to 6 are free-rotation rings, dragged in FocusTextBox.
+                        // Operations 1 to 6 are free-rotation rings, dragged in OnGlMouseMove.
                         // Operations 7 to 9 turn 90 degrees at once about the axes 1 to 3
                         // (Operation minus 6).
                         if (InfoBar.Operation < 7)
@@ -848,7 +848,7 @@ namespace telvoVia
         /// Mouse-move handler for the GL view. A drag with a button down moves the camera or edits
         /// the model; with no button down, it updates the hover state of models and icons.
         /// </summary>
-        void FocusTextBox(object sender, System.Windows.Forms.MouseEventArgs e)
+        void OnGlMouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             float x, y;
             bool render = false;

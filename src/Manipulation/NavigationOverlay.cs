@@ -226,7 +226,7 @@ namespace Manipulation
             m_skybox = new int[6];
 
             // Same size as BUFSIZE, which is the length passed to the selection buffer call.
-            m_selectBuf = new int[4096];
+            m_selectBuf = new int[BUFSIZE];
         }
 
         public void SetHDC(IntPtr hdc)

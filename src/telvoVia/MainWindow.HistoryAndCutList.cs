@@ -857,7 +857,7 @@ namespace telvoVia
             SizePreset.Items.Add(separator);
 
             //Size Custom menu
-            List<float> rp = GetDistinctThicknesses();
+            List<float> rp = GetDistinctLengths();
             foreach (float tlsdRp in rp)
             {
                 System.Windows.Controls.MenuItem presetItem = new System.Windows.Controls.MenuItem();
@@ -1267,20 +1267,20 @@ namespace telvoVia
             if (tItem != null)
             {
                 // Menu entries before the separator map one to one onto ListSizePreset. Later
-                // entries are thicknesses parsed from their header text.
+                // entries are lengths parsed from their header text.
                 int idx = SizePreset.Items.IndexOf(tItem);
 
-                float Width = 0.0f;
+                float length = 0.0f;
                 if (idx < StandardManager.ListSizePreset.Count)
                 {
-                    Width = StandardManager.ListSizePreset[idx].Size.Z;
+                    length = StandardManager.ListSizePreset[idx].Size.Z;
                 }
                 else
                 {
-                    float.TryParse(tItem.Header.ToString().Replace(Properties.Resources.defMillimeter, ""), out Width);
-                    // Header values are in millimetres and sizes are in metres, so "18.0mm"
-                    // becomes 0.018.
-                    Width *= 0.001f;
+                    float.TryParse(tItem.Header.ToString().Replace(Properties.Resources.defMillimeter, ""), out length);
+                    // Header values are in millimetres and sizes are in metres, so "1820mm"
+                    // becomes 1.82.
+                    length *= 0.001f;
                 }
 
                 if (CutControlInContextMenu != null)
@@ -1289,10 +1289,10 @@ namespace telvoVia
                     if (baseCntrl != null)
                     {
                         Vector3 vSize = baseCntrl.Size;
-                        // The unit price is scaled in proportion to thickness. A 0.018 part at 300
-                        // becomes 200 at 0.012. A zero current thickness would divide by zero.
-                        float tUnitPrice = baseCntrl.UnitPrice / vSize.Z * Width;
-                        vSize.Z = Width;
+                        // The unit price is scaled in proportion to length. A 1.82 board at 300
+                        // becomes 150 at 0.91. A zero current length would divide by zero.
+                        float tUnitPrice = baseCntrl.UnitPrice / vSize.Z * length;
+                        vSize.Z = length;
                         baseCntrl.Size = vSize;
                         baseCntrl.UnitPrice = tUnitPrice;
                     }

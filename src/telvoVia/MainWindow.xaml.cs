@@ -376,16 +376,16 @@ namespace telvoVia
         }
 
         /// <summary>
-        /// 各種厚みのリストを返す
+        /// 各種長さのリストを返す
         /// </summary>
-        private List<float> GetDistinctThicknesses()
+        private List<float> GetDistinctLengths()
         {
             List<float> list = new List<float>();
             float temp = 0f;
 
             foreach (_2xStandard standard in StandardManager.ListLumber)
             {
-                // Thicknesses are converted from metres to millimetres and duplicates are removed
+                // Lengths are converted from metres to millimetres and duplicates are removed
                 // by exact float equality, so values that differ only by rounding stay as separate
                 // entries. RoundBoard is not included.
                 temp = standard.Size.Z * 1000;

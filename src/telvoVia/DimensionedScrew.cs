@@ -194,9 +194,9 @@ namespace telvoVia
                     // The array is grown while the first eight box corners are kept, and
                     // layout-specific anchor points are appended after them. A layout not listed
                     // here leaves Vertexes unchanged.
-                    Vector3[] vectorArray = new Vector3[13];
-                    Array.Copy((Array)this.Vertexes, (Array)vectorArray, 8);
-                    this.Vertexes = vectorArray;
+                    Vector3[] layout1Vertexes = new Vector3[13];
+                    Array.Copy((Array)this.Vertexes, (Array)layout1Vertexes, 8);
+                    this.Vertexes = layout1Vertexes;
                     // Layout 1 adds the midpoints of the four sides plus the centre. Later layouts
                     // place extra anchors at ±X/4 or ±X/3 and at ±Z/6, ±Z/3 or ±Z/2.
                     this.Vertexes[8] = new Vector3(this.ModelSize.X/2f, 0.0f, 0.0f);
@@ -206,9 +206,9 @@ namespace telvoVia
                     this.Vertexes[12] = new Vector3(0.0f, 0.0f, 0.0f);
                     break;
                 case telvoVia.ScrewLayout.eScrewLayout2:
-                    Vector3[] vectorArray2 = new Vector3[16];
-                    Array.Copy((Array)this.Vertexes, (Array)vectorArray2, 8);
-                    this.Vertexes = vectorArray2;
+                    Vector3[] layout2Vertexes = new Vector3[16];
+                    Array.Copy((Array)this.Vertexes, (Array)layout2Vertexes, 8);
+                    this.Vertexes = layout2Vertexes;
                     this.Vertexes[8] = new Vector3(this.ModelSize.X/2f, 0.0f, 0.0f);
                     this.Vertexes[9] = new Vector3(-this.ModelSize.X/2f, 0.0f, 0.0f);
                     this.Vertexes[10] = new Vector3(this.ModelSize.X/4f, 0.0f, this.ModelSize.Z/2f);
@@ -219,9 +219,9 @@ namespace telvoVia
                     this.Vertexes[15] = new Vector3(-this.ModelSize.X/4f, 0.0f, 0.0f);
                     break;
                 case telvoVia.ScrewLayout.eScrewLayout3A:
-                    Vector3[] vectorArray3 = new Vector3[19];
-                    Array.Copy((Array)this.Vertexes, (Array)vectorArray3, 8);
-                    this.Vertexes = vectorArray3;
+                    Vector3[] layout3AVertexes = new Vector3[19];
+                    Array.Copy((Array)this.Vertexes, (Array)layout3AVertexes, 8);
+                    this.Vertexes = layout3AVertexes;
                     this.Vertexes[8] = new Vector3(this.ModelSize.X/2f, 0.0f, 0.0f);
                     this.Vertexes[9] = new Vector3(-this.ModelSize.X/2f, 0.0f, 0.0f);
                     this.Vertexes[10] = new Vector3(this.ModelSize.X/3f, 0.0f, this.ModelSize.Z/2f);
@@ -235,9 +235,9 @@ namespace telvoVia
                     this.Vertexes[18] = new Vector3(0.0f, 0.0f, 0.0f);
                     break;
                 case telvoVia.ScrewLayout.eScrewLayout3B:
-                    Vector3[] vectorArray4 = new Vector3[21];
-                    Array.Copy((Array)this.Vertexes, (Array)vectorArray4, 8);
-                    this.Vertexes = vectorArray4;
+                    Vector3[] layout3BVertexes = new Vector3[21];
+                    Array.Copy((Array)this.Vertexes, (Array)layout3BVertexes, 8);
+                    this.Vertexes = layout3BVertexes;
                     // Layout 3B has no centre point. Its last anchor is at -Z/6 on the centre
                     // line.
                     this.Vertexes[8] = new Vector3(this.ModelSize.X/2f, 0.0f, this.ModelSize.Z/6f);
@@ -255,9 +255,9 @@ namespace telvoVia
                     this.Vertexes[20] = new Vector3(0.0f, 0.0f, -this.ModelSize.Z/6f);
                     break;
                 case telvoVia.ScrewLayout.eScrewLayout4:
-                    Vector3[] vectorArray5 = new Vector3[20];
-                    Array.Copy((Array)this.Vertexes, (Array)vectorArray5, 8);
-                    this.Vertexes = vectorArray5;
+                    Vector3[] layout4Vertexes = new Vector3[20];
+                    Array.Copy((Array)this.Vertexes, (Array)layout4Vertexes, 8);
+                    this.Vertexes = layout4Vertexes;
                     this.Vertexes[8] = new Vector3(this.ModelSize.X/2f, 0.0f, this.ModelSize.Z/3f);
                     this.Vertexes[9] = new Vector3(this.ModelSize.X/2f, 0.0f, -this.ModelSize.Z/3f);
                     this.Vertexes[10] = new Vector3(-this.ModelSize.X/2f, 0.0f, this.ModelSize.Z/3f);
@@ -272,9 +272,9 @@ namespace telvoVia
                     this.Vertexes[19] = new Vector3(-this.ModelSize.X/3f, 0.0f, -this.ModelSize.Z/3f);
                     break;
                 case telvoVia.ScrewLayout.eScrewLayout5:
-                    Vector3[] vectorArray6 = new Vector3[25];
-                    Array.Copy((Array)this.Vertexes, (Array)vectorArray6, 8);
-                    this.Vertexes = vectorArray6;
+                    Vector3[] layout5Vertexes = new Vector3[25];
+                    Array.Copy((Array)this.Vertexes, (Array)layout5Vertexes, 8);
+                    this.Vertexes = layout5Vertexes;
                     this.Vertexes[8] = new Vector3(this.ModelSize.X/2f, 0.0f, this.ModelSize.Z/3f);
                     this.Vertexes[9] = new Vector3(this.ModelSize.X/2f, 0.0f, -this.ModelSize.Z/3f);
                     this.Vertexes[10] = new Vector3(this.ModelSize.X/2f, 0.0f, 0.0f);
@@ -306,18 +306,18 @@ namespace telvoVia
             ScrewAccessors.PreviewResize(this, length, mode);
         }
 
-        private void DrawSquareFaces(OpenTK.Vector3 b, ref OpenTK.Vector3[] c, bool e)
+        private void DrawSquareFaces(OpenTK.Vector3 size, ref OpenTK.Vector3[] vertex, bool drawFaces)
         {
-            // The square vertices are always recomputed. Faces and edges are drawn only when e is
+            // The square vertices are always recomputed. Faces and edges are drawn only when drawFaces is
             // true.
-            SetSquareVertex(b, ref c);
-            if (e)
+            SetSquareVertex(size, ref vertex);
+            if (drawFaces)
             {
                 // Faces are drawn first and both edge passes after them, so the edges stay on top
                 // of the filled faces.
-                this.MakeModelList(ModelDrawMode.eDrawFaceOnly, ref c, Faces);
-                this.MakeModelList(true, ref c, Faces);
-                this.MakeModelList(false, ref c, Faces);
+                this.MakeModelList(ModelDrawMode.eDrawFaceOnly, ref vertex, Faces);
+                this.MakeModelList(true, ref vertex, Faces);
+                this.MakeModelList(false, ref vertex, Faces);
             }
         }
 
@@ -333,35 +333,35 @@ namespace telvoVia
         
         private void DrawScrewDiagram()
         {
-            // These sizes scale with ArrowSize. With ArrowSize = 1, the label offset num1 is 0.02, the text
-            // scale num2 is 0.15 and the arrow unit num4 is 0.03. The double constants are those
+            // These sizes scale with ArrowSize. With ArrowSize = 1, the label offset layerHeight is 0.02, the text
+            // scale scaleFactor is 0.15 and the arrow unit arrowParameter is 0.03. The double constants are those
             // float values widened.
-            float num1 = (float)((double)ArrowSize * 0.0199999995529652);
-            float num2 = (float) ((double)ArrowSize * 0.150000005960464);
-            float num3 = 0.0001f;
-            float num4 = (float)((double)ArrowSize * 0.0299999993294477);
+            float layerHeight = (float)((double)ArrowSize * 0.0199999995529652);
+            float scaleFactor = (float) ((double)ArrowSize * 0.150000005960464);
+            float distanceEps = 0.0001f;
+            float arrowParameter = (float)((double)ArrowSize * 0.0299999993294477);
             // When VirtualSize has zero length, the outline falls back to ModelSize as the extent.
-            Vector3 vector3 = !(VirtualSize.Length != 0.0f) ? ModelSize : VirtualSize;
-            // Hole offsets are in label units and are scaled by the text scale num2, so they match
+            Vector3 usedBBox = !(VirtualSize.Length != 0.0f) ? ModelSize : VirtualSize;
+            // Hole offsets are in label units and are scaled by the text scale scaleFactor, so they match
             // the size of the drawn text.
-            float x1 = HoleOffsets[0].X * num2;
-            float y1 = HoleOffsets[0].Y * num2;
-            float x2 = HoleOffsets[1].X * num2;
-            float y2 = HoleOffsets[1].Y * num2;
+            float xBoundingBoxWidth = HoleOffsets[0].X * scaleFactor;
+            float screwPosY = HoleOffsets[0].Y * scaleFactor;
+            float yBoundingBoxWidth = HoleOffsets[1].X * scaleFactor;
+            float screwPosX = HoleOffsets[1].Y * scaleFactor;
             // Lighting is off for the flat line work so the lines keep LineColor2. It is switched
             // back on before the shaded screw is drawn.
             GL.Disable(EnableCap.Lighting);
-            float num5 = vector3.X / 2f;
-            float num6 = -vector3.X / 2f;
-            float num7 = vector3.Z / 2f;
-            float num8 = -vector3.Z / 2f;
-            float num9 = 0.0f;
-            float num10 = 0.0f;
-            float num11 = vector3.X / 2f;
-            float num12 = vector3.Z / 2f;
-            float num13 = 0.0f;
+            float bbw = usedBBox.X / 2f;
+            float neg_bbw = -usedBBox.X / 2f;
+            float bbl = usedBBox.Z / 2f;
+            float neg_bbl = -usedBBox.Z / 2f;
+            float screwX = 0.0f;
+            float middle = 0.0f;
+            float bbw_line = usedBBox.X / 2f;
+            float bbl_line = usedBBox.Z / 2f;
+            float distanceToBbl = 0.0f;
             // Witness lines extend 0.03 past the outline only when dimensions are shown.
-            if (showDimensions) num13 = 0.03f;
+            if (showDimensions) distanceToBbl = 0.03f;
             GL.Enable(EnableCap.LineStipple);
             GL.LineWidth(LineThickness);
             if (showDimensions)
@@ -371,68 +371,68 @@ namespace telvoVia
                 GL.Begin(PrimitiveType.LineLoop);
                 // The grey outline is inset by 0.0001 on every side so it does not fall exactly on
                 // the part's own edges.
-                GL.Vertex3(new Vector3(num5 - 0.0001f, num3, num7 - 0.0001f));
-                GL.Vertex3(new Vector3(num5 - 0.0001f, num3, num8 + 0.0001f));
-                GL.Vertex3(new Vector3(num6 + 0.0001f, num3, num8 + 0.0001f));
-                GL.Vertex3(new Vector3(num6 + 0.0001f, num3, num7 - 0.0001f));
+                GL.Vertex3(new Vector3(bbw - 0.0001f, distanceEps, bbl - 0.0001f));
+                GL.Vertex3(new Vector3(bbw - 0.0001f, distanceEps, neg_bbl + 0.0001f));
+                GL.Vertex3(new Vector3(neg_bbw + 0.0001f, distanceEps, neg_bbl + 0.0001f));
+                GL.Vertex3(new Vector3(neg_bbw + 0.0001f, distanceEps, bbl - 0.0001f));
                 GL.End();
                 GL.Color4(LineColor2);
                 GL.LineStipple(1, this.ConvertLinePattern(dashPatternA));
                 GL.LineStipple(1, this.ConvertLinePattern(dashPatternA));
                 GL.Begin(PrimitiveType.Lines);
-                GL.Vertex3(new Vector3(num9, num3, num7 + num13));
-                GL.Vertex3(new Vector3(num9, num3, num8));
-                GL.Vertex3(new Vector3(num5, num3, num7));
-                GL.Vertex3(new Vector3(num5, num3, num7 + num13));
+                GL.Vertex3(new Vector3(screwX, distanceEps, bbl + distanceToBbl));
+                GL.Vertex3(new Vector3(screwX, distanceEps, neg_bbl));
+                GL.Vertex3(new Vector3(bbw, distanceEps, bbl));
+                GL.Vertex3(new Vector3(bbw, distanceEps, bbl + distanceToBbl));
                 GL.End();
                 if (showDimensions)
                 {
                     GL.Begin(PrimitiveType.Lines);
-                    GL.Vertex3(new Vector3(num9, RailBottom, num10));
-                    GL.Vertex3(new Vector3(num9, RailTop, num10));
+                    GL.Vertex3(new Vector3(screwX, RailBottom, middle));
+                    GL.Vertex3(new Vector3(screwX, RailTop, middle));
                     GL.End();
                 }
                 GL.Begin(PrimitiveType.Lines);
-                GL.Vertex3(new Vector3(num5 + num13, num3, num10));
-                GL.Vertex3(new Vector3(num6, num3, num10));
-                GL.Vertex3(new Vector3(num5 + num13, num3, num7));
-                GL.Vertex3(new Vector3(num5, num3, num7));
+                GL.Vertex3(new Vector3(bbw + distanceToBbl, distanceEps, middle));
+                GL.Vertex3(new Vector3(neg_bbw, distanceEps, middle));
+                GL.Vertex3(new Vector3(bbw + distanceToBbl, distanceEps, bbl));
+                GL.Vertex3(new Vector3(bbw, distanceEps, bbl));
                 GL.End();
                 GL.LineStipple(1, this.ConvertLinePattern(dashPatternB));
                 GL.Begin(PrimitiveType.Lines);
                 // The arrows sit inside the span when the half width exceeds the label width plus
-                // twelve arrow units. With num4 0.03 that means x1 + 0.36. Otherwise a short line
+                // twelve arrow units. With arrowParameter 0.03 that means xBoundingBoxWidth + 0.36. Otherwise a short line
                 // and outward arrows are drawn beside the span. The same test is repeated below
                 // for the arrows and the label, and all copies must stay in step.
-                if (num11 > x1 + num4 * 12f)
+                if (bbw_line > xBoundingBoxWidth + arrowParameter * 12f)
                 {
                     // The dimension line sits 0.03 beyond the edge, shifted back by half the label
                     // height so it passes through the text.
-                    GL.Vertex3(new Vector3(num9, num3, (float)((double)num7 + 0.0299999993294477 - (double)y1 / 2.0)));
-                    GL.Vertex3(new Vector3(num9 + (num11 - x1) / 2f, num3, (float)((double)num7 + 0.0299999993294477 - (double)y1 / 2.0)));
-                    GL.Vertex3(new Vector3(num5, num3, (float)((double)num7 + 0.0299999993294477 - (double)y1 / 2.0)));
-                    GL.Vertex3(new Vector3(num5 - (num11 - x1) / 2f, num3, (float)((double)num7 + 0.0299999993294477 - (double)y1 / 2.0)));
+                    GL.Vertex3(new Vector3(screwX, distanceEps, (float)((double)bbl + 0.0299999993294477 - (double)screwPosY / 2.0)));
+                    GL.Vertex3(new Vector3(screwX + (bbw_line - xBoundingBoxWidth) / 2f, distanceEps, (float)((double)bbl + 0.0299999993294477 - (double)screwPosY / 2.0)));
+                    GL.Vertex3(new Vector3(bbw, distanceEps, (float)((double)bbl + 0.0299999993294477 - (double)screwPosY / 2.0)));
+                    GL.Vertex3(new Vector3(bbw - (bbw_line - xBoundingBoxWidth) / 2f, distanceEps, (float)((double)bbl + 0.0299999993294477 - (double)screwPosY / 2.0)));
                 }
                 else
                 {
-                    GL.Vertex3(new Vector3(num5 + num4 * 5f, num3, (float)((double)num7 + 0.0299999993294477 - (double)y1)));
-                    GL.Vertex3(new Vector3(num9 - (x1 + num4 * 6f), num3, (float)((double)num7 + 0.0299999993294477 - (double)y1)));
+                    GL.Vertex3(new Vector3(bbw + arrowParameter * 5f, distanceEps, (float)((double)bbl + 0.0299999993294477 - (double)screwPosY)));
+                    GL.Vertex3(new Vector3(screwX - (xBoundingBoxWidth + arrowParameter * 6f), distanceEps, (float)((double)bbl + 0.0299999993294477 - (double)screwPosY)));
                 }
                 GL.End();
                 GL.Begin(PrimitiveType.Lines);
                 // This is the depth (Z) dimension. It uses the second label's size and the same
                 // inside/outside rule as the width dimension.
-                if (num12 > x2 + num4 * 12f)
+                if (bbl_line > yBoundingBoxWidth + arrowParameter * 12f)
                 {
-                    GL.Vertex3(new Vector3((float)((double)num5 + 0.0299999993294477 - (double)y2 / 2.0), num3, num10));
-                    GL.Vertex3(new Vector3((float)((double)num5 + 0.0299999993294477 - (double)y2 / 2.0), num3, num10 + (num12 - x2) / 2f));
-                    GL.Vertex3(new Vector3((float)((double)num5 + 0.0299999993294477 - (double)y2 / 2.0), num3, num7));
-                    GL.Vertex3(new Vector3((float)((double)num5 + 0.0299999993294477 - (double)y2 / 2.0), num3, num7 - (num12 - x2) / 2f));
+                    GL.Vertex3(new Vector3((float)((double)bbw + 0.0299999993294477 - (double)screwPosX / 2.0), distanceEps, middle));
+                    GL.Vertex3(new Vector3((float)((double)bbw + 0.0299999993294477 - (double)screwPosX / 2.0), distanceEps, middle + (bbl_line - yBoundingBoxWidth) / 2f));
+                    GL.Vertex3(new Vector3((float)((double)bbw + 0.0299999993294477 - (double)screwPosX / 2.0), distanceEps, bbl));
+                    GL.Vertex3(new Vector3((float)((double)bbw + 0.0299999993294477 - (double)screwPosX / 2.0), distanceEps, bbl - (bbl_line - yBoundingBoxWidth) / 2f));
                 }
                 else
                 {
-                    GL.Vertex3(new Vector3((float)((double)num5 + 0.0299999993294477 - (double)y2), num3, num10 - num4 * 5f));
-                    GL.Vertex3(new Vector3((float)((double)num5 + 0.0299999993294477 - (double)y2), num3, num7 + x2 + num4 * 6f));
+                    GL.Vertex3(new Vector3((float)((double)bbw + 0.0299999993294477 - (double)screwPosX), distanceEps, middle - arrowParameter * 5f));
+                    GL.Vertex3(new Vector3((float)((double)bbw + 0.0299999993294477 - (double)screwPosX), distanceEps, bbl + yBoundingBoxWidth + arrowParameter * 6f));
                 }
                 GL.End();
                 // The arrowheads are drawn solid, so stippling is turned off before them.
@@ -441,70 +441,70 @@ namespace telvoVia
                 // Each arrowhead is a three-point strip, four arrow units long and one unit to
                 // each side, drawn at a translated origin. PushMatrix/PopMatrix keeps the
                 // translation from leaking into the next arrow.
-                GL.Translate(num9, num3, (float)((double)num7 + 0.0299999993294477 - (double)y1 / 2.0));
+                GL.Translate(screwX, distanceEps, (float)((double)bbl + 0.0299999993294477 - (double)screwPosY / 2.0));
                 GL.Begin(PrimitiveType.LineStrip);
-                if (num11 > x1 + num4 * 12f)
+                if (bbw_line > xBoundingBoxWidth + arrowParameter * 12f)
                 {
-                    GL.Vertex3(new Vector3(num4 * 4f, 0.0f, num4));
+                    GL.Vertex3(new Vector3(arrowParameter * 4f, 0.0f, arrowParameter));
                     GL.Vertex3(new Vector3(0.0f, 0.0f, 0.0f));
-                    GL.Vertex3(new Vector3(num4 * 4f, 0.0f, -num4));
+                    GL.Vertex3(new Vector3(arrowParameter * 4f, 0.0f, -arrowParameter));
                 }
                 else
                 {
-                    GL.Vertex3(new Vector3(-num4 * 4f, 0.0f, num4 - y1 / 2f));
-                    GL.Vertex3(new Vector3(0.0f, 0.0f, -y1 / 2f));
-                    GL.Vertex3(new Vector3(-num4 * 4f, 0.0f, -num4 - y1 / 2f));
+                    GL.Vertex3(new Vector3(-arrowParameter * 4f, 0.0f, arrowParameter - screwPosY / 2f));
+                    GL.Vertex3(new Vector3(0.0f, 0.0f, -screwPosY / 2f));
+                    GL.Vertex3(new Vector3(-arrowParameter * 4f, 0.0f, -arrowParameter - screwPosY / 2f));
                 }
                 GL.End();
                 GL.PopMatrix();
                 GL.PushMatrix();
-                GL.Translate(num5, num3, (float)((double)num7 + 0.0299999993294477 - (double)y1 / 2.0));
+                GL.Translate(bbw, distanceEps, (float)((double)bbl + 0.0299999993294477 - (double)screwPosY / 2.0));
                 GL.Begin(PrimitiveType.LineStrip);
-                if (num11 > x1 + num4 * 12f)
+                if (bbw_line > xBoundingBoxWidth + arrowParameter * 12f)
                 {
-                    GL.Vertex3(new Vector3(-num4 * 4f, 0.0f, num4));
+                    GL.Vertex3(new Vector3(-arrowParameter * 4f, 0.0f, arrowParameter));
                     GL.Vertex3(new Vector3(0.0f, 0.0f, 0.0f));
-                    GL.Vertex3(new Vector3(-num4 * 4f, 0.0f, -num4));
+                    GL.Vertex3(new Vector3(-arrowParameter * 4f, 0.0f, -arrowParameter));
                 }
                 else
                 {
-                    GL.Vertex3(new Vector3(num4 * 4f, 0.0f, num4 - y1 / 2f));
-                    GL.Vertex3(new Vector3(0.0f, 0.0f, -y1 / 2f));
-                    GL.Vertex3(new Vector3(num4 * 4f, 0.0f, -num4 - y1 / 2f));
+                    GL.Vertex3(new Vector3(arrowParameter * 4f, 0.0f, arrowParameter - screwPosY / 2f));
+                    GL.Vertex3(new Vector3(0.0f, 0.0f, -screwPosY / 2f));
+                    GL.Vertex3(new Vector3(arrowParameter * 4f, 0.0f, -arrowParameter - screwPosY / 2f));
                 }
                 GL.End();
                 GL.PopMatrix();
                 GL.PushMatrix();
-                GL.Translate((float)((double)num5 + 0.0299999993294477 - (double)y2 / 2.0), num3, num10);
+                GL.Translate((float)((double)bbw + 0.0299999993294477 - (double)screwPosX / 2.0), distanceEps, middle);
                 GL.Begin(PrimitiveType.LineStrip);
-                if (num12 > x2 + num4 * 12f)
+                if (bbl_line > yBoundingBoxWidth + arrowParameter * 12f)
                 {
-                    GL.Vertex3(new Vector3(num4, 0.0f, num4 * 4f));
+                    GL.Vertex3(new Vector3(arrowParameter, 0.0f, arrowParameter * 4f));
                     GL.Vertex3(new Vector3(0.0f, 0.0f, 0.0f));
-                    GL.Vertex3(new Vector3(-num4, 0.0f, num4 * 4f));
+                    GL.Vertex3(new Vector3(-arrowParameter, 0.0f, arrowParameter * 4f));
                 }
                 else
                 {
-                    GL.Vertex3(new Vector3(num4 - y2 / 2f, 0.0f, -num4 * 4f));
-                    GL.Vertex3(new Vector3(-y2 / 2f, 0.0f, 0.0f));
-                    GL.Vertex3(new Vector3(-num4 - y2 / 2f, 0.0f, -num4 * 4f));
+                    GL.Vertex3(new Vector3(arrowParameter - screwPosX / 2f, 0.0f, -arrowParameter * 4f));
+                    GL.Vertex3(new Vector3(-screwPosX / 2f, 0.0f, 0.0f));
+                    GL.Vertex3(new Vector3(-arrowParameter - screwPosX / 2f, 0.0f, -arrowParameter * 4f));
                 }
                 GL.End();
                 GL.PopMatrix();
                 GL.PushMatrix();
-                GL.Translate((float)((double)num5 + 0.0299999993294477 - (double)y2 / 2.0), num3, num7);
+                GL.Translate((float)((double)bbw + 0.0299999993294477 - (double)screwPosX / 2.0), distanceEps, bbl);
                 GL.Begin(PrimitiveType.LineStrip);
-                if (num12 > x2 + num4 * 12f)
+                if (bbl_line > yBoundingBoxWidth + arrowParameter * 12f)
                 {
-                    GL.Vertex3(new Vector3(num4, 0.0f, -num4 * 4f));
+                    GL.Vertex3(new Vector3(arrowParameter, 0.0f, -arrowParameter * 4f));
                     GL.Vertex3(new Vector3(0.0f, 0.0f, 0.0f));
-                    GL.Vertex3(new Vector3(-num4, 0.0f, -num4 * 4f));
+                    GL.Vertex3(new Vector3(-arrowParameter, 0.0f, -arrowParameter * 4f));
                 }
                 else
                 {
-                    GL.Vertex3(new Vector3(num4 - y2 / 2f, 0.0f, num4 * 4f));
-                    GL.Vertex3(new Vector3(-y2 / 2f, 0.0f, 0.0f));
-                    GL.Vertex3(new Vector3(-num4 - y2 / 2f, 0.0f, num4 * 4f));
+                    GL.Vertex3(new Vector3(arrowParameter - screwPosX / 2f, 0.0f, arrowParameter * 4f));
+                    GL.Vertex3(new Vector3(-screwPosX / 2f, 0.0f, 0.0f));
+                    GL.Vertex3(new Vector3(-arrowParameter - screwPosX / 2f, 0.0f, arrowParameter * 4f));
                 }
                 GL.End();
                 GL.PopMatrix();
@@ -515,7 +515,7 @@ namespace telvoVia
             GL.Color4(LineColor2);
             GL.LineWidth(2f);
             GL.PushMatrix();
-            GL.Translate(num9, num3, num10);
+            GL.Translate(screwX, distanceEps, middle);
             // The centre mark is a fixed 0.004 radius circle that does not scale with ArrowSize.
             pPrimitive.DrawCircle(0.004f);
             GL.PopMatrix();
@@ -525,14 +525,14 @@ namespace telvoVia
                 // afterwards.
                 GL.Disable(EnableCap.CullFace);
                 GL.PushMatrix();
-                if (num11 > x1 + num4 * 12f)
-                    GL.Translate(num5 - (num11 - x1) / 2f, num3, (float)((double)num7 + 0.0299999993294477 - (double)y2));
+                if (bbw_line > xBoundingBoxWidth + arrowParameter * 12f)
+                    GL.Translate(bbw - (bbw_line - xBoundingBoxWidth) / 2f, distanceEps, (float)((double)bbl + 0.0299999993294477 - (double)screwPosX));
                 else
-                    GL.Translate(num9 - num4 * 5f, num3, (float)((double)num7 + 0.0299999993294477 - (double)y2 + (double)num1));
-                // The labels are scaled by num2 and rotated to lie flat in the XZ plane. The width
+                    GL.Translate(screwX - arrowParameter * 5f, distanceEps, (float)((double)bbl + 0.0299999993294477 - (double)screwPosX + (double)layerHeight));
+                // The labels are scaled by scaleFactor and rotated to lie flat in the XZ plane. The width
                 // label is rotated 180 degrees about Y and the depth label -90 degrees, so each
                 // reads along its own dimension.
-                GL.Scale(num2, num2, num2);
+                GL.Scale(scaleFactor, scaleFactor, scaleFactor);
                 GL.Rotate(180f, 0.0f, 1f, 0.0f);
                 GL.Rotate(-90f, 1f, 0.0f, 0.0f);
                 // One display list is called per character of the label. partCodes[0] must be
@@ -542,11 +542,11 @@ namespace telvoVia
                     GL.CallList(DisplayListBases[0] + (uint)index);
                 GL.PopMatrix();
                 GL.PushMatrix();
-                if (num12 > x2 + num4 * 12f)
-                    GL.Translate((float)((double)num5 + 0.0299999993294477 - (double)y2), num3, num10 + (num12 - x2) / 2f);
+                if (bbl_line > yBoundingBoxWidth + arrowParameter * 12f)
+                    GL.Translate((float)((double)bbw + 0.0299999993294477 - (double)screwPosX), distanceEps, middle + (bbl_line - yBoundingBoxWidth) / 2f);
                 else
-                    GL.Translate((float)((double)num5 + 0.0299999993294477 - (double)y2 + (double)num1), num3, num7 + num4 * 5f);
-                GL.Scale(num2, num2, num2);
+                    GL.Translate((float)((double)bbw + 0.0299999993294477 - (double)screwPosX + (double)layerHeight), distanceEps, bbl + arrowParameter * 5f);
+                GL.Scale(scaleFactor, scaleFactor, scaleFactor);
                 GL.Rotate(-90f, 0.0f, 1f, 0.0f);
                 GL.Rotate(-90f, 1f, 0.0f, 0.0f);
                 // The same rule applies to the second label: partCodes[1] must be non-null and
@@ -558,7 +558,7 @@ namespace telvoVia
             }
             GL.Enable(EnableCap.Lighting);
             GL.PushMatrix();
-            GL.Translate(num9, screwHeight, num10);
+            GL.Translate(screwX, screwHeight, middle);
             // The turn amount becomes a rotation about Y of -turnAmount × 45000 degrees. For
             // example, 0.001 gives -45 degrees.
             GL.Rotate((float)(-(double)turnAmount * 45.0 * 1000.0), 0.0f, 1f, 0.0f);

@@ -45,28 +45,28 @@ namespace telvoVia
     {
         internal partial class Helpers
         {
-			internal static void AddPolygonHistoryItem(object window, string objectId, bool flag)
+			internal static void AddPolygonHistoryItem(object window, string objectId, bool pinned)
 			{
 				if (((MainWindow)window).m_StandardPolygonStackPanel == null)
 				{
 					return;
 				}
-				IEnumerator enumerator = ((MainWindow)window).m_StandardPolygonStackPanel.Children.GetEnumerator();
+				IEnumerator expanderEnumerator = ((MainWindow)window).m_StandardPolygonStackPanel.Children.GetEnumerator();
 				try
 				{
-					while (enumerator.MoveNext())
+					while (expanderEnumerator.MoveNext())
 					{
 						// Every child is assumed to be an Expander that holds a WrapPanel, and any
 						// other layout throws an InvalidCastException.
-						IEnumerator enumerator2 = ((WrapPanel)((Expander)enumerator.Current).Content).Children.GetEnumerator();
+						IEnumerator itemEnumerator = ((WrapPanel)((Expander)expanderEnumerator.Current).Content).Children.GetEnumerator();
 						try
 						{
-							while (enumerator2.MoveNext())
+							while (itemEnumerator.MoveNext())
 							{
-								ModelListItem_Polygon modelListItem_Polygon = (ModelListItem_Polygon)enumerator2.Current;
+								ModelListItem_Polygon modelListItem_Polygon = (ModelListItem_Polygon)itemEnumerator.Current;
 								// A throwaway item is built only to compute the ID in the same way
 								// the stored item would, so that the match uses identical rules.
-								if (new HistoryMatListItem_Polygon(modelListItem_Polygon, flag).ObjectID == objectId)
+								if (new HistoryMatListItem_Polygon(modelListItem_Polygon, pinned).ObjectID == objectId)
 								{
 									HistoryMatListItem_Polygon historyMatListItem_Polygon = null;
 									ModelObject sceneObject = null;
@@ -82,7 +82,7 @@ namespace telvoVia
 									}
 									if (sceneObject != null)
 									{
-										historyMatListItem_Polygon = new HistoryMatListItem_Polygon(modelListItem_Polygon, sceneObject, flag);
+										historyMatListItem_Polygon = new HistoryMatListItem_Polygon(modelListItem_Polygon, sceneObject, pinned);
 									}
 									if (historyMatListItem_Polygon != null)
 									{
@@ -98,46 +98,46 @@ namespace telvoVia
 						}
 						finally
 						{
-							IDisposable disposable = enumerator2 as IDisposable;
-							if (disposable != null)
+							IDisposable itemDisposable = itemEnumerator as IDisposable;
+							if (itemDisposable != null)
 							{
-								disposable.Dispose();
+								itemDisposable.Dispose();
 							}
 						}
 					}
 				}
 				finally
 				{
-					IDisposable disposable2 = enumerator as IDisposable;
-					if (disposable2 != null)
+					IDisposable expanderDisposable = expanderEnumerator as IDisposable;
+					if (expanderDisposable != null)
 					{
-						disposable2.Dispose();
+						expanderDisposable.Dispose();
 					}
 				}
 			}
 
-			internal static void AddDiyMatHistoryItem(object window, string objectId, bool flag)
+			internal static void AddDiyMatHistoryItem(object window, string objectId, bool pinned)
 			{
 				if (((MainWindow)window)._AreaDiyMaterial == null)
 				{
 					return;
 				}
-				IEnumerator enumerator = ((MainWindow)window)._AreaDiyMaterial.Children.GetEnumerator();
+				IEnumerator expanderEnumerator = ((MainWindow)window)._AreaDiyMaterial.Children.GetEnumerator();
 				try
 				{
-					while (enumerator.MoveNext())
+					while (expanderEnumerator.MoveNext())
 					{
-						IEnumerator enumerator2 = ((WrapPanel)((Expander)enumerator.Current).Content).Children.GetEnumerator();
+						IEnumerator itemEnumerator = ((WrapPanel)((Expander)expanderEnumerator.Current).Content).Children.GetEnumerator();
 						try
 						{
-							while (enumerator2.MoveNext())
+							while (itemEnumerator.MoveNext())
 							{
-								ModelListItem_DiyMat modelListItem_DiyMat = (ModelListItem_DiyMat)enumerator2.Current;
+								ModelListItem_DiyMat modelListItem_DiyMat = (ModelListItem_DiyMat)itemEnumerator.Current;
 								// The item's stored index must be valid in m_lDiyMatInfo.
 								DiyMaterialInfo diyMatInfoIndex = ((MainWindow)window).m_lDiyMatInfo[modelListItem_DiyMat.DiyMatInfoIndex];
 								// Handlers are attached before the ID check, but only the item
 								// that matches is kept.
-								HistoryMatListItem_DiyMat historyMatListItem_DiyMat = new HistoryMatListItem_DiyMat(modelListItem_DiyMat, diyMatInfoIndex, flag);
+								HistoryMatListItem_DiyMat historyMatListItem_DiyMat = new HistoryMatListItem_DiyMat(modelListItem_DiyMat, diyMatInfoIndex, pinned);
 								historyMatListItem_DiyMat.MouseDoubleClick += new System.Windows.Input.MouseButtonEventHandler(((MainWindow)window).OnHistoryItemDoubleClick2);
 								historyMatListItem_DiyMat.contextMenuItemClicked += new EventHandler<EventArgs>(((MainWindow)window).OnHistoryItemMenuClicked);
 								if (historyMatListItem_DiyMat.ObjectID == objectId)
@@ -149,20 +149,20 @@ namespace telvoVia
 						}
 						finally
 						{
-							IDisposable disposable = enumerator2 as IDisposable;
-							if (disposable != null)
+							IDisposable itemDisposable = itemEnumerator as IDisposable;
+							if (itemDisposable != null)
 							{
-								disposable.Dispose();
+								itemDisposable.Dispose();
 							}
 						}
 					}
 				}
 				finally
 				{
-					IDisposable disposable2 = enumerator as IDisposable;
-					if (disposable2 != null)
+					IDisposable expanderDisposable = expanderEnumerator as IDisposable;
+					if (expanderDisposable != null)
 					{
-						disposable2.Dispose();
+						expanderDisposable.Dispose();
 					}
 				}
 			}
@@ -205,42 +205,42 @@ namespace telvoVia
 					// These 100 values (one inch) are the margins returned when the printer cannot
 					// be opened; the paper size then keeps whatever width and height the caller
 					// passed in.
-					int num = 100;
-					int num2 = 100;
-					int num3 = 100;
-					int num4 = 100;
+					int topMargin = 100;
+					int leftMargin = 100;
+					int rightMargin = 100;
+					int bottomMargin = 100;
 					paperSize.X = 0;
 					paperSize.Y = 0;
 					if (getDeviceCapsWrapper.Init(printerName))
 					{
-						int data = getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.LOGPIXELSX);
-						int data2 = getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.LOGPIXELSY);
-						dpi.X = (double)data;
-						dpi.Y = (double)data2;
+						int dpiX = getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.LOGPIXELSX);
+						int dpiY = getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.LOGPIXELSY);
+						dpi.X = (double)dpiX;
+						dpi.Y = (double)dpiY;
 						// Device values are in device pixels; dividing by the dots per inch and
 						// multiplying by 100 gives hundredths of an inch. For example, an offset
 						// of 60 pixels at 600 dpi becomes 10.
-						num2 = (int)((float)getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.PHYSICALOFFSETX) / (float)data * 100.0);
-						num = (int)((float)getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.PHYSICALOFFSETY) / (float)data2 * 100.0);
-						int num5 = (int)((float)getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.PHYSICALWIDTH) / (float)data * 100.0);
-						int num6 = (int)((float)getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.PHYSICALHEIGHT) / (float)data2 * 100.0);
-						int num7 = (int)((float)getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.HORZRES) / (float)data * 100.0);
-						int num8 = (int)((float)getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.VERTRES) / (float)data2 * 100.0);
+						leftMargin = (int)((float)getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.PHYSICALOFFSETX) / (float)dpiX * 100.0);
+						topMargin = (int)((float)getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.PHYSICALOFFSETY) / (float)dpiY * 100.0);
+						int paperWidth = (int)((float)getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.PHYSICALWIDTH) / (float)dpiX * 100.0);
+						int paperHeight = (int)((float)getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.PHYSICALHEIGHT) / (float)dpiY * 100.0);
+						int printableWidth = (int)((float)getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.HORZRES) / (float)dpiX * 100.0);
+						int printableHeight = (int)((float)getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.VERTRES) / (float)dpiY * 100.0);
 						// The right and bottom margins are what is left of the physical page after
 						// the left offset and the printable extent. For example, a width of 850,
 						// printable 820 and left 15 gives 15.
-						num3 = num5 - num7 - num2;
-						num4 = num6 - num8 - num;
-						paperSize.Width = num5;
-						paperSize.Height = num6;
+						rightMargin = paperWidth - printableWidth - leftMargin;
+						bottomMargin = paperHeight - printableHeight - topMargin;
+						paperSize.Width = paperWidth;
+						paperSize.Height = paperHeight;
 					}
 					// A page wider than it is tall is treated as landscape, so the X and Y margins
 					// trade places.
 					if (paperSize.Width <= paperSize.Height)
 					{
-						return new System.Drawing.Rectangle(num2, num, paperSize.Width - num2 - num3, paperSize.Height - num - num4);
+						return new System.Drawing.Rectangle(leftMargin, topMargin, paperSize.Width - leftMargin - rightMargin, paperSize.Height - topMargin - bottomMargin);
 					}
-					return new System.Drawing.Rectangle(num, num2, paperSize.Width - num - num4, paperSize.Height - num2 - num3);
+					return new System.Drawing.Rectangle(topMargin, leftMargin, paperSize.Width - topMargin - bottomMargin, paperSize.Height - leftMargin - rightMargin);
 				}
 			}
 
@@ -257,10 +257,10 @@ namespace telvoVia
 					System.Windows.Point result = default(System.Windows.Point);
 					if (getDeviceCapsWrapper.Init(printerName))
 					{
-						int data = getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.LOGPIXELSX);
-						int data2 = getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.LOGPIXELSY);
-						result.X = (double)data;
-						result.Y = (double)data2;
+						int dpiX = getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.LOGPIXELSX);
+						int dpiY = getDeviceCapsWrapper.GetData(GetDeviceCapsWrapper.CommandIndex.LOGPIXELSY);
+						result.X = (double)dpiX;
+						result.Y = (double)dpiY;
 					}
 					return result;
 				}
@@ -279,22 +279,22 @@ namespace telvoVia
 						throw new Win32Exception();
 					}
 					devModeHandle = printDocument.PrinterSettings.GetHdevmode(printDocument.DefaultPageSettings);
-					IntPtr intPtr = MainWindow.GlobalLock(devModeHandle);
-					if (intPtr == IntPtr.Zero)
+					IntPtr inputDevMode = MainWindow.GlobalLock(devModeHandle);
+					if (inputDevMode == IntPtr.Zero)
 					{
 						throw new Win32Exception();
 					}
 					// With a null output and mode 0 the call returns the buffer size the settings
 					// need, and a negative value means failure.
-					int num = MainWindow.DocumentProperties(ownerHandle, printerHandle, printDocument.PrinterSettings.PrinterName, IntPtr.Zero, IntPtr.Zero, 0);
-					if (num < 0)
+					int devModeSize = MainWindow.DocumentProperties(ownerHandle, printerHandle, printDocument.PrinterSettings.PrinterName, IntPtr.Zero, IntPtr.Zero, 0);
+					if (devModeSize < 0)
 					{
 						throw new Win32Exception();
 					}
-					outputDevMode = Marshal.AllocHGlobal(num);
+					outputDevMode = Marshal.AllocHGlobal(devModeSize);
 					// Mode 14 asks for the dialog, feeds in the current settings and writes the
 					// result into outputDevMode; 1 means OK and 2 means Cancel.
-					switch (MainWindow.DocumentProperties(ownerHandle, printerHandle, printDocument.PrinterSettings.PrinterName, outputDevMode, intPtr, 14))
+					switch (MainWindow.DocumentProperties(ownerHandle, printerHandle, printDocument.PrinterSettings.PrinterName, outputDevMode, inputDevMode, 14))
 					{
 						case 1:
 							// Both the printer and the page settings take the edited values, so

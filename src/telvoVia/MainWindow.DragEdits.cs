@@ -291,7 +291,7 @@ namespace telvoVia
                 {
                     float single;
 
-                    Single num;
+                    Single step;
                     // カーソル移動ベクトルの計算
                     float rad_x;
                     float rad_y;
@@ -321,15 +321,15 @@ namespace telvoVia
                     // modifier the step is 1 mm.
                     if ((System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Shift) == System.Windows.Forms.Keys.Shift)
                     {
-                        num = 0.5f;
+                        step = 0.5f;
                     }
                     else if ((System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Alt) == System.Windows.Forms.Keys.Alt)
                     {
-                        num = 10f;
+                        step = 10f;
                     }
                     else
                     {
-                        num = 1f;
+                        step = 1f;
                     }
                     OpenTK.Vector2 move_vector = InfoBar.ScreenVector;
 
@@ -354,14 +354,14 @@ namespace telvoVia
                         }
                     }
                     // Movement smaller than one step is ignored unless flag forces an update.
-                    if (Math.Abs(single) >= num || flag == true)
+                    if (Math.Abs(single) >= step || flag == true)
                     {
                         Draw_flag = true;
                         // This truncates to whole steps and converts mm to metres. Example: 7.3
                         // with the 0.5 step gives 14 * 0.5 = 7 mm, which is 0.007.
-                        Single num_ = (Int32)(single / num);
-                        Single num2 = num_ * num;
-                        Single mm = num2 / 1000.0f;
+                        Single stepCount = (Int32)(single / step);
+                        Single snappedMm = stepCount * step;
+                        Single mm = snappedMm / 1000.0f;
                         // Left/Right上下左右
                         if (InfoBar.Operation < 3)
                         {

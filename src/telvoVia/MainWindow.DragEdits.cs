@@ -573,7 +573,7 @@ namespace telvoVia
                 double y = MPosNow_Clicked.Y - tempPoint.Y;
 
                 double dir = 0;
-                double num = 1;
+                double angleStep = 1;
                 // When x is 0, Atan(y / x) is undefined, so the vertical direction is chosen from
                 // the sign of y.
                 if (x != 0)
@@ -600,20 +600,20 @@ namespace telvoVia
 
                 if ((System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Shift) == System.Windows.Forms.Keys.Shift)
                 {
-                    num = 0.1;
+                    angleStep = 0.1;
                 } 
                 else if ((System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Alt) == System.Windows.Forms.Keys.Alt)
                 {
-                    num = 5;
+                    angleStep = 5;
                 }
 
 
-                // This snaps to a step of num degrees. Scaling by 10 lets the 0.1 step survive
+                // This snaps to a step of angleStep degrees. Scaling by 10 lets the 0.1 step survive
                 // integer division, and the division is on ints, so it truncates toward zero.
-                // Example: 37.46 with num = 5 gives 374 / 50 = 7, then 7 * 5 = 35.
-                croll_dir = (int)(croll_dir * 10) / (int)(num * 10);
+                // Example: 37.46 with angleStep = 5 gives 374 / 50 = 7, then 7 * 5 = 35.
+                croll_dir = (int)(croll_dir * 10) / (int)(angleStep * 10);
 
-                croll_dir *= num;
+                croll_dir *= angleStep;
 
                 // SubIndex 2 measures in the opposite sense, so the sign is flipped before
                 // wrapping.
@@ -922,19 +922,19 @@ namespace telvoVia
 
                 int minus_flg = 0;
 
-                float num;
+                float step;
 
                 if ((System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Shift) == System.Windows.Forms.Keys.Shift)
                 {
-                    num = 0.5f;
+                    step = 0.5f;
                 }
                 else if ((System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Alt) == System.Windows.Forms.Keys.Alt)
                 {
-                    num = 10f;
+                    step = 10f;
                 }
                 else
                 {
-                    num = 1f;
+                    step = 1f;
                 }
                 OpenTK.Vector2 move_vector = InfoBar.ScreenVector;
 
@@ -958,11 +958,11 @@ namespace telvoVia
                 }
                 // This path has no force flag, so movement smaller than one step is always
                 // ignored.
-                if (Math.Abs(single) >= num)
+                if (Math.Abs(single) >= step)
                 {
                     Draw_flag = true;
-                    Single mm = (Int32)(single / num);
-                    mm *= num;
+                    Single mm = (Int32)(single / step);
+                    mm *= step;
                     mm /= 1000.0f;
                     int round_idx = InfoBar.Operation - 1;
 

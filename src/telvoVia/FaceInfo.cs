@@ -99,17 +99,17 @@ namespace telvoVia
                 }
                 else
                 {
-                    string[] str0 = ss[5].Split('/');
-                    VertexNormalize = new Vector3[str0.Count()];
+                    string[] normal_array = ss[5].Split('/');
+                    VertexNormalize = new Vector3[normal_array.Count()];
 
                     for (int i=0;i<VertexNormalize.Count();i++)
                     {
-                        string[] str1 = str0[i].Split(',');
+                        string[] normal_xyz = normal_array[i].Split(',');
                         // A normal entry with fewer than three components throws; unparsable
                         // components become zero.
-                        float.TryParse(str1[0], NumberStyles.Float, CultureInfo.InvariantCulture, out VertexNormalize[i].X);
-                        float.TryParse(str1[1], NumberStyles.Float, CultureInfo.InvariantCulture, out VertexNormalize[i].Y);
-                        float.TryParse(str1[2], NumberStyles.Float, CultureInfo.InvariantCulture, out VertexNormalize[i].Z);
+                        float.TryParse(normal_xyz[0], NumberStyles.Float, CultureInfo.InvariantCulture, out VertexNormalize[i].X);
+                        float.TryParse(normal_xyz[1], NumberStyles.Float, CultureInfo.InvariantCulture, out VertexNormalize[i].Y);
+                        float.TryParse(normal_xyz[2], NumberStyles.Float, CultureInfo.InvariantCulture, out VertexNormalize[i].Z);
                     }
                 }
 

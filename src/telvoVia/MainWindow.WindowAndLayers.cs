@@ -171,10 +171,10 @@ namespace telvoVia
                                 // merged objects stay selected, so the user can move them straight
                                 // away. For example, 3 existing objects and 2 loaded ones leave 2
                                 // selected.
-                                foreach (ModelObject obj1 in SceneObjects)
+                                foreach (ModelObject obj in SceneObjects)
                                 {
-                                    obj1.Selected = true;
-                                    SelectedObjects.Add(obj1);
+                                    obj.Selected = true;
+                                    SelectedObjects.Add(obj);
                                 }
                                 foreach (ModelObject objb in backupPObj)
                                 {

@@ -228,13 +228,13 @@ namespace telvoVia
             {
                 if (v.ModelType == ModelType.eModelTypePicture)
                 {
-                    var v2 = (Picture)v;
+                    var picture = (Picture)v;
                     // Only panels whose font actually changes are rebuilt and counted, so
                     // reselecting the same font adds no history entry.
-                    if (v2.FontFamily != cbi.Content.ToString())
+                    if (picture.FontFamily != cbi.Content.ToString())
                     {
-                        v2.FontFamily = cbi.Content.ToString();
-                        v2.ResetText();
+                        picture.FontFamily = cbi.Content.ToString();
+                        picture.ResetText();
                         isSelectChanged = true;
                     }
                 }
@@ -276,21 +276,21 @@ namespace telvoVia
                 {
                     if (v.ModelType == ModelType.eModelTypePicture)
                     {
-                        var v2 = (Picture)v;
-                        v2.ImagePath = dlgOpen.FileName;
-                        v2.CreateTextTexture();
-                        if (v2.ImageMode)
+                        var picture = (Picture)v;
+                        picture.ImagePath = dlgOpen.FileName;
+                        picture.CreateTextTexture();
+                        if (picture.ImageMode)
                         {
                             // The aspect lock is forced on for one SetLength call so the height
                             // follows the new image's proportions, then the user's setting is put
                             // back.
-                            bool flag = v2.AspectRatioFixed;
-                            v2.AspectRatioFixed = true;
-                            v2.SetLength(v2.Size.X, 0);
-                            v2.AspectRatioFixed = flag;
+                            bool flag = picture.AspectRatioFixed;
+                            picture.AspectRatioFixed = true;
+                            picture.SetLength(picture.Size.X, 0);
+                            picture.AspectRatioFixed = flag;
                             // Only the last image panel in the selection decides the height shown
                             // in the panel.
-                            tbObjectSAH.Text = tbObjectSAH_Min.Text = GeometryMath.f2mmStrFullmm(v2.Size.Z);
+                            tbObjectSAH.Text = tbObjectSAH_Min.Text = GeometryMath.f2mmStrFullmm(picture.Size.Z);
                         }
                     }
                 }
@@ -316,19 +316,19 @@ namespace telvoVia
             {
                 if (v.ModelType == ModelType.eModelTypePicture)
                 {
-                    var v2 = (Picture)v;
+                    var picture = (Picture)v;
                     if (PropertyPanePictureMode.SelectedIndex == 0)
                     {
                         // 画像に変更
-                        if (v2.ImageMode == false)
+                        if (picture.ImageMode == false)
                         {
-                            v2.ImageMode = true;
-                            v2.TextureChange = true;
-                            if (v2.AspectRatioFixed)
+                            picture.ImageMode = true;
+                            picture.TextureChange = true;
+                            if (picture.AspectRatioFixed)
                             {
                                 // Switching to image mode with the lock on stores the current
                                 // height/width ratio, so later resizes keep this shape.
-                                v2.AspectRatio = v2.Size.Z / v2.Size.X;
+                                picture.AspectRatio = picture.Size.Z / picture.Size.X;
                             }
                             isTextChanged = true;
                         }
@@ -336,10 +336,10 @@ namespace telvoVia
                     else if (PropertyPanePictureMode.SelectedIndex == 1)
                     {
                         // テキストに変更
-                        if (v2.ImageMode)
+                        if (picture.ImageMode)
                         {
-                            v2.ImageMode = false;
-                            v2.TextureChange = true;
+                            picture.ImageMode = false;
+                            picture.TextureChange = true;
                             isTextChanged = true;
                         }
                     }
@@ -417,16 +417,16 @@ namespace telvoVia
             {
                 if (v.ModelType == ModelType.eModelTypePicture)
                 {
-                    var v2 = (Picture)v;
+                    var picture = (Picture)v;
                     var font = System.Drawing.FontStyle.Regular;
                     // The italic bit is kept from the picture. Bold is taken from the bold check
                     // box, so this is the bold box's Click.
-                    if ((v2.FontStyle & System.Drawing.FontStyle.Italic) != 0) font |= System.Drawing.FontStyle.Italic;
+                    if ((picture.FontStyle & System.Drawing.FontStyle.Italic) != 0) font |= System.Drawing.FontStyle.Italic;
                     if (PropertyPanePictureBold.IsChecked == true) { font |= System.Drawing.FontStyle.Bold; }
-                    if (v2.FontStyle != font)
+                    if (picture.FontStyle != font)
                     {
-                        v2.FontStyle = font;
-                        v2.ResetText();
+                        picture.FontStyle = font;
+                        picture.ResetText();
                         isTextChanged = true;
                     }
                 }
@@ -462,16 +462,16 @@ namespace telvoVia
             {
                 if (v.ModelType == ModelType.eModelTypePicture)
                 {
-                    var v2 = (Picture)v;
+                    var picture = (Picture)v;
                     var font = System.Drawing.FontStyle.Regular;
                     // The bold bit is kept from the picture. Italic is taken from the italic check
                     // box, so this is the italic box's Click.
-                    if ((v2.FontStyle & System.Drawing.FontStyle.Bold) != 0) font |= System.Drawing.FontStyle.Bold;
+                    if ((picture.FontStyle & System.Drawing.FontStyle.Bold) != 0) font |= System.Drawing.FontStyle.Bold;
                     if (PropertyPanePictureItalic.IsChecked == true) { font |= System.Drawing.FontStyle.Italic; }
-                    if (v2.FontStyle != font)
+                    if (picture.FontStyle != font)
                     {
-                        v2.FontStyle = font;
-                        v2.ResetText();
+                        picture.FontStyle = font;
+                        picture.ResetText();
                         isTextChanged = true;
                     }
                 }
@@ -518,9 +518,9 @@ namespace telvoVia
             {
                 if (v.ModelType == ModelType.eModelTypePicture)
                 {
-                    var v2 = (Picture)v;
-                    v2.FontSize = 60 + (5 * iret);
-                    v2.ResetText();
+                    var picture = (Picture)v;
+                    picture.FontSize = 60 + (5 * iret);
+                    picture.ResetText();
                 }
             }
             tb.Text = iret.ToString(telvoVia.Properties.Resources.maindlgFontSize);
@@ -567,9 +567,9 @@ namespace telvoVia
             {
                 if (v.ModelType == ModelType.eModelTypePicture)
                 {
-                    var v2 = (Picture)v;
-                    v2.FontSize = 60 + (5 * iret);
-                    v2.ResetText();
+                    var picture = (Picture)v;
+                    picture.FontSize = 60 + (5 * iret);
+                    picture.ResetText();
                 }
             }
             tb.Text = iret.ToString(telvoVia.Properties.Resources.maindlgFontSize);
@@ -595,11 +595,11 @@ namespace telvoVia
             {
                 if (v.ModelType == ModelType.eModelTypePicture)
                 {
-                    var v2 = (Picture)v;
+                    var picture = (Picture)v;
                     // The toggle was forced away from null above, so this cast cannot throw.
-                    if ((bool)v2.FrameVisibled != (bool)PropertyPanePictureDrawFrame.IsChecked)
+                    if (picture.FrameVisibled != (bool)PropertyPanePictureDrawFrame.IsChecked)
                     {
-                        v2.FrameVisibled = (bool)PropertyPanePictureDrawFrame.IsChecked;
+                        picture.FrameVisibled = (bool)PropertyPanePictureDrawFrame.IsChecked;
                         isTextChanged = true;
                     }
                 }
@@ -630,15 +630,15 @@ namespace telvoVia
             {
                 if (v.ModelType == ModelType.eModelTypePicture)
                 {
-                    var v2 = (Picture)v;
-                    if ((bool)v2.AspectRatioFixed != (bool)PropertyPanePictureRatioFixed.IsChecked)
+                    var picture = (Picture)v;
+                    if (picture.AspectRatioFixed != (bool)PropertyPanePictureRatioFixed.IsChecked)
                     {
-                        v2.AspectRatioFixed = (bool)PropertyPanePictureRatioFixed.IsChecked;
-                        if (v2.AspectRatioFixed)
+                        picture.AspectRatioFixed = (bool)PropertyPanePictureRatioFixed.IsChecked;
+                        if (picture.AspectRatioFixed)
                         {
                             // The ratio is stored as height over width at the moment the lock is
                             // switched on.
-                            v2.AspectRatio = v2.Size.Z / v2.Size.X;
+                            picture.AspectRatio = picture.Size.Z / picture.Size.X;
                         }
                         isTextChanged = true;
                     }
@@ -669,10 +669,10 @@ namespace telvoVia
             {
                 if (v.ModelType == ModelType.eModelTypePicture)
                 {
-                    var v2 = (Picture)v;
-                    if (v2.BackColorMode != (bool)PropertyPanePicturePathNotOwn.IsChecked)
+                    var picture = (Picture)v;
+                    if (picture.BackColorMode != (bool)PropertyPanePicturePathNotOwn.IsChecked)
                     {
-                        v2.BackColorMode = (bool)PropertyPanePicturePathNotOwn.IsChecked;
+                        picture.BackColorMode = (bool)PropertyPanePicturePathNotOwn.IsChecked;
                         isTextChanged = true;
                     }
                 }

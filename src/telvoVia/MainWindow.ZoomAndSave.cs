@@ -45,24 +45,13 @@ namespace telvoVia
                     // walk stays horizontal and the eye height is handled separately.
                     Vector3d vMove = Vector3d.Normalize(Vector3d.Subtract(SceneCamera.vCenter, SceneCamera.vPosition));
 
-                    if (mz > 0)
-                    {
-                        // The step is 1% of mz along the view direction. For example, direction
-                        // (0.6, 0, 0.8) with mz = 10 gives a step of (0.06, 0, 0.08).
-                        vMove.X = vMove.X * 0.01f * mz;
-                        vMove.Y = 0;
-                        vMove.Z = vMove.Z * 0.01f * mz;
-
-                    }
-                    else
-                    {
-                        // For negative mz the sign is kept, so the step points against the view
-                        // direction. The camera height logic further down uses wPos
-                        // either way.
-                        vMove.X = vMove.X * 0.01f * mz;
-                        vMove.Y = 0;
-                        vMove.Z = vMove.Z * 0.01f * mz;
-                    }
+                    // The step is 1% of mz along the view direction. For example, direction
+                    // (0.6, 0, 0.8) with mz = 10 gives a step of (0.06, 0, 0.08); a negative mz
+                    // steps against the view direction. The camera height logic further down uses
+                    // wPos either way.
+                    vMove.X = vMove.X * 0.01f * mz;
+                    vMove.Y = 0;
+                    vMove.Z = vMove.Z * 0.01f * mz;
 
                     wPos.X += vMove.X;
                     wPos.Z += vMove.Z;

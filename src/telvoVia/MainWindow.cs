@@ -64,8 +64,8 @@ namespace telvoVia
                         bFound = true;
                         continue;
                     }
-                    // Items after the match are still unchecked, because the loop over panels goes
-                    // on.
+                    // Every other item is unchecked, in the match's panel and in the panels after
+                    // it.
                     item.IsChecked = false;
                 }
             }

@@ -166,10 +166,10 @@ namespace Manipulation
 
         public void Redo(List<ModelObject> Scene, List<ModelObject> Select)
         {
-            Scene.Clear();
-            Select.Clear();
             if (this.Dump2.Count >= 1)
             {
+                Scene.Clear();
+                Select.Clear();
                 // This restores the last undone state, pushes it back as the undo top with redo
                 // kept, then drops it from Dump2.
                 UndoSnapshot item = this.Dump2[this.Dump2.Count - 1];

@@ -292,6 +292,11 @@ namespace telvoVia.Tests
             Assert.Equal(2, scene[1].UniqueID);
             Assert.False(palette.IsRedoPossible());
             Assert.True(palette.IsUndoPossible());
+
+            // A redo with nothing left to redo leaves the scene and selection as they are.
+            palette.Redo(scene, select);
+            Assert.Equal(2, scene.Count);
+            Assert.Single(select);
         }
     }
 }

@@ -169,10 +169,13 @@ namespace telvoVia
                 GL.DeleteLists(DrawProcessModelList, 1);
                 DrawProcessModelList = -1;
             }
-            // textListBase is not reset here, so a later ResetText or CommentText set may call
-            // DeleteLists again on the same range.
+            // textListBase is reset, so a later ResetText or CommentText set does not delete the
+            // same range again.
             if (textListBase != 0)
+            {
                 GL.DeleteLists(textListBase, mText.Length);
+                textListBase = 0;
+            }
         }
 
         public CommentModel(ModelObject model)

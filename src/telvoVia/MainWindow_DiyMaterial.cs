@@ -518,9 +518,8 @@ namespace telvoVia
             WrapPanel pActivePanel = new WrapPanel();
             ModelListItem_DiyMat findedItem 
                 = this.FindCheckedModelItem( _AreaDiyMaterial, ref pActivePanel, ModelListItemType.eTypeDiyMat ) as ModelListItem_DiyMat;
-            // This guards only the list. Nothing is checked for a missing checked item before its
-            // index is used.
-            if ( m_lDiyMatInfo == null )
+            // With no list or no checked item there is no index to read.
+            if ( m_lDiyMatInfo == null || findedItem == null )
                 return;
             DiyMaterialInfo info = new DiyMaterialInfo( m_lDiyMatInfo[findedItem.DiyMatInfoIndex] );
             _2xDiyMaterial diymat = _2xPolygon as _2xDiyMaterial;
@@ -540,7 +539,7 @@ namespace telvoVia
             WrapPanel pActivePanel = new WrapPanel();
             ModelListItem_DiyMat findedItem 
                 = this.FindCheckedModelItem( _AreaDiyMaterial, ref pActivePanel, ModelListItemType.eTypeDiyMat ) as ModelListItem_DiyMat;
-            if ( m_lDiyMatInfo == null )
+            if ( m_lDiyMatInfo == null || findedItem == null )
                 return;
             DiyMaterialInfo info = new DiyMaterialInfo( m_lDiyMatInfo[findedItem.DiyMatInfoIndex] );
             _2xDiyMaterial diymat = _2xPolygon as _2xDiyMaterial;

@@ -328,9 +328,8 @@ namespace telvoVia
                 }
             }
 
-            // Throws if no layer is selected or the selection is the drop indicator rectangle,
-            // since the cast is not checked.
-            var currlayerEditable = !((LayerListItem)LayerListBox.SelectedItem).IsLocked;
+            // With no layer selected (or the drop indicator rectangle), no lock holds.
+            var currlayerEditable = !((LayerListBox.SelectedItem as LayerListItem)?.IsLocked ?? false);
             copyToolStripMenu.IsEnabled = currlayerEditable;
             CtSltProductGroup.IsEnabled = currlayerEditable;
             CtSltProductUngroup.IsEnabled = currlayerEditable;
